@@ -588,7 +588,7 @@ namespace DalriZa
             dgvOpis.Rows.Clear();
             poleWydruk.Clear();
                         
-            if (dgvZnaczniki.CurrentRow == null) return;
+            if (dgvZnaczniki.CurrentRow == null || dgvZnaczniki.CurrentRow.Cells[KOLUMNA_NUMER_WIERSZA].Value == null) return;
 
             // numer porządkowy znacznika
             int idxZnacznika = int.Parse(dgvZnaczniki.CurrentRow.Cells[KOLUMNA_NUMER_WIERSZA].Value.ToString()) - 1;

@@ -6,8 +6,6 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using System.Threading;
-using pdfw;
-using excelw;
 using System.Xml.Serialization;
 namespace DalriZa {
     public partial class analizator : System.Windows.Forms.Form {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
-using excelw;
 using System.Runtime.Remoting.Channels;
 using System.Net.Mail;
 using Ionic.Zip;
@@ -25,9 +24,9 @@ namespace DalriZa
             // Cp1250 is the Central European code page, so diacritics in names and labels render.
             // The true flag embeds the font in the PDF so the output does not depend on fonts
             // installed on the reader's machine.
-            iTextSharp.text.Font pfont = FontFactory.GetFont("Times New Roman", "Cp1250", true, 14, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK);
-            Font BaseFontZielony = FontFactory.GetFont("Times New Roman", "Cp1250", true, 14, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK);
-            iTextSharp.text.Font ffont = FontFactory.GetFont("Times New Roman", "Cp1250", true, 10, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK);
+            iTextSharp.text.Font pfont = FontFactory.GetFont("Times New Roman", "Cp1250", true, 14, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black);
+            Font BaseFontZielony = FontFactory.GetFont("Times New Roman", "Cp1250", true, 14, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black);
+            iTextSharp.text.Font ffont = FontFactory.GetFont("Times New Roman", "Cp1250", true, 10, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
             string komunikaty = "";
 
             string plik;
@@ -60,7 +59,7 @@ namespace DalriZa
                             // The writer has to be bound to the document before Open, or the
                             // document has no output.
                             PdfWriter myPDFDcoument = PdfWriter.GetInstance(myDocument, fs);
-                            myPDFDcoument.SetPdfVersion(PdfName.VERSION);
+                            myPDFDcoument.SetPdfVersion(PdfName.Version);
                             // The page event handler is attached before Open so it receives events
                             // from the first page onward.
                             myPDFDcoument.PageEvent = new peh();
@@ -85,7 +84,7 @@ namespace DalriZa
                             mTitle.Alignment = Element.ALIGN_CENTER;
                             // The chosen date is read from the currently selected row of dgvDates.
                             // Case 5 uses the same row to pick the data.
-                            mTitle.Add(Texts.getText("exportType") + Texts.getText("exportFormChosenDay").Replace("&", "") + ": " + dgvDates.CurrentRow.Cells[0].Value.ToString());
+                            mTitle.Add(new Chunk(Texts.getText("exportType") + Texts.getText("exportFormChosenDay").Replace("&", "") + ": " + dgvDates.CurrentRow.Cells[0].Value.ToString()));
 
                             myDocument.Add(mTitle);
 
@@ -118,7 +117,7 @@ namespace DalriZa
                             // paragraph. They reach the document together when the paragraph is
                             // added further down.
                             mTitle.Add(opcjeSkad);
-                            mTitle.Add(new Chunk(Chunk.NEWLINE));
+                            mTitle.Add(new Chunk(Chunk.Newline));
 
 
                             //tworzenie tabeli
@@ -236,7 +235,7 @@ namespace DalriZa
                             //stworzenie dokumentu PDF
                             Document myDocument = new Document();
                             PdfWriter myPDFDcoument = PdfWriter.GetInstance(myDocument, fs);
-                            myPDFDcoument.SetPdfVersion(PdfName.VERSION);
+                            myPDFDcoument.SetPdfVersion(PdfName.Version);
                             myPDFDcoument.PageEvent = new peh();
 
                             myDocument.AddAuthor("Example Vendor");
@@ -251,7 +250,7 @@ namespace DalriZa
 
                             Paragraph mTitle = new Paragraph(Texts.getText("aboutInfotext") + "\n");
                             mTitle.Alignment = Element.ALIGN_CENTER;
-                            mTitle.Add(Texts.getText("exportType") + Texts.getText("exportFormSaleDayByDay").Replace("&", ""));
+                            mTitle.Add(new Chunk(Texts.getText("exportType") + Texts.getText("exportFormSaleDayByDay").Replace("&", "")));
 
 
                             myDocument.Add(mTitle);
@@ -275,7 +274,7 @@ namespace DalriZa
                                     opcjeSkad.AddCell(new Phrase(opcje[i], ffont));
                             }
                             mTitle.Add(opcjeSkad);
-                            mTitle.Add(new Chunk(Chunk.NEWLINE));
+                            mTitle.Add(new Chunk(Chunk.Newline));
 
 
                             // The options block is added before the day loop, so it appears once,
@@ -382,7 +381,7 @@ namespace DalriZa
                             //stworzenie dokumentu PDF
                             Document myDocument = new Document();
                             PdfWriter myPDFDcoument = PdfWriter.GetInstance(myDocument, fs);
-                            myPDFDcoument.SetPdfVersion(PdfName.VERSION);
+                            myPDFDcoument.SetPdfVersion(PdfName.Version);
                             myPDFDcoument.PageEvent = new peh();
 
                             myDocument.AddAuthor("Example Vendor");
@@ -397,7 +396,7 @@ namespace DalriZa
 
                             Paragraph mTitle = new Paragraph(Texts.getText("aboutInfotext") + "\n");
                             mTitle.Alignment = Element.ALIGN_CENTER;
-                            mTitle.Add(Texts.getText("exportType") + Texts.getText("exportFormTotalSale").Replace("&", ""));
+                            mTitle.Add(new Chunk(Texts.getText("exportType") + Texts.getText("exportFormTotalSale").Replace("&", "")));
                             myDocument.Add(mTitle);
 
                             //dodanie opcji wyboru
@@ -419,7 +418,7 @@ namespace DalriZa
                                     opcjeSkad.AddCell(new Phrase(opcje[i], ffont));
                             }
                             mTitle.Add(opcjeSkad);
-                            mTitle.Add(new Chunk(Chunk.NEWLINE));
+                            mTitle.Add(new Chunk(Chunk.Newline));
 
 
                             //tworzenie tabeli
@@ -481,7 +480,7 @@ namespace DalriZa
                             //stworzenie dokumentu PDF
                             Document myDocument = new Document();
                             PdfWriter myPDFDcoument = PdfWriter.GetInstance(myDocument, fs);
-                            myPDFDcoument.SetPdfVersion(PdfName.VERSION);
+                            myPDFDcoument.SetPdfVersion(PdfName.Version);
                             myPDFDcoument.PageEvent = new peh();
 
                             myDocument.AddAuthor("Example Vendor");
@@ -496,7 +495,7 @@ namespace DalriZa
 
                             Paragraph mTitle = new Paragraph(Texts.getText("aboutInfotext") + "\n");
                             mTitle.Alignment = Element.ALIGN_CENTER;
-                            mTitle.Add(Texts.getText("exportType") + Texts.getText("exportFormPackagesDayByDay").Replace("&", ""));
+                            mTitle.Add(new Chunk(Texts.getText("exportType") + Texts.getText("exportFormPackagesDayByDay").Replace("&", "")));
 
 
                             myDocument.Add(mTitle);
@@ -520,7 +519,7 @@ namespace DalriZa
                                     opcjeSkad.AddCell(new Phrase(opcje[i], ffont));
                             }
                             mTitle.Add(opcjeSkad);
-                            mTitle.Add(new Chunk(Chunk.NEWLINE));
+                            mTitle.Add(new Chunk(Chunk.Newline));
 
 
                             // As in case 1, the options block is written once before the per-day
@@ -614,7 +613,7 @@ namespace DalriZa
                             //stworzenie dokumentu PDF
                             Document myDocument = new Document();
                             PdfWriter myPDFDcoument = PdfWriter.GetInstance(myDocument, fs);
-                            myPDFDcoument.SetPdfVersion(PdfName.VERSION);
+                            myPDFDcoument.SetPdfVersion(PdfName.Version);
                             myPDFDcoument.PageEvent = new peh();
 
                             myDocument.AddAuthor("Example Vendor");
@@ -629,7 +628,7 @@ namespace DalriZa
 
                             Paragraph mTitle = new Paragraph(Texts.getText("aboutInfotext") + "\n");
                             mTitle.Alignment = Element.ALIGN_CENTER;
-                            mTitle.Add(Texts.getText("exportType") + Texts.getText("exportFormTotalPackages").Replace("&", ""));
+                            mTitle.Add(new Chunk(Texts.getText("exportType") + Texts.getText("exportFormTotalPackages").Replace("&", "")));
                             myDocument.Add(mTitle);
 
                             //dodanie opcji wyboru
@@ -651,7 +650,7 @@ namespace DalriZa
                                     opcjeSkad.AddCell(new Phrase(opcje[i], ffont));
                             }
                             mTitle.Add(opcjeSkad);
-                            mTitle.Add(new Chunk(Chunk.NEWLINE));
+                            mTitle.Add(new Chunk(Chunk.Newline));
 
 
                             //tworzenie tabeli
@@ -727,7 +726,7 @@ namespace DalriZa
                             // page keeps the default size.
                             myDocument.SetPageSize(iTextSharp.text.PageSize.A4.Rotate());
                             PdfWriter myPDFDcoument = PdfWriter.GetInstance(myDocument, fs);
-                            myPDFDcoument.SetPdfVersion(PdfName.VERSION);
+                            myPDFDcoument.SetPdfVersion(PdfName.Version);
                             myPDFDcoument.PageEvent = new peh();
                             myDocument.AddAuthor("Example Vendor");
                             myDocument.AddSubject(Texts.getText("exportFormTitle"));
@@ -742,7 +741,7 @@ namespace DalriZa
 
                             Paragraph mTitle = new Paragraph(Texts.getText("aboutInfotext") + "\n");
                             mTitle.Alignment = Element.ALIGN_CENTER;
-                            mTitle.Add(Texts.getText("exportType") + Texts.getText("exportFormReceiptLinesInChosenDay").Replace("&", "") + ": " + dgvDates.CurrentRow.Cells[0].Value.ToString());
+                            mTitle.Add(new Chunk(Texts.getText("exportType") + Texts.getText("exportFormReceiptLinesInChosenDay").Replace("&", "") + ": " + dgvDates.CurrentRow.Cells[0].Value.ToString()));
 
                             myDocument.Add(mTitle);
 
@@ -765,7 +764,7 @@ namespace DalriZa
                                     opcjeSkad.AddCell(new Phrase(opcje[i], ffont));
                             }
                             mTitle.Add(opcjeSkad);
-                            mTitle.Add(new Chunk(Chunk.NEWLINE));
+                            mTitle.Add(new Chunk(Chunk.Newline));
 
 
                             int poziome = 0;
@@ -866,7 +865,7 @@ namespace DalriZa
                             // Open, like in case 5.
                             myDocument.SetPageSize(iTextSharp.text.PageSize.A4.Rotate());
                             PdfWriter myPDFDcoument = PdfWriter.GetInstance(myDocument, fs);
-                            myPDFDcoument.SetPdfVersion(PdfName.VERSION);
+                            myPDFDcoument.SetPdfVersion(PdfName.Version);
                             myPDFDcoument.PageEvent = new peh();
                             myDocument.AddAuthor("Example Vendor");
                             myDocument.AddSubject(Texts.getText("exportFormTitle"));
@@ -881,7 +880,7 @@ namespace DalriZa
 
                             Paragraph mTitle = new Paragraph(Texts.getText("aboutInfotext") + "\n");
                             mTitle.Alignment = Element.ALIGN_CENTER;
-                            mTitle.Add(Texts.getText("exportType") + Texts.getText("exportFormReceiptLinesDayByDay").Replace("&", ""));
+                            mTitle.Add(new Chunk(Texts.getText("exportType") + Texts.getText("exportFormReceiptLinesDayByDay").Replace("&", "")));
                             myDocument.Add(mTitle);
 
                             //dodanie opcji wyboru
@@ -903,7 +902,7 @@ namespace DalriZa
                                     opcjeSkad.AddCell(new Phrase(opcje[i], ffont));
                             }
                             mTitle.Add(opcjeSkad);
-                            mTitle.Add(new Chunk(Chunk.NEWLINE));
+                            mTitle.Add(new Chunk(Chunk.Newline));
 
                             for (int iii = 0; iii < dgvDates.RowCount; iii++)
                             {
@@ -915,7 +914,7 @@ namespace DalriZa
                                 // The heading of each day is the date text itself, followed by an
                                 // explicit newline before the table.
                                 mTitle = new Paragraph(data);
-                                mTitle.Add(new Chunk(Chunk.NEWLINE));
+                                mTitle.Add(new Chunk(Chunk.Newline));
 
                                 //tworzenie tabeli
 
@@ -1010,7 +1009,7 @@ namespace DalriZa
                             // layout.
                             myDocument.SetPageSize(iTextSharp.text.PageSize.A4.Rotate());
                             PdfWriter myPDFDcoument = PdfWriter.GetInstance(myDocument, fs);
-                            myPDFDcoument.SetPdfVersion(PdfName.VERSION);
+                            myPDFDcoument.SetPdfVersion(PdfName.Version);
                             myPDFDcoument.PageEvent = new peh();
                             myDocument.AddAuthor("Example Vendor");
                             myDocument.AddSubject(Texts.getText("exportFormTitle"));
@@ -1025,7 +1024,7 @@ namespace DalriZa
 
                             Paragraph mTitle = new Paragraph(Texts.getText("aboutInfotext") + "\n");
                             mTitle.Alignment = Element.ALIGN_CENTER;
-                            mTitle.Add(Texts.getText("exportType") + Texts.getText("exportFormReceiptLinesAltogether").Replace("&", ""));
+                            mTitle.Add(new Chunk(Texts.getText("exportType") + Texts.getText("exportFormReceiptLinesAltogether").Replace("&", "")));
                             myDocument.Add(mTitle);
 
                             //dodanie opcji wyboru
@@ -1047,7 +1046,7 @@ namespace DalriZa
                                     opcjeSkad.AddCell(new Phrase(opcje[i], ffont));
                             }
                             mTitle.Add(opcjeSkad);
-                            mTitle.Add(new Chunk(Chunk.NEWLINE));
+                            mTitle.Add(new Chunk(Chunk.Newline));
 
 
                             //tworzenie tabeli

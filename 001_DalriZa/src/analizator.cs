@@ -95,7 +95,6 @@ namespace DalriZa
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem10;
         private System.Windows.Forms.ToolStripMenuItem historiaCenySprzedażyProduktuWWybranymDniuToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem historiaCenySprzedażyProduktuWCałymOkresieToolStripMenuItem;
-        public static bool sortowaniePoDacie = false;
         private List<liniaParagonowa> wszystkieLinieParagonowe = new List<liniaParagonowa>();
         private string opcjeWyboru = "";
 
@@ -368,6 +367,7 @@ namespace DalriZa
             {
                 dgvDates.Rows.Add(new object[] { key });
             }
+            dgvDates_SelectionChanged(this, null);
             foreach (string key in listaWszystkichOpakowan.Keys)
             {
                 liniaParagonowa v = listaWszystkichOpakowan[key];
@@ -459,7 +459,7 @@ namespace DalriZa
 
         private void dgvDates_SelectionChanged(object sender, EventArgs e)
         {
-            if (dgvDates.CurrentRow == null)
+            if (dgvDates.CurrentRow == null || dgvDates.CurrentRow.Cells[kolumnaNazwa].Value == null)
             {
                 return;
             }
@@ -547,7 +547,7 @@ namespace DalriZa
                     if (sortowaniePoDacie && z.czas().Substring(0, 10).Equals(val) || !sortowaniePoDacie && z.numer() == val2)
                     {
                         // Any marker kind accepted above is expected to have an ITL child here.
-                        List<znacznik> li = z.znajdzZnacznik("ITL").znaczniki();
+                        List<znacznik> li = z.znajdzZnacznik("ITL").lista();
                         foreach (znacznik t in li)
                         {
                             // The NA value must equal the name exactly, with case counting. The

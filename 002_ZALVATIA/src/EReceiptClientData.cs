@@ -1,13 +1,11 @@
 using System;
 using System.Windows.Forms;
-using pdfdll;
 using System.IO.Ports;
 using System.Drawing.Imaging;
 using System.Net.Sockets;
 using Ionic.Zip;
 using Newtonsoft.Json;
 using System.Management;
-using Drukowanie;
 
 namespace ZALVATIA
 {

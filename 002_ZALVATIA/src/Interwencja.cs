@@ -149,7 +149,7 @@ namespace ZALVATIA
             bool isManager = false;
             // A null result means sign-in succeeded. The session id it returns is passed to
             // sendData.
-            String err = communication.checkServiceman(login, pass, out sessionId, out wudId, out tokenId, out role, out isManager);
+            String err = communication.checkServiceman(login, pass, ref sessionId, ref wudId, ref tokenId, ref role, ref isManager);
             if (err != null)
             {
                 blad bl = new blad(this, "Błąd zapisu EKKR:\n" + err);
@@ -199,11 +199,11 @@ namespace ZALVATIA
             // err is reused for the send result. One of three messages always ends in the info
             // dialog, whether the send succeeds or fails.
             err = communication.sendData(interwencja.getXML(), login, pass, sessionId,
-                true, out odp);
+                true, ref odp);
             if (err == null)
             {
-                bool isErr;
-                odp = xml_utils.getErrOrAck(odp, out isErr);
+                bool isErr = false;
+                odp = xml_utils.getErrOrAck(odp, ref isErr);
                 if (!isErr)
                     err2 += "Wysyłka danych EKKR:\n" + odp;
                 else                

@@ -10,7 +10,6 @@ using System.Threading;
 using Ionic.Zip;
 using System.Runtime.Serialization.Formatters.Binary;
 using ZALVATIA;
-using komunikacja;
 
 namespace ZALVATIA
 {

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.Runtime.Remoting.Metadata.W3cXsd2001;
-using pdfw;
 
 namespace ZALVATIA
 {

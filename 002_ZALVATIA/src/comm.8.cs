@@ -8,8 +8,6 @@ namespace ZALVATIA
 {
     public static partial class comm
     {
-        private delegate byte funkcjaDrukarki(String inFile, String outFile);
-
         /// <summary>
         /// Every command method below overwrites this shared field, so read it right after the call
         /// whose result you need.
@@ -761,6 +759,52 @@ namespace ZALVATIA
             ZamienicPierwszaLitereNaDuza = 4
         }
 
+        /// <summary>
+        /// Return codes of the library checked by name (constants.errCodes: 62 the serial port
+        /// cannot be opened, 25 the command is not available in this program version of the device).
+        /// </summary>
+        private enum error
+        {
+            ok = 0,
+            errInterfejsNieObslugiwany = 25,
+            errPortBusy = 62
+        }
+
+        /// <summary>
+        /// Electronic copy printout kinds: the Z filter of DPC/dPC (ZA to ZE, the ranges ZF/ZH/ZJ, none
+        /// for standard), numbered as in drukujKopieWgDatNumerow.
+        /// </summary>
+        private enum typyWydrukowKopii : byte
+        {
+            paragon = 0,
+            fiskalny = 1,
+            potwierdzenie = 2,
+            przyjecieNaMagazyn = 3,
+            wydanieZMagazynu = 4,
+            nieobrotowy = 5,
+            fBON = 6,
+            niefiskalny = 7,
+            standard = 10
+        }
+
+        /// <summary>
+        /// Range kind of the electronic copy commands: 0, dates, sends Y with A/B; any other value,
+        /// numbers, sends Y with C/D.
+        /// </summary>
+        private enum odczytDaty : byte
+        {
+            daty = 0
+        }
+
+        /// <summary>
+        /// SQR counter read with the daily report data: type 3 answers the receipt (J) and
+        /// invoice (B) counts.
+        /// </summary>
+        private enum odpowiedziRaportu
+        {
+            dane = 3
+        }
+
         public static volatile bool koniecParagonu = false;
         public static volatile bool wydrukowano1Linie = false;
         public static volatile bool wszystkieLinie = false;
@@ -860,7 +904,7 @@ namespace ZALVATIA
                 dataCzasModyfikacji = new DateTime((int)rok, (int)miesiac, (int)dzien, (int)godzina, (int)minuta, (int)sekunda);
             }
             catch { dataCzasModyfikacji = DateTime.Now; }
-            comm.fileFunctions.loguj("zwrócono plik: " + nazwa + "/rozmiar=" + rozmiar.ToString());
+            fileFunctions.loguj("zwrócono plik: " + nazwa + "/rozmiar=" + rozmiar.ToString());
         }
     }
 }

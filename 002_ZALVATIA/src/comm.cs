@@ -144,13 +144,6 @@ namespace ZALVATIA
         public const string otworzPlikOtworzLubUtworz = "10";
         public const string otworzPlikOtworzUsunIDoZapisu = "0A";
 
-        private enum TypJakPrzeksztalcicWielkoscLiter
-		{
-			kodFolgerowaniaNieZmieniajWielkiejLitery = 0,
-			kodFolgerowaniaWszystkieWielkieLitery,
-			kodFolgerowaniaPierwszaWielkaLitera
-		};
-
 		/// <summary>
 		/// Every command goes through funkcja, so ustawFunkcje must run before any of them;
 		/// invoking it while unset throws NullReferenceException.
@@ -275,7 +268,7 @@ namespace ZALVATIA
 		/// <summary>
 		/// zapisuje rozkaz do pliku we wskazanym kodowaniu
 		/// </summary>
-		private static bool zapiszRozkaz(string nazwaPliku, string rozkaz, string[] parametry, Encoding encoding = null)
+		private static bool zapiszRozkaz(string nazwaPliku, string rozkaz, string[] parametry = null, Encoding encoding = null)
 		{
 			if(encoding == null) encoding = constants.codePage;
 

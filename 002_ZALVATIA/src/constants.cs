@@ -678,8 +678,25 @@ namespace ZALVATIA
 
         public enum displayKW3a
         {
-            text, qr
+            text, qr, reklamowy
         }
 
+        /// <summary>
+        /// Discount type of a sale line or document meaning no discount or surcharge.
+        /// </summary>
+        public const int RABAT_TYP_BRAK = discountSurchargeObject.BEZ_RABATU;
+
+    }
+
+    public static class Constants
+    {
+        /// <summary>
+        /// Kind of action bound to a desktop button (the first of its parameters, read when the
+        /// button is clicked in panBut): 3 writes settings to the device.
+        /// </summary>
+        public enum enumGrupyOpcji
+        {
+            settings = 3
+        }
     }
 }

@@ -224,7 +224,7 @@ namespace ZALVATIA
             return plikTmp;
         }
 
-        static public bool skasujPlik(string nTmp, bool backup)
+        static public bool skasujPlik(string nTmp, bool backup = false)
         {
             try
             {
@@ -581,7 +581,7 @@ namespace ZALVATIA
             }
             catch (Exception e) { loguj(e.ToString()); return false; }
         }
-        static public bool zapiszKonfigTelnelixTest()
+        static public bool zapiszKonfigElzabTest()
         {
             try
             {
@@ -656,7 +656,7 @@ namespace ZALVATIA
             return zapiszKonfigSerwis(nK, numerKomunikatu++, 1, 0, 0);
         }
 
-        static public bool zapiszKonfigSerwis(uint numerKomunikatu, byte numer, byte iloscSekwencji, byte iloscOlinii, byte iloscZlinii)
+        static public bool zapiszKonfigSerwis(uint numerKomunikatu, byte numer, byte iloscSekwencji = 1, byte iloscOlinii = 0, byte iloscZlinii = 0)
         {
             try
             {

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
-using ZALVATIA.Classes;
-using ZALVATIA.Classes.AR;
 using Newtonsoft.Json.Linq;
 
 namespace ZALVATIA

@@ -4,6 +4,11 @@ using System.Windows.Forms;
 
 namespace ZALVATIA
 {
+    public enum infoSize
+    {
+        Small
+    }
+
     public partial class info : Okno
     {
         Timer timer = null;
@@ -56,6 +61,16 @@ namespace ZALVATIA
 
         public info(Okno owner, string s, bool centruj):this(owner, s, 0) {
             label1.TextAlign = ContentAlignment.MiddleLeft;
+        }
+
+        /// <summary>
+        /// infoSize.Small shows the text in a smaller font, for long messages.
+        /// </summary>
+        public info(Okno owner, string s, infoSize rozmiar):this(owner, s, 0) {
+            if (rozmiar == infoSize.Small) {
+                label1.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(238)));
+                label1.Location = new Point((Size.Width - label1.Size.Width) / 2, label1.Location.Y);
+            }
         }
            
         private void blButton1_Click(object sender, EventArgs e)

@@ -7,7 +7,6 @@ namespace ZALVATIA
 	using System.Text.RegularExpressions;
 	using System.Threading;
 	using System.Windows.Forms;
-	using ZALVATIA.comms;
 
 	public partial class settingsForm : Okno
 	{

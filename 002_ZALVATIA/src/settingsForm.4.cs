@@ -15,7 +15,7 @@ namespace ZALVATIA
     /// The printer settings window. Fields are enabled per connected printer type, and settings are
     /// written to the printer whole or one tab at a time.
     /// </summary>
-    public class settingsForm: Okno
+    public partial class settingsForm: Okno
     {
         private void pZapisDoDrukarki_Click(object sender, EventArgs e)
         {

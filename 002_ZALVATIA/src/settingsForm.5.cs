@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Threading;
 using Newtonsoft.Json;
-using PDFwrite;
 
 namespace ZALVATIA
 {

@@ -449,7 +449,7 @@ namespace ZALVATIA
                     //Wprowadza dane z pól formularza do obiektu ustawień
                     ustawPola();
                     // Runs after ustawPola and before the write, with a null argument.
-                    this.connectDialog.ustawKodowanie(null);
+                    connectDialog.ustawKodowanie(null);
                 }
                 // A disabled group is neither written nor turned into a shortcut. When writing,
                 // ustawPola has already run by this point.

@@ -2,9 +2,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using Ionic.Zip;
-using Obsluga.TrybMonitoringu;
-using StampaNetModuly;
-using StampaPodstawowe;
 
 namespace ZALVATIA
 {

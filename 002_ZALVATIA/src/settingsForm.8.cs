@@ -297,7 +297,7 @@ namespace ZALVATIA
             this.ipDNS.AsciiOnly = true;
             this.ipDNS.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.ipDNS.Location = new System.Drawing.Point(124, 288);
-            this.ipDNS.Mask = this.pustyIP;
+            this.ipDNS.Mask = pustyIP;
             this.ipDNS.Name = "ipDNS";
             this.ipDNS.Size = new System.Drawing.Size(131, 20);
             this.ipDNS.TabIndex = 28;
@@ -309,7 +309,7 @@ namespace ZALVATIA
             this.ipBrama.AsciiOnly = true;
             this.ipBrama.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.ipBrama.Location = new System.Drawing.Point(124, 265);
-            this.ipBrama.Mask = this.pustyIP;
+            this.ipBrama.Mask = pustyIP;
             this.ipBrama.Name = "ipBrama";
             this.ipBrama.Size = new System.Drawing.Size(131, 20);
             this.ipBrama.TabIndex = 27;
@@ -321,7 +321,7 @@ namespace ZALVATIA
             this.ipMaska.AsciiOnly = true;
             this.ipMaska.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.ipMaska.Location = new System.Drawing.Point(124, 238);
-            this.ipMaska.Mask = this.pustyIP;
+            this.ipMaska.Mask = pustyIP;
             this.ipMaska.Name = "ipMaska";
             this.ipMaska.Size = new System.Drawing.Size(131, 20);
             this.ipMaska.TabIndex = 26;
@@ -333,7 +333,7 @@ namespace ZALVATIA
             this.ipIP.AsciiOnly = true;
             this.ipIP.InsertKeyMode = System.Windows.Forms.InsertKeyMode.Overwrite;
             this.ipIP.Location = new System.Drawing.Point(124, 210);
-            this.ipIP.Mask = this.pustyIP;
+            this.ipIP.Mask = pustyIP;
             this.ipIP.Name = "ipIP";
             this.ipIP.Size = new System.Drawing.Size(131, 20);
             this.ipIP.TabIndex = 25;

@@ -360,12 +360,12 @@ namespace ZALVATIA {
         GroupBox grupaSerialProtokol;
         mRadioButton rSerialProtokolThermal;
         mRadioButton rSerialProtokolSTX;
-        mRadioButton rSerialProtokolTelnelix;
+        mRadioButton rSerialProtokolElzab;
         TabPage tabUSB;
         GroupBox grupaUSBProtokol;
         mRadioButton rUSBProtokolThermal;
         mRadioButton rUSBProtokolSTX;
-        mRadioButton rUSBProtokolTelneLix;
+        mRadioButton rUSBProtokolELzab;
         mComboBox cSerialMonitoringStronaKodowa;
         mLabel mLabel87;
         TextBoxEx tSerialMonitoringSufix;
@@ -391,7 +391,7 @@ namespace ZALVATIA {
         GroupBox grupaSocket1Protokol;
         mRadioButton rSocket1ProtokolThermal;
         mRadioButton rSocket1ProtokolSTX;
-        mRadioButton rSocket1ProtokolTelnelix;
+        mRadioButton rSocket1ProtokolElzab;
         GroupBox grupaSocket1Usluga;
         mRadioButton rSocket1UslugaBrak;
         mRadioButton rSocket1UslugaMonitoring;
@@ -400,7 +400,7 @@ namespace ZALVATIA {
         GroupBox grupaProtokolBT;
         mRadioButton rBTProtokolThermal;
         mRadioButton rBTProtokolSTX;
-        mRadioButton rBTProtokolTelnelix;
+        mRadioButton rBTProtokolElzab;
         GroupBox grupaSocket2Monitoring;
         mCheckBox cSocket2MonitoringTypNiefiskalne;
         mCheckBox cSocket2MonitoringTypParagonyIFaktury;
@@ -491,7 +491,7 @@ namespace ZALVATIA {
         mLabel mLabel110;
         mRadioButton rSocket2ProtokolThermal;
         mRadioButton rSocket2ProtokolSTX;
-        mRadioButton rSocket2ProtokolTelnelix;
+        mRadioButton rSocket2ProtokolElzab;
         GroupBox grupaSocket3Protokol;
         mCheckBox cSocket3Szyfrowanie;
         mCheckBox cSocket3TrybSerwera;
@@ -501,7 +501,7 @@ namespace ZALVATIA {
         mLabel mLabel112;
         mRadioButton rSocket3ProtokolThermal;
         mRadioButton rSocket3ProtokolSTX;
-        mRadioButton rSocket3ProtokolTelnelix;
+        mRadioButton rSocket3ProtokolElzab;
         mCheckBox cEParagonWysylajParagonDOSerweraPoWystawieniu;
 
         /// <summary>

@@ -1,0 +1,16 @@
+using System.Windows.Forms;
+
+namespace ZALVATIA
+{
+    /// <summary>
+    /// Rich text box in the program's colours.
+    /// </summary>
+    public class RichTextBoxEx : RichTextBox
+    {
+        public RichTextBoxEx()
+        {
+            BackColor = constants.mBackColor;
+            ForeColor = constants.mForeColor;
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.Net.NetworkInformation;
+using System.Text;
+
+namespace ZALVATIA
+{
+    static class Utils
+    {
+        /// <summary>
+        /// True when a fixed public host answers a ping; any failure, including Ping throwing,
+        /// counts as no Internet.
+        /// </summary>
+        public static bool internetDostepny()
+        {
+            try
+            {
+                return new Ping().Send("8.8.8.8", 3000).Status == IPStatus.Success;
+            }
+            catch (Exception ex)
+            {
+                fileFunctions.loguj(ex.ToString());
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// One byte of ISO 8859-2 (Latin-2) text as the character it stands for: 0xB1 gives 'ą'.
+        /// </summary>
+        public static char lat2win(byte b)
+        {
+            return Encoding.GetEncoding(28592).GetChars(new byte[] { b })[0];
+        }
+    }
+}
