@@ -78,6 +78,7 @@ namespace ZALVATIA
                 s += "Data blokady: " + dataBlokady + "\r\n";
             }
             tStan.Text = s;
+            tStan.Select(0, 0);
             return true;
         }
 

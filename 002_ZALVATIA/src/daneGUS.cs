@@ -78,7 +78,7 @@ namespace ZALVATIA
             adresMiasto = "";
             adresPoczta = "";
             NIP = "";
-            string text = "https://wyszukiwarkaregon.stat.gov.pl/wsBIR/UslugaBIRzewnPubl.svc";
+            string text = System.Configuration.ConfigurationManager.AppSettings["adresGUS"] ?? "https://wyszukiwarkaregon.stat.gov.pl/wsBIR/UslugaBIRzewnPubl.svc";
             string text2 = "YOUR_GUS_API_KEY";
             string text3 = "<?xml version =\"1.0\" encoding=\"utf-8\"?><soap:Envelope xmlns:soap=\"http://www.w3.org/2003/05/soap-envelope\" xmlns:ns=\"http://CIS/BIR/PUBL/2014/07\"><soap:Header xmlns:wsa=\"http://www.w3.org/2005/08/addressing\"><wsa:Action>http://CIS/BIR/PUBL/2014/07/IUslugaBIRzewnPubl/Zaloguj</wsa:Action><wsa:To>" + text + "</wsa:To></soap:Header><soap:Body><ns:Zaloguj><ns:pKluczUzytkownika>" + text2 + "</ns:pKluczUzytkownika></ns:Zaloguj></soap:Body></soap:Envelope>";
             HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(text);

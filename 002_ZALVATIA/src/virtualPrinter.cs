@@ -85,15 +85,15 @@ namespace ZALVATIA
             // 
             // pClose
             // 
-            pClose.Location = new Point(370, 1);
+            pClose.Location = new Point(450, 1);
             // 
             // pMax
             // 
-            pMax.Location = new Point(342, 1);
+            pMax.Location = new Point(422, 1);
             // 
             // pMin
             // 
-            pMin.Location = new Point(314, 1);
+            pMin.Location = new Point(394, 1);
             // 
             // lOpis
             // 
@@ -162,7 +162,7 @@ namespace ZALVATIA
             bZaloguj.BackColor = Color.FromArgb(36, 50, 51);
             bZaloguj.FlatStyle = FlatStyle.Flat;
             bZaloguj.ForeColor = Color.Yellow;
-            bZaloguj.Location = new Point(90, 195);
+            bZaloguj.Location = new Point(130, 195);
             bZaloguj.Name = "bZaloguj";
             bZaloguj.Size = new Size(75, 25);
             bZaloguj.TabIndex = 9;
@@ -177,7 +177,7 @@ namespace ZALVATIA
             bZamknij.DialogResult = DialogResult.Cancel;
             bZamknij.FlatStyle = FlatStyle.Flat;
             bZamknij.ForeColor = Color.Yellow;
-            bZamknij.Location = new Point(225, 195);
+            bZamknij.Location = new Point(265, 195);
             bZamknij.Name = "bZamknij";
             bZamknij.Size = new Size(75, 25);
             bZamknij.TabIndex = 10;
@@ -190,7 +190,7 @@ namespace ZALVATIA
             AcceptButton = bZaloguj;
             AutoScaleMode = AutoScaleMode.Inherit;
             CancelButton = bZamknij;
-            ClientSize = new Size(392, 240);
+            ClientSize = new Size(472, 240);
             Controls.Add(bZamknij);
             Controls.Add(bZaloguj);
             Controls.Add(cPokazHaslo);
