@@ -588,7 +588,7 @@ namespace DalriZa
             dgvOpis.Rows.Clear();
             poleWydruk.Clear();
                         
-            if (dgvZnaczniki.CurrentRow == null || dgvZnaczniki.CurrentRow.Cells[KOLUMNA_NUMER_WIERSZA].Value == null) return;
+            if (Disposing || dgvZnaczniki.CurrentRow == null || dgvZnaczniki.CurrentRow.Cells[KOLUMNA_NUMER_WIERSZA].Value == null) return;
 
             // numer porządkowy znacznika
             int idxZnacznika = int.Parse(dgvZnaczniki.CurrentRow.Cells[KOLUMNA_NUMER_WIERSZA].Value.ToString()) - 1;
@@ -708,7 +708,7 @@ namespace DalriZa
             if (odmalujZnaczniki)
             {
                 ustawJezyk();
-                wczytajDane(false);
+                if (Directory.Exists(sciezkaPlikow)) wczytajDane(false);
             }
         }
 
@@ -947,7 +947,7 @@ namespace DalriZa
                     if (nazwaZnacznika == "" || (nazwaZnacznika != "" && row.Cells[KOLUMNA_NAZWA_ZNACZNIKA].Value.ToString().Equals(nazwaZnacznika)))
                     {
                         // szukaj we wszystkich węzłach znacznika
-                        znacznik wezel = listaZnacznikow[row.Index];
+                        znacznik wezel = listaZnacznikow[int.Parse(row.Cells[KOLUMNA_NUMER_WIERSZA].Value.ToString()) - 1];
                         List<znacznik> wezly = wezel.lista();
 
                         znaleziono = false;

@@ -392,11 +392,10 @@ namespace DalriZa
         {
             bool czyMinus = (l < 0.0);
             l = Math.Abs(l);
-            // The sign is removed before formatting and put back after. Otherwise the '-' would
-            // sit in front of the padding spaces that Trim removes. The spaces in the pattern are
-            // literal, so 1234567.891 gives "1 234 567.89" and 0 gives "0". The decimal mark
-            // follows the current culture.
-            return (czyMinus ? "-" : "") + l.ToString("# ### ### ### ##0.##").Trim();
+            // The sign is removed before formatting and put back after. The group and decimal
+            // marks follow the current culture, so 1234567.891 gives "1,234,567.89" (or
+            // "1 234 567,89") and 0 gives "0", text that double.Parse reads back.
+            return (czyMinus ? "-" : "") + l.ToString("#,##0.##").Trim();
         }
 
         private double liczbaDoubleEx(double l)
