@@ -425,9 +425,7 @@ namespace DalriZa
 					{
 						tresc = tresc + opcja + "\n";
 					}
-					// The section title here reuses the articles label even though the rows are
-					// packaging.
-					tresc = tresc + "\n" + Texts.getText("tabArticles") + "\n";
+					tresc = tresc + "\n" + Texts.getText("tabPackages") + "\n";
 					tresc = tresc + Texts.getText("tabHeaderText_Name") + ";" + Texts.getText("tabHeaderText_VatRate") + ";" + Texts.getText("tabHeaderText_Quantity") + ";" + Texts.getText("tabHeaderText_Value") + ";\n";
 					for (int wiersz = 0; wiersz <= dgvAllPackages.RowCount - 1; wiersz++)
 					{

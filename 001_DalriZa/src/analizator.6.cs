@@ -161,7 +161,7 @@ namespace DalriZa
                         html = "<html><head><title>" + Texts.getText("exportFormExportButton").Replace("&", "") + "</title><meta http-equiv=\"Content-Type\" content=\"text/html; charset=Windows-1250\"/>" +
                             "<meta name=\"Author\" content=\"TELNELIX S.A.\" />" +
                             "<meta http-equiv=\"Reply-To\" content=\"help@vendor.example\" />" +
-                            "</head><body bgcolor=#B5F1B1><h1 align=center>" + Texts.getText("exportType") + Texts.getText("exportFormChosenDay").Replace("&", "") + ": " + dgvDates.CurrentRow.Cells[0].Value.ToString() + " </h1><br><br>";
+                            "</head><body bgcolor=#B5F1B1><h1 align=center>" + Texts.getText("exportType") + Texts.getText("exportFormSaleDayByDay").Replace("&", "") + ": " + dgvDates.CurrentRow.Cells[0].Value.ToString() + " </h1><br><br>";
 
                         html += filtr.Replace("\n", "<br>");
                         if (filtr != "")
