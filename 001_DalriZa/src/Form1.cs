@@ -516,8 +516,8 @@ namespace DalriZa
                 if (czas.CompareTo(dataKoncowegoZnacznika) > 0 || dataKoncowegoZnacznika == "") dataKoncowegoZnacznika = czas;
 			}
 
-            if (dataKoncowegoZnacznika == "") dataKoncowegoZnacznika = "2016r.01.01. 08:00";
-            if (dataPierwszegoZnacznika == "") dataPierwszegoZnacznika = "2016r.01.01. 08:00";
+            if (dataKoncowegoZnacznika == "") dataKoncowegoZnacznika = "2016.01.01. 08:00";
+            if (dataPierwszegoZnacznika == "") dataPierwszegoZnacznika = "2016.01.01. 08:00";
 
             // data pierwszego i ostatniego objektu
             filterWindow.dataP = dataPierwszegoZnacznika;
@@ -1253,13 +1253,28 @@ namespace DalriZa
 
             // decompress
             skasujPlikTymczasowe();
+            if (!rozpakuj(tmpFile, Application.StartupPath))
+                return;
+
+            status.Text = Texts.getText("statusNewVersionDownloaded");
+            info(Texts.getText("infoProgramReset"));
+
+            new Thread(new ThreadStart(reset)) { IsBackground = false }.Start();
+            Application.Exit();        
+        }
+
+        /// <summary>
+        /// rozpakowuje pobraną aktualizację do folderu programu
+        /// </summary>
+        private bool rozpakuj(string tmpFile, string folderProgramu)
+        {
             ZipFile zip = ZipFile.Read(tmpFile);            
             
             // zmiana bieżącej ścieżki na folder programu
-            Directory.SetCurrentDirectory(Application.StartupPath);
+            Directory.SetCurrentDirectory(folderProgramu);
 
             // zmiana nazwy DLLi aby były kasowane
-            string[] dlls = Directory.GetFiles(Application.StartupPath, "*.dll");
+            string[] dlls = Directory.GetFiles(folderProgramu, "*.dll");
             for (int i = 0; i < dlls.Length; i++)
             {
                 string s = dlls[i];
@@ -1286,7 +1301,7 @@ namespace DalriZa
                             File.Move(nazwaPliku, plik);
                         }
 
-                        e.Extract(Application.StartupPath, ExtractExistingFileAction.OverwriteSilently);
+                        e.Extract(folderProgramu, ExtractExistingFileAction.OverwriteSilently);
                     }
                 }
             }
@@ -1295,14 +1310,10 @@ namespace DalriZa
                 blad(Texts.getText("errorDecompressing") + exc.Message + " (" + nazwaPliku + ")");
                 Activate();
                 fileFunctions.skasujPlik(nazwaPliku + ".tmp", false);
-                return;
+                return false;
             }
 
-            status.Text = Texts.getText("statusNewVersionDownloaded");
-            info(Texts.getText("infoProgramReset"));
-
-            new Thread(new ThreadStart(reset)) { IsBackground = false }.Start();
-            Application.Exit();        
+            return true;
         }
 
         private void skasujPlikTymczasowe()

@@ -13,13 +13,12 @@ namespace DalriZa
         {
             opis = Texts.getText("SSTdescription");
 
-            // Only "0", "1" and "2" add text; any other value leaves just the heading. Both "0"
-            // and "2" append the same key.
+            // Only "0", "1" and "2" add text; any other value leaves just the heading.
             switch (wartosc)
             {
                 case "0": opis += Texts.getText("SSTdescription0"); break;
                 case "1": opis += Texts.getText("SSTdescription1"); break;
-                case "2": opis += Texts.getText("SSTdescription0"); break;
+                case "2": opis += Texts.getText("SSTdescription2"); break;
             }
         }
     }

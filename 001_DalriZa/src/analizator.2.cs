@@ -58,7 +58,7 @@ namespace DalriZa
                                 // names c1 to c6 used below must exist there. If the file is
                                 // missing or unreadable, the exception is caught and reported like
                                 // any other export error.
-                                p.Workbook.StylesXml.Load(AppDomain.CurrentDomain.BaseDirectory + "styles.xml");
+                                p.Workbook.StylesXml.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "styles.xml"));
 
                                 // opisy właściwości pliku
                                 p.Workbook.Properties.Author = "TELNELIX S.A.";
@@ -228,7 +228,7 @@ namespace DalriZa
                                 // out of the sheet name.
                                 ExcelWorksheet ws = p.Workbook.Worksheets.Add(Texts.getText("exportFormSaleDayByDay").Replace("&",""));
 
-                                p.Workbook.StylesXml.Load(AppDomain.CurrentDomain.BaseDirectory + "styles.xml");
+                                p.Workbook.StylesXml.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "styles.xml"));
 
                                 // wpisanie informacji o opcjach wybranych w konwersji pliku
                                 p.Workbook.Properties.Author = "TELNELIX S.A.";
@@ -427,7 +427,7 @@ namespace DalriZa
                             {
                                 // tworzenie nowego arkusza
                                 ExcelWorksheet ws = p.Workbook.Worksheets.Add(Texts.getText("exportFormTotalSale").Replace("&", ""));
-                                p.Workbook.StylesXml.Load(AppDomain.CurrentDomain.BaseDirectory + "styles.xml");
+                                p.Workbook.StylesXml.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "styles.xml"));
 
                                 // opisy właściwości pliku
                                 p.Workbook.Properties.Author = "TELNELIX S.A.";
@@ -532,7 +532,7 @@ namespace DalriZa
                             {
                                 ExcelWorksheet ws = p.Workbook.Worksheets.Add(Texts.getText("exportFormPackagesDayByDay").Replace("&", ""));
 
-                                p.Workbook.StylesXml.Load(AppDomain.CurrentDomain.BaseDirectory + "styles.xml");
+                                p.Workbook.StylesXml.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "styles.xml"));
 
                                 // wpisanie informacji o opcjach wybranych w konwersji pliku
                                 p.Workbook.Properties.Author = "TELNELIX S.A.";
@@ -706,7 +706,7 @@ namespace DalriZa
                                 // tworzenie nowego arkusza
                                 ExcelWorksheet ws = p.Workbook.Worksheets.Add(Texts.getText("exportFormTotalPackages").Replace("&", ""));
                                 
-                                p.Workbook.StylesXml.Load(AppDomain.CurrentDomain.BaseDirectory + "styles.xml");
+                                p.Workbook.StylesXml.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "styles.xml"));
 
                                 // opisy właściwości pliku
                                 p.Workbook.Properties.Author = "TELNELIX S.A.";
@@ -823,7 +823,7 @@ namespace DalriZa
                                 // tworzenie nowego arkusza
                                 ExcelWorksheet ws = p.Workbook.Worksheets.Add(Texts.getText("exportFormReceiptLinesInChosenDay").Replace("&", ""));
                                 
-                                p.Workbook.StylesXml.Load(AppDomain.CurrentDomain.BaseDirectory + "styles.xml");
+                                p.Workbook.StylesXml.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "styles.xml"));
 
                                 // opisy właściwości pliku
                                 p.Workbook.Properties.Author = "TELNELIX S.A.";
@@ -964,7 +964,7 @@ namespace DalriZa
                                     ExcelWorksheet ws = p.Workbook.Worksheets.Add(dataWpisu);
                                     
                                     // Styles are loaded again for every day, inside the loop.
-                                    p.Workbook.StylesXml.Load(AppDomain.CurrentDomain.BaseDirectory + "styles.xml");
+                                    p.Workbook.StylesXml.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "styles.xml"));
 
                                     // opisy właściwości pliku
                                     p.Workbook.Properties.Author = "TELNELIX S.A.";
@@ -1092,7 +1092,7 @@ namespace DalriZa
                                 // tworzenie nowego arkusza
                                 ExcelWorksheet ws = p.Workbook.Worksheets.Add(Texts.getText("exportFormReceiptLinesAltogether").Replace("&", ""));
                                 
-                                p.Workbook.StylesXml.Load(AppDomain.CurrentDomain.BaseDirectory + "styles.xml");
+                                p.Workbook.StylesXml.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "styles.xml"));
 
                                 // opisy właściwości pliku
                                 p.Workbook.Properties.Author = "TELNELIX S.A.";

@@ -94,9 +94,12 @@
 
     class mDataSortedDictionary : SortedDictionary<string, obiektDaty> {
 
+      // Shorter keys first, so day numbers sort as numbers ("9" before "10"); dates are all
+      // the same length and sort as text.
+      public mDataSortedDictionary () : base(Comparer<string>.Create((a, b) => a.Length != b.Length ? a.Length - b.Length : string.CompareOrdinal(a, b))) { }
+
       public void dodaj (liniaParagonowa lp, bool data) {
         string numer;
-        // Keys are strings, so day numbers sort as text: "10" comes before "9".
         if (data) numer = lp.data();
         else numer = (lp.numerDoby()).ToString();
         if (this.ContainsKey(numer)) {

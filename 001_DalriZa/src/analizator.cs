@@ -297,7 +297,7 @@ namespace DalriZa
                 //v jest obiektem liniaParagonowa (zwierajacym nazwe, ilosc, cena, wartosc, vat)
                 if ((!sprNazwe || v.nazwa.ToUpper().IndexOf(nazwa) >= 0) &&
                     (!sprVat || v.stawka.IndexOf(vat) >= 0) &&
-                    (!sprDaty || !(v.dataGodzina < dataOd || v.dataGodzina > dataDo))
+                    (!sprDaty || !(v.dataGodzina.Date < dataOd.Date || v.dataGodzina.Date > dataDo.Date))
                     )
                 {
                     if (sprLicznik)

@@ -39,7 +39,7 @@ namespace DalriZa {
 
         public dayViewer (List<znacznik> listaWydrukow) {
           InitializeComponent();
-          // The list is kept so a row's Index can be used directly as an index into it.
+          // The list is kept so a row's number (column Numer, from 1) leads to its printout.
           this.listaWydrukow = listaWydrukow;
           dgvZnaczniki.Columns[KOLUMNA_NAZWA_ZNACZNIKA_Z_OPISEM].HeaderText = Texts.getText("headerTextName");
           dgvZnaczniki.Columns[KOLUMNA_CZAS_ZNACZNIKA].HeaderText = Texts.getText("headerTextTime");
@@ -48,8 +48,7 @@ namespace DalriZa {
           // n is the 1-based position shown in the narrow number column.
           int n = 1;
           foreach (znacznik z in listaWydrukow) {
-            // Rows are added in list order, so a row's Index equals its printout's index in
-            // listaWydrukow; anything that reorders rows would show the wrong printout.
+            // Rows are added in list order and keep their number when the grid is sorted.
             dgvZnaczniki.Rows.Add(z.nazwa, n++, z.text(), z.czas());
           }
           // Shows the first printout straight away, so the list must hold at least one entry.
@@ -72,10 +71,10 @@ namespace DalriZa {
         }
 
         void dgvZnaczniki_SelectionChanged (object sender, EventArgs e) {
-          // CurrentRow is null when no row is selected, for example after every row has been
-          // hidden.
-          if (dgvZnaczniki.CurrentRow != null) {
-            wpisz(dgvZnaczniki.CurrentRow.Index);
+          // CurrentRow is null when no row is selected; under Mono the event also comes before
+          // Rows.Add has filled the row's cells.
+          if (dgvZnaczniki.CurrentRow != null && dgvZnaczniki.CurrentRow.Cells[KOLUMNA_NUMER_WIERSZA].Value != null) {
+            wpisz((int)dgvZnaczniki.CurrentRow.Cells[KOLUMNA_NUMER_WIERSZA].Value - 1);
           }
         }
 
@@ -90,9 +89,9 @@ namespace DalriZa {
               r.Visible = pokaz;
             }
           }
-          // Hiding the current row leaves no current row, so the first row still visible is
-          // selected instead.
-          if (dgvZnaczniki.CurrentRow == null) {
+          // When the current row is hidden (under Mono it stays current) or there is none, the
+          // first row still visible is selected instead.
+          if (dgvZnaczniki.CurrentRow == null || !dgvZnaczniki.CurrentRow.Visible) {
             foreach (DataGridViewRow r in dgvZnaczniki.Rows) {
               if (r.Visible) {
                 // The visible description column is used because a cell in the hidden column 0
@@ -105,8 +104,8 @@ namespace DalriZa {
           // Cleared first so that when nothing remains visible the pane is empty rather than still
           // showing a hidden printout.
           poleWydruk.Clear();
-          if (dgvZnaczniki.CurrentRow != null) {
-            wpisz(dgvZnaczniki.CurrentRow.Index);
+          if (dgvZnaczniki.CurrentRow != null && dgvZnaczniki.CurrentRow.Visible) {
+            wpisz((int)dgvZnaczniki.CurrentRow.Cells[KOLUMNA_NUMER_WIERSZA].Value - 1);
           }
         }
 

@@ -278,7 +278,7 @@ namespace DalriZa
         /// language. With no description only the bare name is shown, for example "ABC" rather than
         /// "ABC ()".
         /// </summary>
-        public string text()
+        public virtual string text()
         {
             this.ustawOpis();
             if (opis == "")
@@ -489,7 +489,7 @@ namespace DalriZa
                 case "S6": opis = Texts.getText("RSNdescriptionS6"); break;
                 case "S7": opis = Texts.getText("RSNdescriptionS7"); break;
                 case "S8": opis = Texts.getText("RSNdescriptionS8"); break;
-                case "S0": opis = Texts.getText("RSNdescriptionS9"); break;
+                case "S0": opis = Texts.getText("RSNdescriptionS0"); break;
                 case "V1": opis = Texts.getText("RSNdescriptionV1"); break;
                 case "V2": opis = Texts.getText("RSNdescriptionV2"); break;
                 case "V3": opis = Texts.getText("RSNdescriptionV3"); break;

@@ -166,9 +166,9 @@ namespace DalriZa
                 if (zn is ZQQ)
                 {
                     // The register line keeps everything from the first '#'; if there is no '#',
-                    // IndexOf returns -1 and Substring throws.
+                    // everything after the Z01 prefix.
                     if (zn.wartosc.StartsWith("Z01"))
-                        kasa = zn.wartosc.Substring(zn.wartosc.IndexOf("#"));
+                        kasa = zn.wartosc.Substring(System.Math.Max(zn.wartosc.IndexOf("#"), 3));
                     else if (zn.wartosc.StartsWith("Z02"))
                         nrKasjera = zn.wartosc.Substring(3);
                 }

@@ -13,7 +13,7 @@ namespace DalriZa
         {
             opis = Texts.getText("EVTdescription");
         }
-        public string text()
+        public override string text()
         {
             string ret = "";
             // Empty defaults keep the switch and detail checks working when EVC or EVD is absent.

@@ -200,10 +200,9 @@ namespace DalriZa
                     listaWyd.Add(new liniaWydruku(justuj2(
                         "R.ENGEDMÉNY",
                          stawkiVAT[key] + aktywnaWaluta + key.ToString()), false, false));
-                    // wart here is the item total after discount, because discount values are
-                    // negative and are subtracted. The surcharge block below uses this reduced
-                    // amount as its base.
-                    wart -= stawkiVAT[key];
+                    // Discount values are negative, so adding them leaves wart as the item total
+                    // after discount, the base of the surcharge block below.
+                    wart += stawkiVAT[key];
                 }
             }
 

@@ -78,11 +78,10 @@ namespace DalriZa
             string value2 = "";
             string paym2 = "";
             plac2 = znajdzZnacznik("DRC");
-            // DRC has to be present, because its value is read before the null check that follows.
-            value2 = plac2.wartosc;
 
             if (plac2 != null)
             {
+                value2 = plac2.wartosc;
                 foreach (znacznik temp in plac2.lista())
                 {
                     if (temp is FE1)

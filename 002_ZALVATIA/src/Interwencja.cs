@@ -19,8 +19,8 @@ namespace ZALVATIA
 
             // Replaces the designer's font-based scaling (6x13 base) with DPI scaling against a 96
             // DPI base, so layout follows the screen DPI rather than the font.
-            this.AutoScaleDimensions = new SizeF(96, 96);
             this.AutoScaleMode = AutoScaleMode.Dpi;
+            this.AutoScaleDimensions = new SizeF(96, 96);
 
             tNumerFabryczny.Text = numerFabryczny;
             tNumerUnikatowy.Text = numerUnikatowy;

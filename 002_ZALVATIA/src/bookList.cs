@@ -107,8 +107,8 @@ namespace ZALVATIA
             Opacity = MainWnd.ustawienia.nieprzezroczystosc;
             // This runs after InitializeComponent, so it replaces the designer's font-based
             // scaling with DPI scaling.
-            AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             AutoScaleMode = AutoScaleMode.Dpi;
+            AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
 
             menuFunkcje.Renderer = new menuRenderer();
 

@@ -985,7 +985,7 @@ namespace ZALVATIA
             // 
             // cPredkosc
             // 
-            this.cPredkosc.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.cPredkosc.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             this.cPredkosc.BackColor = Color.Black;
             this.cPredkosc.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cPredkosc.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(238)));
@@ -1022,7 +1022,7 @@ namespace ZALVATIA
             // 
             // cPort
             // 
-            this.cPort.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.cPort.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             this.cPort.BackColor = Color.Black;
             this.cPort.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cPort.Font = new Font("Microsoft Sans Serif", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(238)));

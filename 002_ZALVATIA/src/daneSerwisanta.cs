@@ -31,8 +31,8 @@ namespace ZALVATIA
             this.Owner = owner;
             this.Opacity = (double)MainWnd.ustawienia.nieprzezroczystosc;
             // Set after InitializeComponent, so it replaces the font scaling chosen there.
-            this.AutoScaleDimensions = new SizeF(96f, 96f);
             this.AutoScaleMode = AutoScaleMode.Dpi;
+            this.AutoScaleDimensions = new SizeF(96f, 96f);
         }
 
         public daneSerwisanta(Okno owner, DaneSerwisantaFirmy dsf, bool zmiana) : this(owner)

@@ -18,8 +18,8 @@ namespace ZALVATIA
             Opacity = (double)MainWnd.ustawienia.nieprzezroczystosc;
             // These are set after InitializeComponent, which sets Font scaling, so DPI scaling is
             // what applies.
-            AutoScaleDimensions = new SizeF(96F, 96F);
             AutoScaleMode = AutoScaleMode.Dpi;
+            AutoScaleDimensions = new SizeF(96F, 96F);
             tNumerFabryczny.Text = numerFabryczny;
             tNumerUnikatowy.Text = numerUnikatowy;
             // A factory number passed in by the caller means the numbers are already known. Load

@@ -43,8 +43,8 @@ namespace ZALVATIA
 
             // Set after InitializeComponent so it replaces the Font scaling mode the designer
             // assigns.
-            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
 
             this.tNumerFabryczny.Text = numerFabryczny;
             this.tStaryNumerUnikatowy.Text = numerUnikatowy;

@@ -56,8 +56,8 @@ namespace ZALVATIA
 			// These lines run after InitializeComponent, so they replace its Font-based scaling
 			// with 96 DPI scaling. Keep them below that call.
 			Opacity = MainWnd.ustawienia.nieprzezroczystosc;
-			AutoScaleDimensions = new SizeF(96F, 96F);
 			AutoScaleMode = AutoScaleMode.Dpi;
+			AutoScaleDimensions = new SizeF(96F, 96F);
 			tNumerFabryczny.Text = numerFabryczny;
 			tNumerUnikatowy.Text = numerUnikatowy;
 			tMiejsceInstalacji.Text = adres;

@@ -214,6 +214,9 @@ namespace ZALVATIA
             // up to 18 attempts.
             int[] szybkosc = new int[] { 9600, 19200, 115200, 28800, 38400, 57600 };
             Parity[] parity = new Parity[] { Parity.Even, Parity.None, Parity.Odd };
+            // The probe configuration is written for register "1"; the command header follows
+            // fileFunctions.numerKasy, which a previous connection left at that register's id.
+            fileFunctions.numerKasy = "1";
 
             foreach (string port in serialPorts)
             {

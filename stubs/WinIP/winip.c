@@ -18,7 +18,8 @@
  * dokumenty/ next to it. What a write command stores the matching read returns; sales add up in
  * the counters, the daily report closes the day into the fiscal memory records (FM.<n>).
  * The device answers on the serial port and LAN address named by the state keys "port" and "lan"
- * (konfig.txt, written by the program in the current directory, names where it looks).
+ * (konfig.txt, written by the program in the current directory, names where it looks); a port
+ * COM<n> is also found under its Linux name /dev/ttyS<n-1>, which Mono's port list gives.
  * Identity (XTR, FNR, YNR, __OWersja) is the factory state: an online printer of type 173.
  */
 #define _GNU_SOURCE
@@ -273,6 +274,8 @@ static const char *opisKodu(int k)
     case 21: return "Timeout odbierania";
     case 22: return "Pod podanym skojarzeniem kasa o innym numerze";
     case 25: return "Rozkaz niedostępny w tej wersji programu kasy";
+    case 47: return "Awaria drukarki";
+    case 48: return "Brak papieru";
     case 65: return "Inny błąd dla operacji TCP/IP";
     case 71: return "Brak raportów w podanym zakresie";
     case 76: return "Podano niewłasciwą datę lub hasło";
@@ -305,6 +308,8 @@ static const char *opisUrzadzenia(int k)
     case 1006: return "Brak raportu dobowego o podanym numerze";
     case 1007: return "Pamięć fiskalna jest zapełniona";
     case 1008: return "Drukarka nie może wystawiać faktur";
+    case 1010: return "Pamięć fiskalna w trybie tylko do odczytu";
+    case 1011: return "Wykonano maksymalną liczbę testów pamięci fiskalnej";
     case 2000: return "Brak połączenia z serwerem";
     case 4002: return "Bitmapa nie jest zaprogramowana";
     default: return opisKodu(k);
@@ -459,6 +464,8 @@ static int odczytRekordu(const Rodzina *rd, Rozkaz *r, Str *odp)
     if (!rec && !strcmp(rd->fam, "Yk")) return 25;
     if (rd->litery) {
         if (!r->np) return 0;
+        /* an online address (yH "w") never written: its sections A street, B town, C post office, empty */
+        if (!rec && !strcmp(rd->fam, "yH") && !strcmp(r->p[0], "w")) { sput(odp, "wA\tB\tC"); return 0; }
         if (!rec) { for (int i = 0; i < r->np; i++) { if (i) sch(odp, '\t'); sput(odp, r->p[i]); } return 0; }
         if (r->p[0][dl] == RS) {
             char *kopia = strdup(rec), *t = strchr(kopia, '\t');
@@ -578,15 +585,31 @@ static int stawka(int i, char *tekst, size_t n)
     return v;
 }
 
+/* read-only fiscal memory: full, or switched by the state key n.tylkoOdczyt (settlement report) */
+static int tylkoOdczyt(void) { return nget("n.tylkoOdczyt") || nget("n.raport") - 1 >= nget("n.pojemnoscFM"); }
+
+/* byte 2 is the mechanism, from the state switches n.brakPapieru (no paper), n.koniecPapieru (a
+   printout stopped when the paper ran out; LCP resumes it), n.awaria and n.glowica (head raised) */
 static unsigned statusBajt(int n)
 {
     switch (n) {
+    case 2: return (nget("n.brakPapieru") ? 2u : 0) | (nget("n.awaria") ? 4u : 0) | (nget("n.koniecPapieru") ? 8u : 0) | (nget("n.glowica") ? 0x10u : 0);
     case 3: return (nget("n.ram") ? 1u : 0) | (nget("n.zwora") ? 8u : 0);
     case 4: return (nget("n.faktury") ? 0x20000u : 0) | (nget("n.apteka") ? 0x40000u : 0);
-    case 6: return (nget("n.raport") - 1 < nget("n.pojemnoscFM") ? 4u : 0) | (nget("n.fiskalna") ? 0 : 8u);
+    case 6: return (tylkoOdczyt() ? 0 : 4u) | (nget("n.fiskalna") ? 0 : 8u);
     default: return 0;
     }
 }
+
+/* 0 when the mechanism can print, else the library's code: 48 no paper, 47 printer failure */
+static int mechanizm(void)
+{
+    if (nget("n.brakPapieru") || nget("n.koniecPapieru")) return 48;
+    return nget("n.awaria") || nget("n.glowica") ? 47 : 0;
+}
+
+/* the device's code for a document it cannot open: fiscal memory full or read-only */
+static int kodTylkoOdczyt(void) { return bladUrz(nget("n.tylkoOdczyt") ? 1010 : 1007, opisUrzadzenia(nget("n.tylkoOdczyt") ? 1010 : 1007)); }
 
 /* ---------------------------------------------------------------- documents and counters */
 
@@ -635,6 +658,7 @@ static void zamknijDok(void)
 static int otworzDok(char typ)
 {
     const char *d = sget("d.typ");
+    if (tylkoOdczyt()) return kodTylkoOdczyt();
     if (d && *d) { if (sumaDok() || sget("d.wydruk")) return 213; zamknijDok(); }
     sset("d.typ", typ == 'F' ? "F" : "P");
     return 0;
@@ -646,10 +670,11 @@ static int liniaDodatkowa(const char *body, Str *w)
     char t[512];
     switch (body[0]) {
     case 'A': {
-        Str u = {0}; char *e;
+        Str u = {0}; char *e, c[8] = "";
         snprintf(t, sizeof t, "%s", body + 2); if ((e = strchr(t, RS))) *e = 0;
         doUtf(&u, t);
-        if (body[1] == 'B' || body[1] == 'D') srodek(w, sc(&u)); else linia(w, sc(&u));
+        pozycja(body, 'C', RS, c, sizeof c);      /* attribute C2: centred */
+        if (c[0] == '2') srodek(w, sc(&u)); else linia(w, sc(&u));
         sfree(&u); return 0; }
     case 'E': sfmt(w, "[kod kreskowy: %s]\n", body + 1); return 0;
     case 'F': sfmt(w, "[kod QR: %s]\n", body + 1); return 0;
@@ -666,6 +691,10 @@ static int liniaDodatkowa(const char *body, Str *w)
 
 /* ---------------------------------------------------------------- sales */
 
+/* amounts and quantities of a sale carry a decimal comma, as the program writes every one: a
+   '.' is invalid data (12) */
+static int kropka(const char *s) { return s && strchr(s, '.') != NULL; }
+
 static int sprzedaz(Rozkaz *r, Str *odp)
 {
     const char *g = par(r, 'G'); char nazwa[256] = "", st[8] = "", il[32] = "", cena[32] = "", jm[32] = "", t[256], k[300];
@@ -677,6 +706,7 @@ static int sprzedaz(Rozkaz *r, Str *odp)
     pozycja(g, 'C', RS, il, sizeof il); pozycja(g, 'D', RS, cena, sizeof cena); pozycja(g, 'G', RS, jm, sizeof jm);
     if (!*nazwa || nazwa[0] == ' ') return 102;
     if (st[0] < 'A' || st[0] > 'G' || stawka(st[0] - 'A', NULL, 0) == -2) return 103;
+    if (kropka(il) || kropka(cena)) return 12;
     ilosc = liczba(il, 3); c = liczba(cena, 2);
     if (c < 0 || c > 9999999999LL) return 109;
     if (ilosc <= 0) return 12;
@@ -686,6 +716,7 @@ static int sprzedaz(Rozkaz *r, Str *odp)
         pozycja(t, 'A', US, a, sizeof a);
         if (pozycja(t, 'B', US, b, sizeof b)) rab = liczba(b, 2);
         else if (pozycja(t, 'C', US, pr, sizeof pr)) rab = (wart * liczba(pr, 2) + 5000) / 10000;
+        if (kropka(b) || kropka(pr)) return 12;
         if (a[0] == '1') rab = -rab;
     }
     snprintf(k, sizeof k, "d.%c", st[0]); ndod(k, wart + rab);
@@ -710,8 +741,9 @@ static int opakowanie(Rozkaz *r)
     if (!h) return 12;
     pozycja(h, 'A', RS, il, sizeof il); pozycja(h, 'B', RS, cena, sizeof cena);
     pozycja(h, 'C', RS, nr, sizeof nr); pozycja(h, 'D', RS, zw, sizeof zw);
+    if (kropka(il) || kropka(cena)) return 12;
     v = (liczba(il, 3) * liczba(cena, 2) + 500) / 1000;
-    if (zw[0] == '1') v = -v;
+    if (zw[0] == '0') v = -v;              /* D0 is a returned package (the program's ZWROT), D1 one sold */
     ndod("d.opak", v);
     sput(&u, v < 0 ? "Zwrot opakowania " : "Opakowanie "); doUtf(&u, nr);
     dwie(&w, sc(&u), kw(v)); sfree(&u);
@@ -732,6 +764,7 @@ static int rabatDok(Rozkaz *r)
     snprintf(k, sizeof k, "d.%c", 'A' + cel);
     if (pozycja(a, 'B', US, b, sizeof b)) v = liczba(b, 2);
     else if (pozycja(a, 'C', US, p, sizeof p)) v = (nget(k) * liczba(p, 2) + 5000) / 10000;
+    if (kropka(b) || kropka(p)) return 12;
     if (fl[0] == '1') v = -v;
     ndod(k, v);
     snprintf(b, sizeof b, "%s %c", kw(v), 'A' + cel);
@@ -747,6 +780,7 @@ static int platnosc(Rozkaz *r, char tag)
     if (!p) return 12;
     pozycja(p, 'B', RS, nazwa, sizeof nazwa); pozycja(p, 'C', RS, kwota, sizeof kwota);
     pozycja(p, 'D', RS, d, sizeof d); pozycja(p, 'I', RS, wal, sizeof wal);
+    if (kropka(kwota)) return 12;
     v = liczba(kwota, 2);
     if (tag == 'K' && !strncasecmp(nazwa, "got", 3)) ndod("n.gotowka", d[0] == '1' ? -v : v);
     doUtf(&u, nazwa); if (d[0] == '1') sput(&u, " (reszta)");
@@ -766,13 +800,14 @@ static int zakonczenie(Rozkaz *r)
     naglowek(&w);
     if (ra[0] == 'B') {
         ndod(fakt ? "n.dz.anulFaktury" : "n.dz.anulowane", 1);
-        tekstWez("d.wydruk", &w);
+        tekstWez("d.wydruk", &w); sset("e.klient", NULL);
         srodek(&w, fakt ? "FAKTURA ANULOWANA" : "PARAGON ANULOWANY");
         kreska(&w, '=');
         drukuj(&w, 0, 0, 1); sfree(&w);
         zamknijDok();
         return 0;
     }
+    if (kropka(ra + 1)) return 12;
     if (ra[1] && llabs(liczba(ra + 1, 2) - suma) > 1) { sfree(&w); return bladUrz(1004, opisUrzadzenia(1004)); }
     nr = nget(fakt ? "n.dz.faktury" : "n.dz.paragony") + 1;
     if (fakt) {
@@ -799,6 +834,8 @@ static int zakonczenie(Rozkaz *r)
     dwie(&w, "SUMA PLN", kw(suma));
     tekstWez("d.platnosci", &w);
     kreska(&w, '-');
+    tekstWez("e.klient", &w); sset("e.klient", NULL);
+    if (nget("d.qr")) linia(&w, "[kod QR e-paragonu]");
     stopka(&w, fakt ? "Faktura" : "Paragon", nr);
     if (!nget("n.fiskalna")) srodek(&w, "NIEFISKALNY");
     kreska(&w, '=');
@@ -1205,6 +1242,10 @@ static int wykonaj(Rozkaz *r, Str *odp)
     /* GS joins several fields into one parameter in YiW and XTW (settings saved as one line) */
     if ((!strcmp(n, "YiW") || !strcmp(n, "XTW")) && r->np == 1 && strchr(r->p[0], GS)) r->np = podziel(r->p[0], GS, r->p, 64);
 
+    /* commands that print stop when the mechanism cannot print (status byte 2) */
+    if ((k = mechanizm()) && (!strcmp(n, "LOR") || !strcmp(n, "LOI") || !strcmp(n, "RNP") || !strcmp(n, "LCO") || !strcmp(n, "LPF")
+        || !strcmp(n, "RRA") || !strcmp(n, "RPP") || !strcmp(n, "DPC") || (!strcmp(n, "VMT") && par(r, 'A') && atoi(par(r, 'A')))
+        || (!strcmp(n, "RRP") && (!par(r, 'J') || (par(r, 'J')[0] != '2' && par(r, 'J')[0] != '4'))))) return k;
     if (!strcmp(n, "YNR") && nget("n.ram")) return 101;
     if (!strcmp(n, "XTR")) r->np = 0;          /* "^": every field */
     if (!strcmp(n, "YNW")) { const char *f = par(r, 'F'), *g = par(r, 'G'); if (!f) return 12; if (!g || g[0] != '1') { Str s = {0}; sch(&s, 'F'); sput(&s, f); sset("R.YN.", s.s); sfree(&s); } return 0; }
@@ -1380,23 +1421,40 @@ static int wykonaj(Rozkaz *r, Str *odp)
     if (!strcmp(n, "LPC")) {
         const char *a = par(r, 'A'); int kod = 0, akt = 0;
         for (int i = 0; i < 7; i++) if (stawka(i, NULL, 0) != -2) akt = 1;
-        if (nget("n.ram")) kod = 101; else if (!akt) kod = 1003; else if (sget("d.typ")) kod = 213;
+        if (nget("n.ram")) kod = 101; else if (!akt) kod = 1003; else if (tylkoOdczyt()) kod = nget("n.tylkoOdczyt") ? 1010 : 1007;
+        else if (mechanizm()) kod = mechanizm(); else if (sget("d.typ")) kod = 213;
         else if (a && atoi(a) == 0 && !nget("n.faktury")) kod = 1008;
         sfmt(odp, "B%d", kod);
         return 0;
     }
     if (!strcmp(n, "LPF")) {
-        const char *a = par(r, 'N'); char b[8] = "1"; FILE *f;
+        const char *a = par(r, 'N'); char b[8] = "1"; FILE *f; int ile = a ? atoi(a + 1) : 0;
+        if (ile < 1 || ile > 99) return 210;
         if (a) pozycja(a, 'B', RS, b, sizeof b);
-        if (a && b[0] != '0' && (f = fopen(plik("paper.txt"), "ab"))) { for (int i = atoi(a + 1); i > 0 && i < 200; i--) fputs("\n", f); fclose(f); }
+        if (b[0] != '0' && (f = fopen(plik("paper.txt"), "ab"))) { for (int i = ile; i > 0; i--) fputs("\n", f); fclose(f); }
+        else if (b[0] == '0') ndod("n.wsuniete", ile);      /* fed back in: nothing reaches the paper */
         return 0;
     }
     if (!strcmp(n, "LCO")) { const char *x = par(r, 'X'); linia(&w, x && x[0] == '2' ? "- - - - - - - - - (cięcie częściowe) - -" : "----------- (cięcie pełne) ------------"); drukuj(&w, 0, 0, 1); sfree(&w); return 0; }
     if (!strcmp(n, "LDO")) { ndod("n.szuflada", 1); return 0; }
-    if (!strcmp(n, "LCP") || !strcmp(n, "LQD") || !strcmp(n, "LPD") || !strcmp(n, "LDD") || !strcmp(n, "LCD") || !strcmp(n, "OLU")) return 0;
+    if (!strcmp(n, "LCP")) { if (nget("n.brakPapieru")) return 48; sset("n.koniecPapieru", NULL); return 0; }
+    if (!strcmp(n, "LQD")) { const char *q = par(r, 'S'); Str u = {0}; sput(&u, "QR "); doUtf(&u, q ? q : ""); sset("s.wyswietlacz", u.s); sfree(&u); return 0; }
+    if (!strcmp(n, "LCD")) {                /* e-receipt client data: A<kind>RS B<text>RS C<1 printed>, kept for the next receipt */
+        Str u = {0}; static const char *rodzaje[] = { "", "Telefon", "E-mail", "Kod klienta", "", "Kod sieci", "Inne" };
+        for (int i = 0; i < r->np; i++) {
+            char a[8] = "", b[256] = "", c[8] = ""; int j;
+            pozycja(r->p[i], 'A', RS, a, sizeof a); pozycja(r->p[i], 'B', RS, b, sizeof b); pozycja(r->p[i], 'C', RS, c, sizeof c);
+            j = atoi(a);
+            if (!*b || c[0] != '1' || j < 1 || j > 6) continue;
+            sfmt(&u, "%s: ", rodzaje[j]); doUtf(&u, b); sch(&u, '\x01');
+        }
+        sset("e.klient", u.n ? u.s : NULL); sfree(&u);
+        return 0;
+    }
+    if (!strcmp(n, "LPD") || !strcmp(n, "LDD") || !strcmp(n, "OLU")) return 0;
 
     /* sale */
-    if (!strcmp(n, "LOR")) { if ((k = otworzDok('P'))) return k; if (par(r, 'Z') && par(r, 'Z')[0] == '1') nset("d.bezWydruku", 1); return 0; }
+    if (!strcmp(n, "LOR")) { if ((k = otworzDok('P'))) return k; if (par(r, 'Z') && par(r, 'Z')[0] == '1') nset("d.bezWydruku", 1); if (par(r, 'Y')) nset("d.qr", 1); return 0; }
     if (!strcmp(n, "LOI")) {
         const char *d = par(r, 'D'); char nr[64] = "";
         if (!nget("n.faktury")) return bladUrz(1008, opisUrzadzenia(1008));
@@ -1442,11 +1500,17 @@ static int wykonaj(Rozkaz *r, Str *odp)
     /* misc */
     if (!strcmp(n, "VAC")) { const char *i = par(r, 'I'); sset("s.kodDostepu", i ? i : ""); return 0; }
     if (!strcmp(n, "VDO")) { ndod(par(r, 'R') ? "n.restarty" : "n.wylaczenia", 1); return 0; }
-    if (!strcmp(n, "VMT")) {
-        const char *a = par(r, 'A');
-        kreska(&w, '='); srodek(&w, "TEST PAMIĘCI"); dwie(&w, a ? a : "", "OK"); kreska(&w, '=');
-        drukuj(&w, 0, 0, 1); sfree(&w);
-        sput(odp, "BOK");
+    if (!strcmp(n, "VMT")) {              /* fiscal memory test: A0 how many were done, A1 one more (256 at most) */
+        const char *a = par(r, 'A'); long long ile = nget("n.testyFM"); char t[32];
+        if (a && atoi(a)) {
+            if (ile >= 256) return bladUrz(1011, opisUrzadzenia(1011));
+            nset("n.testyFM", ++ile);
+            kreska(&w, '='); naglowek(&w); srodek(&w, "TEST PAMIĘCI FISKALNEJ");
+            snprintf(t, sizeof t, "%lld", ile); dwie(&w, "Test nr", t); dwie(&w, "Zapis/odczyt", "OK");
+            stopka(&w, "Wydruk", nget("n.wydruki") + 1); kreska(&w, '=');
+            drukuj(&w, 'N', 0, 1); sfree(&w);
+        }
+        sfmt(odp, "B%lld", ile);
         return 0;
     }
     if (!strcmp(n, "OMO")) {
@@ -1465,6 +1529,18 @@ static int rownyHost(const char *a, const char *b)
     int la = !strcasecmp(a, "localhost") || !strncmp(a, "127.", 4), lb = !strcasecmp(b, "localhost") || !strncmp(b, "127.", 4);
     return !strcasecmp(a, b) || (la && lb);
 }
+
+/* COM<n> is /dev/ttyS<n-1> on Linux, where Mono lists that name (the program upper-cases it
+   and may cut or prefix it: "/DEV/TTYS0", "DEV/TTYS0", "COM/DEV/TTYS0"); 0 for other names */
+static int nrPortu(const char *p)
+{
+    const char *t = NULL, *s;
+    for (s = p; (s = strcasestr(s, "ttyS")); s++) t = s;
+    if (t && t[4] && strspn(t + 4, "0123456789") == strlen(t + 4)) return atoi(t + 4) + 1;
+    if (!strncasecmp(p, "COM", 3) && p[3] && strspn(p + 3, "0123456789") == strlen(p + 3)) return atoi(p + 3);
+    return 0;
+}
+static int rownyPort(const char *a, const char *b) { return !strcasecmp(a, b) || (nrPortu(a) && nrPortu(a) == nrPortu(b)); }
 
 /* the device answers only where konfig.txt's line for this id points at it */
 static int polaczenie(const char *id)
@@ -1491,7 +1567,7 @@ static int polaczenie(const char *id)
             char *port = pola[1], *lista = strdup(sget("port") ? sget("port") : ""), *x;
             if (strchr(port, ':')) *strchr(port, ':') = 0;
             wynik = 21;
-            for (x = strtok(lista, ","); x; x = strtok(NULL, ",")) if (!strcasecmp(x, port)) wynik = 0;
+            for (x = strtok(lista, ","); x; x = strtok(NULL, ",")) if (rownyPort(x, port)) wynik = 0;
             free(lista);
         }
         break;

@@ -15,17 +15,16 @@ namespace DalriZa.Tests
     /// </summary>
     public class AnalysisTests
     {
-        static analizator Shown(Action<analizator> filter = null)
+        static analizator Shown()
         {
             var a = new analizator((List<znacznik>)Fixture.Get(Fixture.Loaded(), "listaZnacznikow"));
             a.Show();
-            filter?.Invoke(a);
             Fixture.Call(a, "buttonShow_Click", null, EventArgs.Empty);
             Application.DoEvents();
             return a;
         }
 
-        static DataGridView Grid(analizator a, string name) => (DataGridView)Fixture.Get(a, name);
+        static DataGridView Grid(Form a, string name) => (DataGridView)Fixture.Get(a, name);
 
         static List<string> Rows(DataGridView g) =>
             g.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToList();
@@ -101,6 +100,245 @@ namespace DalriZa.Tests
             Assert.Contains("KENYER|C|13|" + 4170.ToString("#,##0"), Rows(Grid(a, "dgvAllArticles")));
             Assert.Contains("TOJAS|B/C|28|" + 1360.ToString("#,##0"), Rows(Grid(a, "dgvAllArticles")));
             Assert.Equal(new[] { "BETETDIJ PALACK|D|-18|-900" }, Rows(Grid(a, "dgvAllPackages")));
+            a.Hide();
+        }
+
+        [Fact]
+        public void FilterByNameVatRateWholeDaysAndDayNumbersThenReset()
+        {
+            var a = Shown();
+            Action show = () => { Fixture.Call(a, "buttonShow_Click", null, EventArgs.Empty); Application.DoEvents(); };
+            ((TextBox)Fixture.Get(a, "tName")).Text = "ken";
+            show();
+            Assert.Equal(new[] { "KENYER|C|13|" + 4170.ToString("#,##0") }, Rows(Grid(a, "dgvAllArticles")));
+            Fixture.Call(a, "buttonReset_Click", null, EventArgs.Empty);
+            ((CheckBox)Fixture.Get(a, "cVatRate")).Checked = true;
+            ((ComboBox)Fixture.Get(a, "cVatRates")).SelectedIndex = 1;
+            show();
+            Assert.All(Rows(Grid(a, "dgvAllArticles")), r => Assert.Equal("B", r.Split('|')[1]));
+            Assert.Contains("TEJ|B|7|" + 1780.ToString("#,##0"), Rows(Grid(a, "dgvAllArticles")));
+            ((CheckBox)Fixture.Get(a, "cVatRate")).Checked = false;
+            // a picked date keeps the time of day it had; the period still takes whole days
+            ((RadioButton)Fixture.Get(a, "rDates")).Checked = true;
+            ((DateTimePicker)Fixture.Get(a, "datePickerFrom")).Value = new DateTime(2017, 10, 13, 12, 0, 0);
+            ((DateTimePicker)Fixture.Get(a, "datePickerTo")).Value = new DateTime(2017, 10, 14, 12, 0, 0);
+            show();
+            Assert.Equal(new[] { "2017.10.13", "2017.10.14" }, Rows(Grid(a, "dgvDates")));
+            Assert.Contains("KENYER|C|9|" + 2870.ToString("#,##0"), Rows(Grid(a, "dgvAllArticles")));
+            ((RadioButton)Fixture.Get(a, "rNumber")).Checked = true;
+            ((NumericUpDown)Fixture.Get(a, "numberFrom")).Value = 13;
+            ((NumericUpDown)Fixture.Get(a, "numberTo")).Value = 100;
+            show();
+            Assert.Equal(new[] { "13", "14", "100" }, Rows(Grid(a, "dgvDates")));
+            Fixture.Call(a, "buttonReset_Click", null, EventArgs.Empty);
+            Assert.True(((RadioButton)Fixture.Get(a, "rAll")).Checked);
+            show();
+            Assert.Equal(4, Grid(a, "dgvDates").RowCount);
+        }
+
+        [Fact]
+        public void DayPrintoutsReceiptsOfAnArticleAndGoToADay()
+        {
+            var a = Shown();
+            Day(a, "2017.10.13");
+            Answer(() => Fixture.Call(a, "dgvDates_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 1)), w =>
+            {
+                Assert.Equal(new[] { "NYN", "NYN", "VBN", "NYN", "NFN" }, Rows(Grid(w, "dgvZnaczniki")).Select(r => r.Split('|')[0]));
+                Assert.Contains("0013/00001", ((RichTextBox)Fixture.Get(w, "poleWydruk")).Text);
+                w.Close();
+            });
+            Day(a, "2018.01.08");
+            var g = Grid(a, "dgvArticles");
+            g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "PIZZA").Cells[0];
+            Answer(() => Fixture.Call(a, "dgvArticles_CellDoubleClick", null, new DataGridViewCellEventArgs(0, g.CurrentRow.Index)), w =>
+            {
+                string t = ((RichTextBox)Fixture.Get(w, "poleWydruk")).Text;
+                Assert.Contains("0100/00002", t);
+                Assert.DoesNotContain("0100/00001", t);
+                // the surcharge is reckoned on the total after the discount
+                Assert.Matches(@"FEL\.ALAPJA: +5580\n.*R\.FELÁR\(10%\) +558\n", t);
+                w.Close();
+            });
+            g = Grid(a, "dgvAllArticles");
+            g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "KENYER").Cells[0];
+            Answer(() => Fixture.Call(a, "dgvAllArticles_CellDoubleClick", null, new DataGridViewCellEventArgs(0, g.CurrentRow.Index)), w =>
+            {
+                var d = Grid(w, "dgvDaty");
+                Assert.Equal(new[] { "2017.10.12", "2017.10.13", "2017.10.14", "2018.01.08" }, Rows(d).Select(r => r.Split('|')[0]));
+                d.CurrentCell = d.Rows[1].Cells[0];
+                Fixture.Call(w, "bIdzDo_Click", null, EventArgs.Empty);
+            });
+            Assert.Equal("2017.10.13", Grid(a, "dgvDates").CurrentRow.Cells[0].Value);
+            Assert.Equal(new[] { "KENYER" }, Grid(a, "dgvArticles").SelectedRows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).Where(n => (string)n == "KENYER"));
+            a.Hide();
+        }
+
+        [Fact]
+        public void DayViewerShowsTheChosenRowAfterHidingAndSorting()
+        {
+            var a = Shown();
+            Day(a, "2017.10.13");
+            Answer(() => Fixture.Call(a, "dgvDates_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 1)), w =>
+            {
+                var g = Grid(w, "dgvZnaczniki");
+                var pole = (RichTextBox)Fixture.Get(w, "poleWydruk");
+                ((CheckBox)Fixture.Get(w, "cNYN")).Checked = false;
+                Assert.Equal("VBN", g.CurrentRow.Cells[0].Value);
+                Assert.StartsWith("VISSZÁRU BIZONYLAT", pole.Text);
+                ((CheckBox)Fixture.Get(w, "cNYN")).Checked = true;
+                g.Sort(g.Columns[3], System.ComponentModel.ListSortDirection.Descending);
+                g.CurrentCell = g.Rows[1].Cells[2];
+                Assert.Contains("0013/00004", pole.Text);
+                w.Close();
+            });
+            a.Hide();
+        }
+
+        [Fact]
+        public void ValuesPast999SortAsNumbers()
+        {
+            var a = Shown();
+            var g = Grid(a, "dgvAllArticles");
+            g.Sort(g.Columns[3], System.ComponentModel.ListSortDirection.Descending);
+            var v = g.Rows.Cast<DataGridViewRow>().Select(r => double.Parse((string)r.Cells[3].Value)).ToList();
+            Assert.Equal(v.OrderByDescending(x => x), v);
+            a.Hide();
+        }
+
+        /// <summary>
+        /// The cells of an exported file in reading order.
+        /// </summary>
+        static List<string> Cells(string path)
+        {
+            var c = new List<string>();
+            switch (Path.GetExtension(path))
+            {
+                case ".xlsx":
+                    using (var p = new OfficeOpenXml.ExcelPackage(new FileInfo(path)))
+                        foreach (var ws in p.Workbook.Worksheets)
+                            for (int r = 1; r <= ws.Dimension.End.Row; r++)
+                                for (int k = 1; k <= ws.Dimension.End.Column; k++)
+                                    c.Add(ws.Cells[r, k].Value is double d ? d.ToString("#,##0.##") : "" + ws.Cells[r, k].Value);
+                    break;
+                case ".pdf":
+                    var pdf = new iTextSharp.text.pdf.PdfReader(path);
+                    for (int i = 1; i <= pdf.NumberOfPages; i++)
+                        c.AddRange(Regex.Matches(Encoding.GetEncoding(1252).GetString(pdf.GetPageContent(i)), @"\((.*?)\)Tj").Cast<Match>().Select(m => m.Groups[1].Value));
+                    break;
+                case ".html":
+                    c.AddRange(Regex.Matches(File.ReadAllText(path), ">([^<>]*)<").Cast<Match>().Select(m => m.Groups[1].Value));
+                    break;
+                default:
+                    c.AddRange(File.ReadAllText(path).Split('\n', '|', ';', '\t'));
+                    break;
+            }
+            return c.Select(x => x.Trim()).Where(x => x != "").ToList();
+        }
+
+        /// <summary>
+        /// Whether the cells hold the given ones in order, each within 16 cells of the one before.
+        /// </summary>
+        static bool Holds(List<string> c, params string[] row)
+        {
+            for (int i = c.IndexOf(row[0]); i >= 0; i = c.IndexOf(row[0], i + 1))
+            {
+                int j = i;
+                foreach (string x in row.Skip(1))
+                    if (j >= 0)
+                        j = c.FindIndex(j + 1, Math.Min(16, c.Count - j - 1), y => y == x);
+                if (j >= 0)
+                    return true;
+            }
+            return false;
+        }
+
+        [Fact]
+        public void ExportEachLayoutToEachFormatWithTheGridFigures()
+        {
+            var a = Shown();
+            Day(a, "2018.01.08");
+            // the chosen day's figures, the day by day ones (per day) and the totals
+            var wiersze = new[] { Rows(Grid(a, "dgvArticles")).Concat(Rows(Grid(a, "dgvPackages"))).ToList(), Rows(Grid(a, "dgvArticles")),
+                Rows(Grid(a, "dgvAllArticles")), Rows(Grid(a, "dgvPackages")), Rows(Grid(a, "dgvAllPackages")) };
+            var linie = new[] { new[] { "SZOG", "C", "2018.01.08", "09:10", "0100/00001" }, new[] { "SAJT", "C", "2017.10.12", "09:40", "0012/00002" } };
+            string dir = Path.Combine(Path.GetTempPath(), "dalriza_tests");
+            Directory.CreateDirectory(dir);
+            string[] format = { "XLSX", "Txt", "Csv", "Pdf", "Html" };
+            foreach (string f in format)
+                for (int i = 0; i < 8; i++)
+                {
+                    string plik = Path.Combine(dir, i + "." + f.ToLower());
+                    File.Delete(plik);
+                    Answer(() => Fixture.Call(a, "exportDo" + f + "ToolButton_Click", null, EventArgs.Empty),
+                        Layout(i, "NOTE " + i), SaveAs(plik), Expect(Texts.getText("exportdataSavedSuccessfully")));
+                    var c = Cells(plik);
+                    Assert.Contains("NOTE " + i, c);
+                    if (i < 5)
+                        Assert.All(wiersze[i], r => Assert.True(Holds(c, r.Split('|')[0], r.Split('|')[2], r.Split('|')[3]), f + i + " " + r));
+                    else
+                    {
+                        Assert.True(Holds(c, linie[0]), f + i);
+                        Assert.Equal(i > 5, Holds(c, linie[1]));
+                    }
+                }
+            Assert.Contains(Texts.getText("tabPackages"), Cells(Path.Combine(dir, "4.csv")));
+            Assert.Contains(Texts.getText("exportType") + Texts.getText("exportFormSaleDayByDay").Replace("&", "") + ":", File.ReadAllText(Path.Combine(dir, "1.html")));
+            Directory.Delete(dir, true);
+            a.Hide();
+        }
+
+        [Fact]
+        public void PrintAReportOfTheGrid()
+        {
+            var a = Shown();
+            string tekst = null;
+            Answer(() => Fixture.Call(a, "drukowanieToolButton_Click", null, EventArgs.Empty), Layout(2, "NOTE"), w =>
+            {
+                var doc = ((PrintDialog)Fixture.Get(w, "owner")).Document;
+                tekst = ((RichTextBox)((Delegate)Fixture.Get(doc, "PrintPage")).Target).Text;
+                w.Close();
+            });
+            var c = tekst.Split('\n', '|', '\t').Select(x => x.Trim()).ToList();
+            Assert.Contains("NOTE", c);
+            Assert.All(Rows(Grid(a, "dgvAllArticles")), r => Assert.True(Holds(c, r.Split('|')), r));
+            a.Hide();
+        }
+
+        [Fact]
+        public void ChartsOfSalesReceiptsBestsellersAndPriceHistory()
+        {
+            var a = Shown();
+            Day(a, "2018.01.08");
+            Func<string, Form> chart = m =>
+            {
+                Form okno = null;
+                Answer(() => Fixture.Call(a, m + "_Click", null, EventArgs.Empty), w => { okno = w; w.Close(); });
+                return okno;
+            };
+            Func<Form, string> etykiety = w => string.Join(",", (string[])Fixture.Get(w, "etykiety"));
+            Func<Form, string> wartosci = w => string.Join(",", ((double[])Fixture.Get(w, "wartosci")).Where(v => v != 0));
+            var w1 = chart("godzinowyDlaWybranejDobyToolStripMenuItem");
+            Assert.Equal(24, ((double[])Fixture.Get(w1, "wartosci")).Length);
+            Assert.Equal(new[] { 7280.0, 6138, 4030 }, new[] { 9, 11, 14 }.Select(h => ((double[])Fixture.Get(w1, "wartosci"))[h]));
+            var w2 = chart("dobowyDlaCałegoOkresuToolStripMenuItem");
+            Assert.Equal("2017.10.12,2017.10.13,2017.10.14,2018.01.08", etykiety(w2));
+            Assert.Equal("10419,15280,5430,17448", wartosci(w2));
+            Assert.Equal("1,1,1", wartosci(chart("ilośćParagonówToolStripMenuItem")));
+            Assert.Equal("5,4,3,3", wartosci(chart("iloscParagonowWCalymOkresieMenuItem")));
+            // the top 10 go on while the next ties with the tenth
+            var w5 = chart("bestselleryToolStripMenuItem");
+            Assert.Equal(12, ((string[])Fixture.Get(w5, "etykiety")).Length);
+            Assert.StartsWith("SZOG,TOJAS,ASVANYVIZ,UDITO,TEJ", etykiety(w5));
+            Assert.DoesNotContain("KAVE", etykiety(w5));
+            var w6 = chart("bestselleryZaCałyOkresToolStripMenuItem");
+            Assert.StartsWith("1500,28,14,13,8,7,4,4,3,3,3,3", wartosci(w6));
+            Assert.DoesNotContain("IRODASZER", etykiety(w6));
+            ((TabControl)Fixture.Get(a, "taby")).SelectedIndex = 0;
+            var g = Grid(a, "dgvArticles");
+            g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "KENYER").Cells[0];
+            Func<Form, string> ceny = w => { var p = ((ZedGraph.ZedGraphControl)Fixture.Get(w, "wykresCeny")).GraphPane.CurveList[0].Points; return string.Join(",", Enumerable.Range(0, p.Count).Select(i => p[i].Y)); };
+            Assert.Equal("350", ceny(chart("historiaCenySprzedażyProduktuWWybranymDniuToolStripMenuItem")));
+            Assert.Equal("300,300,300,300,320,320,330,330,350", ceny(chart("historiaCenySprzedażyProduktuWCałymOkresieToolStripMenuItem")));
             a.Hide();
         }
     }

@@ -1,0 +1,45 @@
+#!/usr/bin/env bash
+# Stand-in for the journal analyzer's update server (not the real one): serves a zip of the
+# analyzer's own build output over plain anonymous FTP (vsftpd, Debian package "vsftpd") at the
+# address that Form1.cs names in `adres`, and points that host name at this machine by a line in
+# /etc/hosts. Needs root (port 21, /etc/hosts). Runs in the foreground; Ctrl+C stops the server
+# and takes the /etc/hosts line out again.
+#   bash stubs/ftp/serve.sh [build output dir]   (default: 001_DalriZa/bin/Debug/net48)
+set -e
+root="$(cd "$(dirname "$0")/../.." && pwd)"
+build="$(cd "${1:-$root/001_DalriZa/bin/Debug/net48}" && pwd)"
+command -v vsftpd >/dev/null || { echo "vsftpd is missing: apt-get install -y vsftpd" >&2; exit 1; }
+
+# ftp://HOST/PATH from the code
+adres="$(grep -o 'adres = "ftp://[^"]*"' "$root/001_DalriZa/src/Form1.cs" | sed 's/^adres = "ftp:\/\///; s/"$//')"
+host="${adres%%/*}"
+path="${adres#*/}"
+
+dir="$(mktemp -d)"
+chmod 755 "$dir"
+mkdir -p "$dir/$(dirname "$path")"
+# the top-level files of the build output (DalriZa.exe and the DLLs beside it), as the update unpacks them
+(cd "$build" && find . -maxdepth 1 -type f -printf '%f\n' | xargs /usr/bin/python3 -m zipfile -c "$dir/$path")
+
+line="127.0.0.1 $host # DalriZa update stand-in"
+grep -qxF "$line" /etc/hosts || echo "$line" >> /etc/hosts
+cat > "$dir/vsftpd.conf" <<EOF
+listen=YES
+background=NO
+anonymous_enable=YES
+no_anon_password=YES
+anon_root=$dir
+local_enable=NO
+write_enable=NO
+seccomp_sandbox=NO
+secure_chroot_dir=/var/run/vsftpd/empty
+EOF
+mkdir -p /var/run/vsftpd/empty
+
+cleanup() { grep -vxF "$line" /etc/hosts > "$dir/hosts" || true; cat "$dir/hosts" > /etc/hosts; rm -rf "$dir"; }
+trap cleanup EXIT
+vsftpd "$dir/vsftpd.conf" &
+pid=$!
+trap 'kill $pid 2>/dev/null' INT TERM
+echo "serving ftp://$host/$path ($(stat -c %s "$dir/$path") bytes, from $build); Ctrl+C stops"
+wait $pid
