@@ -1347,8 +1347,8 @@ namespace ZALVATIA
       this.serwisFabrycznyToolStripMenuItem.Text = "Serwis fabryczny";
       this.serwisFabrycznyToolStripMenuItem.Click += new System.EventHandler(this.serwisFabrycznyToolStripMenuItem_Click);
       this.serwisFabrycznyToolStripMenuItem.MouseDown += new System.Windows.Forms.MouseEventHandler(this.menuItem_MouseDown);
-      this.serwisFabrycznyToolStripMenuItem.MouseMove += new System.Windows.Forms.MouseEventHandler(this.MainWnd_MouseMove);
-      this.serwisFabrycznyToolStripMenuItem.MouseUp += new System.Windows.Forms.MouseEventHandler(this.MainWnd_MouseUp);
+      this.serwisFabrycznyToolStripMenuItem.MouseMove += new System.Windows.Forms.MouseEventHandler(this.menuItem_MouseMove);
+      this.serwisFabrycznyToolStripMenuItem.MouseUp += new System.Windows.Forms.MouseEventHandler(this.menuItem_MouseUp);
       // 
       // MainWnd
       // 

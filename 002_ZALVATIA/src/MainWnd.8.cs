@@ -89,8 +89,15 @@ namespace ZALVATIA
             {
                 if (arg == "!phbu!") zaktualizowano = true;
             }
+            // resetAplikacji starts the program again with no argument: an update unpacked by an
+            // earlier run (rejestr.zapiszAktualizacje) also means this run is the updated one
+            if (rejestr.odczytRejestru("aktualizacja") != "" && rejestr.odczytAktualizacji() == "")
+            {
+                zaktualizowano = true;
+                rejestr.usunKlucz("aktualizacja");
+            }
 
-            constants.plikPomocy = Path.Combine(Application.StartupPath, "Stampa.chm");
+            constants.plikPomocy = Path.Combine(Application.StartupPath, "Stampa.htm");
             cur = new Cursor(new MemoryStream(Properties.Resources.del));
             cur2 = Cursors.Default;
 

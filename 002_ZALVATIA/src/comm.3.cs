@@ -62,7 +62,7 @@ namespace ZALVATIA {
                 // For this report type parametryzmiany must hold at least three values or the
                 // indexing throws. The fields are joined with the \x1e record separator.
                 if (typRaportu == c_raportZamkniecieZmiany)
-                    temp_hash = "OA" + parametryzmiany[0] + "\x1eB" + parametryzmiany[1] + "\x1eC" + parametryzmiany[2];
+                    temp_hash = "OA" + parametryzmiany[0] + "\u001EB" + parametryzmiany[1] + "\u001EC" + parametryzmiany[2];
 
                 // An online printer with cel '2' gets the lowercase command and answers with a
                 // file path under key 'P', which is read back from the card. Every other case uses
@@ -134,7 +134,7 @@ namespace ZALVATIA {
                 // carries an empty field. The order is report first, then receipt, separated by
                 // \x1e.
                 if (numerRaportu > 0 && numerParagonu > 0)
-                    temp_hash = "OA" + numerRaportu + "\x1eB" + numerParagonu;
+                    temp_hash = "OA" + numerRaportu + "\u001EB" + numerParagonu;
 
                 if (kodQR) {
                     // Report I17 is used when a QR code is requested and I14 otherwise; both use
@@ -169,7 +169,7 @@ namespace ZALVATIA {
                 // reprint above. If either number is zero or negative, no field is sent, which
                 // asks for the last receipt as the summary says.
                 if (numerRaportu > 0 && numerParagonu > 0)
-                    temp_hash = "A" + numerParagonu + "\x1dB" + numerRaportu;
+                    temp_hash = "A" + numerParagonu + "\u001DB" + numerRaportu;
 
                 zapiszRozkaz(plikIO, "dER", new string[] { temp_hash });
 
@@ -271,9 +271,9 @@ namespace ZALVATIA {
                 while (true) {
                     if (rozliczeniowy)
                         if (typ == r_okresowyskrocony)
-                            zapiszRozkaz(plikIO, podlaczonaDrukarka.typDrukarki == typKasaWirtualnaAndroid3 ? "rPR" : "RPP", new string[] { "E8", "FB" + datad, "GA" + password + "\x1eB" + data });
+                            zapiszRozkaz(plikIO, podlaczonaDrukarka.typDrukarki == typKasaWirtualnaAndroid3 ? "rPR" : "RPP", new string[] { "E8", "FB" + datad, "GA" + password + "\u001EB" + data });
                         else
-                            zapiszRozkaz(plikIO, podlaczonaDrukarka.typDrukarki == typKasaWirtualnaAndroid3 ? "rPR" : "RPP", new string[] { "E2", "FB" + datad, "GA" + password + "\x1eB" + data });
+                            zapiszRozkaz(plikIO, podlaczonaDrukarka.typDrukarki == typKasaWirtualnaAndroid3 ? "rPR" : "RPP", new string[] { "E2", "FB" + datad, "GA" + password + "\u001EB" + data });
                     else
                         zapiszRozkaz(plikIO, podlaczonaDrukarka.typDrukarki == typKasaWirtualnaAndroid3 ? "rPR" : "RPP", new string[] { "E" + typ, "FB" + datad });
 
@@ -322,9 +322,9 @@ namespace ZALVATIA {
                 while (true) {
                     if (rozliczeniowy)
                         if (typ == r_okresowyskrocony)
-                            zapiszRozkaz(plikIO, podlaczonaDrukarka.typDrukarki == typKasaWirtualnaAndroid3 ? "rPR" : "RPP", new string[] { "E8", "FB" + constants.correctData(today.Year) + constants.correctData(today.Month), "GA" + password + "\x1eB" + data });
+                            zapiszRozkaz(plikIO, podlaczonaDrukarka.typDrukarki == typKasaWirtualnaAndroid3 ? "rPR" : "RPP", new string[] { "E8", "FB" + constants.correctData(today.Year) + constants.correctData(today.Month), "GA" + password + "\u001EB" + data });
                         else
-                            zapiszRozkaz(plikIO, podlaczonaDrukarka.typDrukarki == typKasaWirtualnaAndroid3 ? "rPR" : "RPP", new string[] { "E2", "FB" + constants.correctData(today.Year) + constants.correctData(today.Month), "GA" + password + "\x1eB" + data });
+                            zapiszRozkaz(plikIO, podlaczonaDrukarka.typDrukarki == typKasaWirtualnaAndroid3 ? "rPR" : "RPP", new string[] { "E2", "FB" + constants.correctData(today.Year) + constants.correctData(today.Month), "GA" + password + "\u001EB" + data });
                     else
                         zapiszRozkaz(plikIO, "RPP", new string[] { "E" + typ, "FB" + constants.correctData(today.Year) + constants.correctData(today.Month) });
 
@@ -362,11 +362,11 @@ namespace ZALVATIA {
                 while (true) {
                     if (rozliczeniowy)
                         if (typ == r_okresowyskrocony)
-                            zapiszRozkaz(plikIO, podlaczonaDrukarka.typDrukarki == typKasaWirtualnaAndroid3 ? "rPR" : "RPP", new string[] { "E8", "FE" + dataOd + "\x1eF" + dataDo, "GA" + password + "\x1eB" + data });
+                            zapiszRozkaz(plikIO, podlaczonaDrukarka.typDrukarki == typKasaWirtualnaAndroid3 ? "rPR" : "RPP", new string[] { "E8", "FE" + dataOd + "\u001EF" + dataDo, "GA" + password + "\u001EB" + data });
                         else
-                            zapiszRozkaz(plikIO, podlaczonaDrukarka.typDrukarki == typKasaWirtualnaAndroid3 ? "rPR" : "RPP", new string[] { "E2", "FE" + dataOd + "\x1eF" + dataDo, "GA" + password + "\x1eB" + data });
+                            zapiszRozkaz(plikIO, podlaczonaDrukarka.typDrukarki == typKasaWirtualnaAndroid3 ? "rPR" : "RPP", new string[] { "E2", "FE" + dataOd + "\u001EF" + dataDo, "GA" + password + "\u001EB" + data });
                     else
-                        zapiszRozkaz(plikIO, podlaczonaDrukarka.typDrukarki == typKasaWirtualnaAndroid3 ? "rPR" : "RPP", new string[] { "E" + typ, "FE" + dataOd + "\x1eF" + dataDo });
+                        zapiszRozkaz(plikIO, podlaczonaDrukarka.typDrukarki == typKasaWirtualnaAndroid3 ? "rPR" : "RPP", new string[] { "E" + typ, "FE" + dataOd + "\u001EF" + dataDo });
 
                     // The timeout is written before each attempt, 20 for every device except
                     // K2Pay, and the finally block restores it.
@@ -410,11 +410,11 @@ namespace ZALVATIA {
                 while (true) {
                     if (rozliczeniowy)
                         if (typ == r_okresowyskrocony)
-                            zapiszRozkaz(plikIO, podlaczonaDrukarka.typDrukarki == typKasaWirtualnaAndroid3 ? "rPR" : "RPP", new string[] { "E8", "FC" + numerOd + "\x1eD" + numerDo, "GA" + password + "\x1eB" + data });
+                            zapiszRozkaz(plikIO, podlaczonaDrukarka.typDrukarki == typKasaWirtualnaAndroid3 ? "rPR" : "RPP", new string[] { "E8", "FC" + numerOd + "\u001ED" + numerDo, "GA" + password + "\u001EB" + data });
                         else
-                            zapiszRozkaz(plikIO, podlaczonaDrukarka.typDrukarki == typKasaWirtualnaAndroid3 ? "rPR" : "RPP", new string[] { "E2", "FC" + numerOd + "\x1eD" + numerDo, "GA" + password + "\x1eB" + data });
+                            zapiszRozkaz(plikIO, podlaczonaDrukarka.typDrukarki == typKasaWirtualnaAndroid3 ? "rPR" : "RPP", new string[] { "E2", "FC" + numerOd + "\u001ED" + numerDo, "GA" + password + "\u001EB" + data });
                     else
-                        zapiszRozkaz(plikIO, podlaczonaDrukarka.typDrukarki == typKasaWirtualnaAndroid3 ? "rPR" : "RPP", new string[] { "E" + typ, "FC" + numerOd + "\x1eD" + numerDo });
+                        zapiszRozkaz(plikIO, podlaczonaDrukarka.typDrukarki == typKasaWirtualnaAndroid3 ? "rPR" : "RPP", new string[] { "E" + typ, "FC" + numerOd + "\u001ED" + numerDo });
 
                     if (podlaczonaDrukarka.typDrukarki == typK2Pay) {
                         fileFunctions.zapiszKonfig(timeoutBeata);
@@ -463,9 +463,9 @@ namespace ZALVATIA {
                 while (true) {
                     if (rozliczeniowy)
                         if (typ == r_okresowyskrocony)
-                            zapiszRozkaz(plikIO, podlaczonaDrukarka.typDrukarki == typKasaWirtualnaAndroid3 ? "rPR" : "RPP", new string[] { "E8", "FA", "GA" + password + "\x1eB" + data});
+                            zapiszRozkaz(plikIO, podlaczonaDrukarka.typDrukarki == typKasaWirtualnaAndroid3 ? "rPR" : "RPP", new string[] { "E8", "FA", "GA" + password + "\u001EB" + data});
                         else
-                            zapiszRozkaz(plikIO, podlaczonaDrukarka.typDrukarki == typKasaWirtualnaAndroid3 ? "rPR" : "RPP", new string[] { "E2", "FA", "GA" + password + "\x1eB" + data });
+                            zapiszRozkaz(plikIO, podlaczonaDrukarka.typDrukarki == typKasaWirtualnaAndroid3 ? "rPR" : "RPP", new string[] { "E2", "FA", "GA" + password + "\u001EB" + data });
                     else
                         zapiszRozkaz(plikIO, podlaczonaDrukarka.typDrukarki == typKasaWirtualnaAndroid3 ? "rPR" : "RPP", new string[] { "E" + typ, "FA" });
 
@@ -787,7 +787,7 @@ namespace ZALVATIA {
                         linia_bez_tabulacji = "D" + dane_lini[1];
                     // Subfields are joined with the \x1e record separator, the same separator the
                     // other commands use.
-                    zapiszRozkazExt(nazwaPliku, s, new string[] { s1 + "A" + linia_bez_tabulacji + "\x1eC" + dane_lini[4] + "\x1eD" + dane_lini[5] });
+                    zapiszRozkazExt(nazwaPliku, s, new string[] { s1 + "A" + linia_bez_tabulacji + "\u001EC" + dane_lini[4] + "\u001ED" + dane_lini[5] });
                 }
                 else if (linia.typ == 1) // eksperymentalne (ale powinno dzialac na PDFX7)
                     zapiszRozkazExt(nazwaPliku, s, new string[] { s1 + "E" + linia.dane });

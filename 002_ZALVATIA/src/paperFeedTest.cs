@@ -36,7 +36,7 @@ namespace ZALVATIA
       // Saved before the device checks, so the choice is kept even when the device does not
       // answer. For 12 lines fed out this writes "A12|B1".
       string dane = "A" + nIloscLinii.Text + "|B" + (rWysuniecie.Checked ? "1" : "0");
-      rejestr.zapisRejestru("feedtest", dane);
+      rejestr.zapisRejestru("feedTest", dane);
 
       if (!MainWnd.obiektMain.isConnected()) //sprawdzanie co do statusu urządzenia
         return; //urządzenie nie odpowiada

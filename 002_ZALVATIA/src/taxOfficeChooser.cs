@@ -478,9 +478,10 @@ namespace ZALVATIA
             this.Opacity = MainWnd.ustawienia.nieprzezroczystosc;
             // This must come after InitializeComponent, which sets Font scaling at 6x13. Done in
             // the other order, the designer values would win and the layout would scale by font
-            // instead of by 96 DPI.
-            this.AutoScaleDimensions = new System.Drawing.SizeF((float)(96), (float)(96));
+            // instead of by 96 DPI. The mode goes first: Mono scales as soon as the dimensions
+            // are set, by the font's 6x13 against 96x96 while the mode is still Font.
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
+            this.AutoScaleDimensions = new System.Drawing.SizeF((float)(96), (float)(96));
         }
 
         /// <summary>
@@ -597,10 +598,9 @@ namespace ZALVATIA
                 }
             }
 
-            // DisplayedRowCount(true) counts rows currently shown in the viewport, including a
-            // partly shown one, not all visible rows. When it is 1, that row is treated as the
-            // single match.
-            if (dgvKody.DisplayedRowCount(true) == 1)
+            // When exactly one row is left visible, that row is treated as the single match.
+            // (Mono's DisplayedRowCount also counts the hidden rows, so it is not used here.)
+            if (dgvKody.Rows.GetRowCount(DataGridViewElementStates.Visible) == 1)
             {
                 if (last_idx >= 0)
                 {

@@ -89,7 +89,7 @@ static const char *fabryka[] = {
     /* identity: XTR, FNR, YNR */
     "R.XT.", "BDrukarka zastepcza FP\tC173\tDFP-ZAST\tE2\tF1\tGFP\tHONLINE\tI0\tJAPL\x1e^P\tKINT\x1e^F"
              "\tLDrukarka zastepcza (stand-in)\tMZAST-1",
-    "R.FN.", "BZST00000173",
+    "R.FN.", "BZST 00000173",
     "R.YN.", "FKASA01",
     /* hardware of the model: interfaces (YkR), MAC, voltages, lock date, CPU id, line widths */
     "R.Yk.A1", "C\tD\tE\tG", "R.Yk.A3", "C\tD\tF\tG", "R.Yk.A4", "C\tD",
@@ -548,7 +548,8 @@ static void stopka(Str *w, const char *dok, long long nr)
     srodek(w, r && r[0] == 'B' ? r + 1 : "");
 }
 
-/* paper.txt, and the electronic copy of a document */
+/* paper.txt, and the electronic copy of a document ("@<type>\t<number>\t<yymmdd>\t<day, the number of the daily
+   report closing it>"; P receipt, F invoice, R daily report, N other printout, p/f cancelled receipt/invoice) */
 static void drukuj(Str *w, char typ, long long nr, int naPapier)
 {
     FILE *f;
@@ -559,7 +560,7 @@ static void drukuj(Str *w, char typ, long long nr, int naPapier)
     }
     if (typ && (f = fopen(plik("ekopia.txt"), "ab"))) {
         char *kop = strdup(sc(w)), *l, *nast;
-        fprintf(f, "@%c\t%lld\t%s\t%lld\n", typ, nr, czas("%y%m%d"), nget("n.raport"));
+        fprintf(f, "@%c\t%lld\t%s\t%lld\n", typ, nr, czas("%y%m%d"), typ == 'R' ? nr : nget("n.raport"));   /* a daily report is of its own day */
         for (l = kop; l && *l; l = nast) { nast = strchr(l, '\n'); if (nast) *nast++ = 0; fprintf(f, "|%s\n", l); }
         fclose(f); free(kop);
     }
@@ -803,7 +804,7 @@ static int zakonczenie(Rozkaz *r)
         tekstWez("d.wydruk", &w); sset("e.klient", NULL);
         srodek(&w, fakt ? "FAKTURA ANULOWANA" : "PARAGON ANULOWANY");
         kreska(&w, '=');
-        drukuj(&w, 0, 0, 1); sfree(&w);
+        drukuj(&w, fakt ? 'f' : 'p', 0, 1); sfree(&w);
         zamknijDok();
         return 0;
     }
@@ -867,7 +868,7 @@ static int raportDobowy(Str *w)
 {
     long long nr = nget("n.raport"), suma = 0; char k[32]; Str fm = {0};
     if (sget("d.typ")) return 213;
-    if (nr - 1 >= nget("n.pojemnoscFM")) return bladUrz(1007, opisUrzadzenia(1007));
+    if (tylkoOdczyt()) return kodTylkoOdczyt();
     srodek(w, nget("n.fiskalna") ? "RAPORT DOBOWY FISKALNY" : "RAPORT DOBOWY NIEFISKALNY");
     snprintf(k, sizeof k, "%lld", nr); dwie(w, "Numer raportu", k);
     linia(w, "Sprzedaż paragonowa:"); sumyDobowe(w, 'P', &suma);
@@ -1133,7 +1134,7 @@ static int bitmapa(Rozkaz *r, Str *odp, const char *fam, int zapis)
 static int ekopia(Rozkaz *r, int dane)
 {
     const char *y = par(r, 'Y'), *z = par(r, 'Z'); char *e = czytaj(plik("ekopia.txt"), NULL), *l, *nast;
-    char a[32] = "", b[32] = "", typ = 0, ft = 0; long long od = 0, dod = 0, ostatni = -1, i = 0, wyb = -1;
+    char a[32] = "", b[32] = "", typ = 0; const char *ft = NULL; long long od = 0, dod = 0, ostatni = -1, i = 0, wyb = -1;
     Str w = {0}; int ile = 0, bierz = 0;
     if (!y) { free(e); return 12; }
     if (y[0] == 'E' || y[0] == 'F') {
@@ -1147,7 +1148,10 @@ static int ekopia(Rozkaz *r, int dane)
     }
     if (z) {
         char p1[32] = "", p2[32] = "";
-        ft = z[0] == 'A' || z[0] == 'F' ? 'P' : z[0] == 'B' ? 'R' : z[0] == 'J' ? 'N' : z[0] == 'H' ? 'F' : '?';
+        /* the program's filters: A daily reports, B non-fiscal printouts, C fiscal ones, D/E cancelled
+           receipts/invoices, F-G receipts, H-I invoices, J-K printouts numbered from .. to */
+        ft = z[0] == 'A' ? "R" : z[0] == 'B' || z[0] == 'J' ? "N" : z[0] == 'C' ? "PFR" : z[0] == 'D' ? "p" : z[0] == 'E' ? "f"
+           : z[0] == 'F' ? "P" : z[0] == 'H' ? "F" : "";
         if (z[0] == 'F' || z[0] == 'H' || z[0] == 'J') { pozycja(z, z[0], RS, p1, sizeof p1); pozycja(z, z[0] + 1, RS, p2, sizeof p2); od = atoll(p1); dod = atoll(p2); }
     }
     for (l = e; l && *l; l = nast) {
@@ -1159,7 +1163,7 @@ static int ekopia(Rozkaz *r, int dane)
             if (wyb >= 0 || y[0] == 'E' || y[0] == 'F') bierz = i == wyb;
             else if (y[0] == 'A') bierz = strcmp(data, a) >= 0 && strcmp(data, b) <= 0;
             else bierz = doba >= atoll(a) && doba <= atoll(b);
-            if (bierz && ft) bierz = typ == ft && (!od || (nr >= od && nr <= dod));
+            if (bierz && ft) bierz = strchr(ft, typ) && (!od || (nr >= od && nr <= dod));
             i++;
             if (bierz) { ile++; if (dane) linia(&w, "@"); else { kreska(&w, '*'); srodek(&w, "KOPIA"); } }
         } else if (bierz && *l == '|') linia(&w, l + 1);
@@ -1191,23 +1195,42 @@ static int ekopiaLinia(Str *odp)
 
 static int raportOkresowy(Rozkaz *r, Str *w)
 {
-    const char *e = par(r, 'E'), *f = par(r, 'F'), *g = par(r, 'G'); char a[32] = "", b[32] = "";
+    /* E: 1 detailed, 3 short, 4 control sums, 5/6/7 events (all, programming, emergency), 2/8
+       settlement (detailed, short); F: A all, B<yymm> a month, E<yymmdd>RS F<yymmdd> dates,
+       C<n>RS D<m> report numbers */
+    static const char *tytul[] = { "", "RAPORT OKRESOWY SZCZEGÓŁOWY", "RAPORT ROZLICZENIOWY", "RAPORT OKRESOWY SKRÓCONY", "",
+                                   "RAPORT ZDARZEŃ ŁĄCZNY", "RAPORT ZDARZEŃ - PROGRAMOWANIE", "RAPORT ZDARZEŃ AWARYJNYCH",
+                                   "RAPORT ROZLICZENIOWY SKRÓCONY" };
+    const char *e = par(r, 'E'), *f = par(r, 'F'), *g = par(r, 'G'); char a[32] = "", b[32] = "", t[96];
     long long suma[7] = {0}, par_ = 0, ile = 0, nrOd = -1, nrDo = -1; int typ = e ? atoi(e) : 0;
-    if (!f) return 12;
-    if (g) {
-        const char *u = sget("R.FN."); char haslo[8] = "", dane[32] = "";
-        pozycja(g, 'A', RS, haslo, sizeof haslo);
-        int ascii = u && strlen(u) >= 9;
-        for (int i = 0; ascii && i < 4; i++) if ((dane[i] = (char)(u[1 + 2 * i] + u[2 + 2 * i])) & 0x80) ascii = 0;
-        if (ascii && strcmp(haslo, dane)) return 76;
+    if (!f || typ < 1 || typ > 8) return 12;
+    if (typ == 4) return 25;                   /* no control sums in an online printer */
+    if (typ == 2 || typ == 8) {
+        /* settlement: G A<password> RS B<today, yymmdd>; each password character is the sum of two
+           neighbouring digits of the unique number's eight digits */
+        const char *u = sget("R.FN."); char haslo[16] = "", data[16] = "", dane[8] = ""; size_t n = u ? strlen(u) : 0;
+        if (g) { pozycja(g, 'A', RS, haslo, sizeof haslo); pozycja(g, 'B', RS, data, sizeof data); }
+        for (int i = 0; n >= 9 && i < 4; i++) dane[i] = (char)(u[n - 8 + 2 * i] + u[n - 7 + 2 * i]);
+        if (!g || strcmp(haslo, dane) || strcmp(data, czas("%y%m%d"))) return 76;
     }
     if (f[0] == 'B') { snprintf(a, sizeof a, "%.4s01", f + 1); snprintf(b, sizeof b, "%.4s31", f + 1); }
     else if (f[0] == 'E') { pozycja(f, 'E', RS, a, sizeof a); pozycja(f, 'F', RS, b, sizeof b); }
     else if (f[0] == 'C') { char x[32] = "", y[32] = ""; pozycja(f, 'C', RS, x, sizeof x); pozycja(f, 'D', RS, y, sizeof y); nrOd = atoll(x); nrDo = atoll(y); }
+    else if (f[0] != 'A') return 12;
+    if ((f[0] == 'E' && strcmp(a, b) > 0) || (f[0] == 'C' && nrOd > nrDo)) return 12;
     kreska(w, '=');
     naglowek(w);
-    srodek(w, typ == 2 || typ == 8 ? "RAPORT ROZLICZENIOWY" : "RAPORT OKRESOWY");
-    for (long long n = 1; n < nget("n.raport"); n++) {
+    srodek(w, tytul[typ]);
+    if (f[0] == 'A') linia(w, "Zakres: całość");
+    else if (f[0] == 'B') { snprintf(t, sizeof t, "Miesiąc: 20%.2s-%.2s", a, a + 2); linia(w, t); }
+    else if (f[0] == 'E') { snprintf(t, sizeof t, "Od 20%.2s-%.2s-%.2s do 20%.2s-%.2s-%.2s", a, a + 2, a + 4, b, b + 2, b + 4); linia(w, t); }
+    else { snprintf(t, sizeof t, "Od raportu %lld do %lld", nrOd, nrDo); linia(w, t); }
+    if (typ >= 5 && typ <= 7) {                /* the events the printer counts */
+        if (typ != 7) { snprintf(t, sizeof t, "%lld", nget("n.zapisyStawek")); dwie(w, "Zmiany stawek PTU", t);
+                        snprintf(t, sizeof t, "%lld", nget("n.zmianyBazy")); dwie(w, "Zmiany bazy towarowej", t); }
+        if (typ != 6) { snprintf(t, sizeof t, "%lld", nget("n.zerowaniaRAM")); dwie(w, "Zerowania pamięci RAM", t); }
+        ile = 1;
+    } else for (long long n = 1; n < nget("n.raport"); n++) {
         char k[64], *kop, *p[16]; const char *v; int m;
         snprintf(k, sizeof k, "FM.%lld", n);
         if (!(v = sget(k))) continue;
@@ -1216,16 +1239,18 @@ static int raportOkresowy(Rozkaz *r, Str *w)
         ile++;
         for (int i = 0; i < 7 && i + 1 < m; i++) suma[i] += atoll(p[i + 1]) + atoll(strchr(p[i + 1], '/') ? strchr(p[i + 1], '/') + 1 : "0");
         if (m > 8) par_ += atoll(p[8]);
-        snprintf(k, sizeof k, "Raport %lld z 20%.2s-%.2s-%.2s", n, p[0], p[0] + 2, p[0] + 4); linia(w, k);
+        if (typ == 1 || typ == 2) { snprintf(k, sizeof k, "Raport %lld z 20%.2s-%.2s-%.2s", n, p[0], p[0] + 2, p[0] + 4); linia(w, k); }
         free(kop);
     }
     if (!ile) { w->n = 0; if (w->s) w->s[0] = 0; return 71; }
-    {
-        long long razem = 0; char t[64];
+    if (typ < 5 || typ > 7) {
+        long long razem = 0;
         for (int i = 0; i < 7; i++) if (suma[i]) { snprintf(t, sizeof t, "Sprzedaż %c", 'A' + i); dwie(w, t, kw(suma[i])); razem += suma[i]; }
         dwie(w, "RAZEM PLN", kw(razem));
+        snprintf(t, sizeof t, "%lld", ile); dwie(w, "Raportów dobowych", t);
         snprintf(t, sizeof t, "%lld", par_); dwie(w, "Liczba paragonów", t);
     }
+    if (typ == 2 || typ == 8) { srodek(w, "PAMIĘĆ FISKALNA TYLKO DO ODCZYTU"); nset("n.tylkoOdczyt", 1); }
     stopka(w, "Wydruk", nget("n.wydruki") + 1);
     if (!nget("n.fiskalna")) srodek(w, "NIEFISKALNY");
     kreska(w, '=');

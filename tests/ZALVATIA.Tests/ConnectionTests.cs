@@ -17,14 +17,27 @@ namespace ZALVATIA.Tests
         const string Tozsamosc = "Drukarka zastepcza FP (ZST00000173),  ID: KASA01";
 
         /// <summary>
-        /// The program started anew (its desktop functions are registered once per process).
+        /// The program started anew in its own folder. Under the test host it runs from a shadow
+        /// copy without the native stand-ins beside it, and MainWnd_Load moves to
+        /// Application.StartupPath (the host's folder) and names raport.txt there: the stand-ins
+        /// are put beside the copy, and the folder, the report file and the option are set right
+        /// after Load. Its desktop functions are registered once a process.
         /// </summary>
-        static MainWnd Start(bool laczAutomatycznie = false)
+        static MainWnd Start(Fixture fx, bool laczAutomatycznie = false)
         {
+            string bin = Path.GetDirectoryName(new Uri(typeof(MainWnd).Assembly.CodeBase).LocalPath);
+            foreach (string so in new[] { "libWinIP.so", "libcomm.so" })
+                if (!File.Exists(Path.Combine(fx.Program, so))) File.Copy(Path.Combine(bin, so), Path.Combine(fx.Program, so));
             MainWnd.methodList.Clear();
             MainWnd.toolTips.Clear();
+            constants.plikRaportu = "raport.txt";
             var w = new MainWnd(new string[0]);
-            MainWnd.ustawienia.laczAutomatycznie = laczAutomatycznie;
+            w.Load += (s, e) =>
+            {
+                Directory.SetCurrentDirectory(fx.Program);
+                constants.plikRaportu = Path.Combine(fx.Program, "raport.txt");
+                MainWnd.ustawienia.laczAutomatycznie = laczAutomatycznie;
+            };
             w.Show();
             Pompuj(20);
             return w;
@@ -103,7 +116,7 @@ namespace ZALVATIA.Tests
             using (var fx = new Fixture())
             using (var okna = Uzytkownik(new Queue<Action<connectDialog>>(new Action<connectDialog>[] { cd => Lan(cd) })))
             {
-                var w = Start();
+                var w = Start(fx);
                 Fixture.Call(w, "polaczMenuItem_Click", null, EventArgs.Empty);
                 Assert.True(MainWnd.polaczonyZKasa);
                 Assert.Equal(Tozsamosc + " (LAN/127.0.0.1:8000)", Status(w));
@@ -119,7 +132,7 @@ namespace ZALVATIA.Tests
             using (var fx = new Fixture())
             using (var okna = Uzytkownik(new Queue<Action<connectDialog>>(new Action<connectDialog>[] { cd => Com(cd, 1) })))
             {
-                var w = Start();
+                var w = Start(fx);
                 Fixture.Call(w, "polaczMenuItem_Click", null, EventArgs.Empty);
                 Assert.Equal(Tozsamosc + " (COM1)", Status(w));
                 Assert.StartsWith("$KASA01\tCOM1:115200:STX0:1\t8", Konfig(fx));
@@ -137,7 +150,7 @@ namespace ZALVATIA.Tests
             using (var fx = new Fixture())
             using (var okna = Uzytkownik(proby))
             {
-                var w = Start();
+                var w = Start(fx);
                 var bledy = new List<string>();
                 for (int i = 0; i < 4; i++)
                 {
@@ -163,7 +176,7 @@ namespace ZALVATIA.Tests
             using (var okna = Uzytkownik(wykryj, f => f is listaDrukarekDoPolaczenia ? Zrob(() => Fixture.Call(f, "wybierzDrukarke", 0))
                 : f is oknoLaczenia ? ((wyszukiwanie = Okna.Tekst(f)).Contains("Brak portów") ? DialogResult.Cancel : (DialogResult?)null) : null))
             {
-                var w = Start();
+                var w = Start(fx);
                 Fixture.Call(w, "polaczMenuItem_Click", null, EventArgs.Empty);
                 string[] porty = SerialPort.GetPortNames();
                 if (porty.Length == 0)
@@ -186,7 +199,7 @@ namespace ZALVATIA.Tests
             using (var fx = new Fixture())
             using (var okna = Uzytkownik(skrot))
             {
-                var w = Start();
+                var w = Start(fx);
                 Fixture.Call(w, "polaczMenuItem_Click", null, EventArgs.Empty);
                 Assert.False(MainWnd.polaczonyZKasa);
                 var p = w.Controls.OfType<panBut>().Single(b => b.parametryFunkcji != null);
@@ -204,7 +217,7 @@ namespace ZALVATIA.Tests
             using (var fx = new Fixture())
             using (var okna = Uzytkownik(new Queue<Action<connectDialog>>(new Action<connectDialog>[] { cd => Lan(cd) })))
             {
-                Fixture.Call(Start(), "polaczMenuItem_Click", null, EventArgs.Empty);
+                Fixture.Call(Start(fx), "polaczMenuItem_Click", null, EventArgs.Empty);
                 Assert.True(MainWnd.polaczonyZKasa);
                 // What a new process starts with: no config file, no connection state.
                 File.Delete(Path.Combine(fx.Program, "konfig.txt"));
@@ -215,7 +228,7 @@ namespace ZALVATIA.Tests
                 comm.podlaczonaDrukarka = new connectedDevice();
 
                 okna.Teksty.Clear();
-                var w = Start(laczAutomatycznie: true);
+                var w = Start(fx, laczAutomatycznie: true);
                 Assert.Equal(Tozsamosc + " (LAN/127.0.0.1:8000)", Status(w));
                 Assert.DoesNotContain("connectDialog", okna.Wszystkie);
             }
@@ -228,7 +241,7 @@ namespace ZALVATIA.Tests
             using (var fx = new Fixture())
             using (var okna = Uzytkownik(polacz))
             {
-                var w = Start();
+                var w = Start(fx);
                 Fixture.Call(w, "polaczMenuItem_Click", null, EventArgs.Empty);
                 Fixture.Call(w, "menuItemWylaczenieKasy_Click", null, EventArgs.Empty);
                 Assert.Contains("Drukarka przyjęła zlecenie wyłączenia", okna.Wszystkie);
@@ -250,7 +263,7 @@ namespace ZALVATIA.Tests
             using (var okna = Uzytkownik(polacz, f => f is pytanie && Okna.Tekst(f).Contains("pusty identyfikator") ? DialogResult.Yes
                 : f is renameForm r ? Zrob(() => r.tNazwa.Text = "KASA02") ?? DialogResult.OK : null))
             {
-                var w = Start();
+                var w = Start(fx);
                 Fixture.Call(w, "polaczMenuItem_Click", null, EventArgs.Empty);
                 File.WriteAllText(Path.Combine(fx.Stan, "winip_stan.txt"), Stan(fx).Replace("R.YN.\tFKASA01", "R.YN.\tF"));
                 Fixture.Call(w, "polaczMenuItem_Click", null, EventArgs.Empty);

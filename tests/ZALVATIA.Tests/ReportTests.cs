@@ -37,7 +37,7 @@ namespace ZALVATIA.Tests
         /// </summary>
         static Okna Odpowiedzi(DialogResult pytania = DialogResult.No, Func<Form, DialogResult?> inne = null) =>
             new Okna(f => f is Splash ? null : f is pytanie ? (Okna.Tekst(f).Contains("wersj") ? DialogResult.No : pytania)
-                : f is info || f is blad ? DialogResult.OK : inne?.Invoke(f));
+                : f is info || f is blad ? DialogResult.OK : inne == null ? DialogResult.Cancel : inne(f));
 
         [Fact]
         public void Probe()
