@@ -100,7 +100,7 @@ namespace DalriZa
                     return;
                 }
 
-                e.Graphics.DrawString(linia, f, Brushes.Black, new RectangleF(e.MarginBounds.Left, y, e.MarginBounds.Width, wysokosc), sf);
+                e.Graphics.DrawString(linia, f, Brushes.Black, new RectangleF(e.MarginBounds.Left, y, e.MarginBounds.Width, e.MarginBounds.Bottom - y), sf);
                 y += wysokosc;
                 drukowanaLinia++;
             }

@@ -665,6 +665,7 @@ namespace ZALVATIA
                 {
                     resetPoAktualizacji = true;
                     resetAplikacji();
+                    return;
                 }
                 else
                 {

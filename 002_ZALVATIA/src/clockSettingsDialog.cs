@@ -35,6 +35,7 @@ namespace ZALVATIA
             this.skasowanyRam = skasowanyRam;
             dData.Value = DateTime.Today;
             dGodzina.Value = DateTime.Now;
+            cCzasKomputera_CheckedChanged(null, null);
             // Only an online printer synchronises with the server; the type is unknown (0) until
             // a connection has read it.
             bSynchronizuj.Enabled = comm.tojestDrukarkaOnline();

@@ -453,8 +453,8 @@ namespace ZALVATIA
                                     if (!string.IsNullOrEmpty(tabInterfejsow[index - 1]))
                                     {
                                         // Under this version and connection check, the entry is
-                                        // held in wifiTime and sent by itself after the batch,
-                                        // instead of inside it.
+                                        // held in wifiTime and sent by itself, in its own file,
+                                        // before the batch instead of inside it.
                                         if (!podlaczonaDrukarka.numerWersji(1) && tojestDrukarkaOnline() && connectDialog.typPolaczenia == 1)
                                             wifiTime.Add(indeksy[1]);
                                         else
@@ -485,11 +485,14 @@ namespace ZALVATIA
                 if (wifiTime.Count > 0)
                 {
                     _UstawieniePozostawiacOtwartyPortSzeregowy(false);
+                    string plikWifi = fileFunctions.plikTymczasowy();
                     foreach (var czas in wifiTime)
                     {
-                        zapiszRozkaz(plikCommand, "YiW", new string[] { czas }, null);
-                        errorCode = funkcja(plikCommand, plikWynikowy);
+                        zapiszRozkaz(plikWifi, "YiW", new string[] { czas }, null);
+                        errorCode = funkcja(plikWifi, plikWynikowy);
                     }
+                    fileFunctions.skasujPlik(plikWifi, false);
+                    if (errorCode == 0 && !File.Exists(plikCommand)) return true;
                 }
                 // Nothing was queued, for example when every entry was skipped. This returns error
                 // -15 without calling the device.

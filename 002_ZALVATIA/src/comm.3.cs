@@ -488,7 +488,7 @@ namespace ZALVATIA {
                 return errorCode == 0;
             }
             finally {
-                fileFunctions.zapiszKonfig(c_raportZamkniecieZmiany);
+                fileFunctions.zapiszKonfig(timeout);
                 fileFunctions.skasujPlik(plikIO, false);
                 fileFunctions.skasujPlik(wynik, false);
                 opEnd = true;

@@ -412,6 +412,8 @@ namespace ZALVATIA {
                     typWydruku = 6;
                 } else if (rfWydrukiZZakresu.Checked) {
                     typWydruku = 7;
+                } else if (rfWszystkieWydruki.Checked) {
+                    typWydruku = 10;
                 }
                 switch (typWydruku) {
                     case 0:
@@ -437,6 +439,9 @@ namespace ZALVATIA {
                         break;
                     case 7:
                         opis += ", wydruki od nr " + rfNumerOd.Value + " do nr " + rfNumerDo.Value;
+                        break;
+                    case 10:
+                        opis += ", wszystkie wydruki";
                         break;
                 }
 

@@ -97,7 +97,7 @@ namespace ZALVATIA {
 
 		private void cNazwaSerwera_SelectedIndexChanged(object sender, EventArgs e) {
 			int nrSerwera = cNazwaSerwera.SelectedIndex + 1;
-			if (nrSerwera == 0 || nrSerwera == 2) {
+			if (nrSerwera == 1 || nrSerwera == 2) {
 				tAdresSerwera.MaxLength = 200;
 			} else {
 				tAdresSerwera.MaxLength = 64;

@@ -103,7 +103,7 @@ static const char *fabryka[] = {
     "R.XH.x", "x 0", "R.XH.y", "yA10", "R.XH.A", "A 0", "R.XH.B", "BA30\x1e" "C5\x1e" "D1", "R.XH.E", "E\"0\x1e#1",
     "R.XH.F", "FDSTX\x1e" "F192.168.1.100\x1e" "G255.255.255.0\x1e" "H192.168.1.1\x1e" "I192.168.1.1\x1e" "J8000\x1e" "K",
     "R.YY.a", "a.0\x1e/0\x1e" "00\x1e" "10\x1e" "20\x1e" "30\x1e" "60\x1e" "70\x1e" "80\x1e" "90\x1e:0\x1e;0",
-    "R.YY.b", "bAPLN\x1e" "C0000000000", "R.YY.c", "cB000000\x1e" "D0\x1e" "F3\x1e" "H\x1e" "I0\x1e" "J5", "R.YY.K", "K.0\x1e!1",
+    "R.YY.b", "bAPLN\x1e" "C0000000000", "R.YY.c", "cB000000\x1e" "D0\x1e" "F100\x1e" "H\x1e" "I0\x1e" "J10", "R.YY.K", "K.0\x1e!1",
     "R.YA.a", "a.0\x1e!0\x1e(1\x1e)0", "R.YA.b", "bD1,0000\x1e" "KEUR",
     "R.xH.zA1", "zA1\x1e" "BA0\x1f" "B1\x1f" "C0.0.0.0\x1f" "D0.0.0.0\x1f" "E0.0.0.0\x1f" "F0.0.0.0\x1f" "G0.0.0.0\x1f" "H1\x1fI1\x1fJ0\x1fK0"
                 "\x1e" "CA0\x1f" "B0000\x1f" "C000000000000\x1e" "DA0\x1f" "B\x1f" "C\x1f" "D\x1f" "E"
@@ -113,6 +113,8 @@ static const char *fabryka[] = {
     "R.xH.zA1\x1eG3", "zA1\x1eG3\x1eHA\x1f" "B\x1f" "C1\x1f" "D1", "R.xH.zA1\x1eG4", "zA1\x1eG4\x1eHA\x1f" "B\x1f" "C1\x1f" "D1",
     "R.xH.zA1\x1eG5", "zA1\x1eG5\x1eHA\x1f" "B\x1f" "C1\x1f" "D1",
     "R.YC.O0", "PPLN", "R.OS.E1", "Fesb.mf.gov.pl\tG5062",
+    /* services of the serial (A3) and USB (A4) ports: the device's own protocol */
+    "R.Yi.A3|B1", "DAELZAB", "R.Yi.A4|B1", "DAELZAB",
     /* where the model is attached, and its switches */
     "port", "COM1", "lan", "127.0.0.1:8000",
     "n.zwora", "1", "n.cpd", "0", "n.certyfikat", "1", "n.faktury", "1",
@@ -466,6 +468,9 @@ static int odczytRekordu(const Rodzina *rd, Rozkaz *r, Str *odp)
         if (!r->np) return 0;
         /* an online address (yH "w") never written: its sections A street, B town, C post office, empty */
         if (!rec && !strcmp(rd->fam, "yH") && !strcmp(r->p[0], "w")) { sput(odp, "wA\tB\tC"); return 0; }
+        /* a header line (yH "va<n>") or the NIP line ("x", "xi") never written: empty text, no attributes */
+        if (!rec && !strcmp(rd->fam, "yH") && r->p[0][0] == 'v') { sfmt(odp, "%.*s\x1e" "b\x1e" "C0\x1e" "D0\x1e" "E0", dl, r->p[0]); return 0; }
+        if (!rec && !strcmp(rd->fam, "yH") && r->p[0][0] == 'x') { sput(odp, "xi\x1e" "C0\x1e" "D0\x1e" "E0"); return 0; }
         if (!rec) { for (int i = 0; i < r->np; i++) { if (i) sch(odp, '\t'); sput(odp, r->p[i]); } return 0; }
         if (r->p[0][dl] == RS) {
             char *kopia = strdup(rec), *t = strchr(kopia, '\t');
@@ -515,8 +520,8 @@ static void naglowek(Str *w)
             Str u = {0}; char *it[16], *f = pola[i] + (i == 0); int m;
             if (*f && *f != RS) f++;                      /* section A street, B town, C post office */
             if (*f == RS) f++;
-            m = podziel(f, RS, it, 16);
-            for (int j = 0; j < m; j++) if (it[j][0] && it[j][1]) { if (u.n) sch(&u, ' '); doUtf(&u, it[j] + 1); }
+            m = podziel(f, RS, it, 16);                   /* printed: the lower-case items; C, D, E are the line's print attributes */
+            for (int j = 0; j < m; j++) if (islower((unsigned char)it[j][0]) && it[j][1]) { if (u.n) sch(&u, ' '); doUtf(&u, it[j] + 1); }
             if (u.n) srodek(w, sc(&u));
             sfree(&u);
         }
@@ -769,7 +774,9 @@ static int rabatDok(Rozkaz *r)
     if (fl[0] == '1') v = -v;
     ndod(k, v);
     snprintf(b, sizeof b, "%s %c", kw(v), 'A' + cel);
-    dwie(&w, v < 0 ? "Rabat" : "Narzut", b);
+    { Str u = {0}; char o[128] = ""; sput(&u, v < 0 ? "Rabat" : "Narzut");
+      if (pozycja(a, 'D', US, o, sizeof o) && *o) { sch(&u, ' '); doUtf(&u, o); }
+      dwie(&w, sc(&u), b); sfree(&u); }
     tekstDod("d.wydruk", &w); sfree(&w);
     return 0;
 }
@@ -812,10 +819,11 @@ static int zakonczenie(Rozkaz *r)
     if (ra[1] && llabs(liczba(ra + 1, 2) - suma) > 1) { sfree(&w); return bladUrz(1004, opisUrzadzenia(1004)); }
     nr = nget(fakt ? "n.dz.faktury" : "n.dz.paragony") + 1;
     if (fakt) {
-        const char *n = sget("d.nr"), *t = sget("d.opis"); char buf[256];
+        const char *n = sget("d.nr"); char buf[256];
         snprintf(buf, sizeof buf, "FAKTURA VAT nr %s", n ? n : "");
         srodek(&w, buf);
-        if (t) { Str u = {0}; doUtf(&u, t); linia(&w, sc(&u)); sfree(&u); }
+        tekstWez("d.opis", &w);
+        if (sget("d.linia")) linia(&w, sget("d.linia"));
     } else srodek(&w, nget("n.fiskalna") ? "PARAGON FISKALNY" : "NIEFISKALNY");
     if (sget("d.nip")) { Str u = {0}; sput(&u, "NIP nabywcy: "); doUtf(&u, sget("d.nip")); linia(&w, sc(&u)); sfree(&u); }
     kreska(&w, '-');
@@ -837,6 +845,7 @@ static int zakonczenie(Rozkaz *r)
     kreska(&w, '-');
     tekstWez("e.klient", &w); sset("e.klient", NULL);
     if (nget("d.qr")) linia(&w, "[kod QR e-paragonu]");
+    if (nget("d.podpis")) { linia(&w, ""); dwie(&w, "...............", "..............."); dwie(&w, "Podpis sprzedawcy", "Podpis nabywcy"); }
     stopka(&w, fakt ? "Faktura" : "Paragon", nr);
     if (!nget("n.fiskalna")) srodek(&w, "NIEFISKALNY");
     kreska(&w, '=');
@@ -1266,6 +1275,11 @@ static int wykonaj(Rozkaz *r, Str *odp)
 
     /* GS joins several fields into one parameter in YiW and XTW (settings saved as one line) */
     if ((!strcmp(n, "YiW") || !strcmp(n, "XTW")) && r->np == 1 && strchr(r->p[0], GS)) r->np = podziel(r->p[0], GS, r->p, 64);
+    /* the Bluetooth, serial and USB interfaces (A2-A4) have one port: "A3" alone is "A3 B1" */
+    if (!strcmp(fam, "Yi") && r->np && r->np < 64 && r->p[0][0] == 'A' && strcmp(r->p[0], "A1") && (r->np == 1 || r->p[1][0] != 'B')) {
+        static char b1[] = "B1";
+        memmove(r->p + 2, r->p + 1, (r->np - 1) * sizeof *r->p); r->p[1] = b1; r->np++;
+    }
 
     /* commands that print stop when the mechanism cannot print (status byte 2) */
     if ((k = mechanizm()) && (!strcmp(n, "LOR") || !strcmp(n, "LOI") || !strcmp(n, "RNP") || !strcmp(n, "LCO") || !strcmp(n, "LPF")
@@ -1468,7 +1482,7 @@ static int wykonaj(Rozkaz *r, Str *odp)
         Str u = {0}; static const char *rodzaje[] = { "", "Telefon", "E-mail", "Kod klienta", "", "Kod sieci", "Inne" };
         for (int i = 0; i < r->np; i++) {
             char a[8] = "", b[256] = "", c[8] = ""; int j;
-            pozycja(r->p[i], 'A', RS, a, sizeof a); pozycja(r->p[i], 'B', RS, b, sizeof b); pozycja(r->p[i], 'C', RS, c, sizeof c);
+            pozycja(r->p[i] + 1, 'A', RS, a, sizeof a); pozycja(r->p[i] + 1, 'B', RS, b, sizeof b); pozycja(r->p[i] + 1, 'C', RS, c, sizeof c);
             j = atoi(a);
             if (!*b || c[0] != '1' || j < 1 || j > 6) continue;
             sfmt(&u, "%s: ", rodzaje[j]); doUtf(&u, b); sch(&u, '\x01');
@@ -1484,17 +1498,25 @@ static int wykonaj(Rozkaz *r, Str *odp)
         const char *d = par(r, 'D'); char nr[64] = "";
         if (!nget("n.faktury")) return bladUrz(1008, opisUrzadzenia(1008));
         if ((k = otworzDok('F'))) return k;
-        if (d) pozycja(d, 'A', RS, nr, sizeof nr);
-        sset("d.nr", nr);
+        char e[256] = "", pd[8] = ""; Str u = {0};
+        if (d) { pozycja(d, 'A', RS, nr, sizeof nr); pozycja(d, 'D', RS, pd, sizeof pd); pozycja(d, 'E', RS, e, sizeof e); }
+        doUtf(&u, nr); sset("d.nr", sc(&u)); sfree(&u);
+        if (*e) { doUtf(&u, e); sset("d.linia", sc(&u)); sfree(&u); }
+        if (pd[0] == '1') nset("d.podpis", 1);
         return 0;
     }
-    if (!strcmp(n, "LTD")) {
-        const char *p = par(r, 'P'); Str s = {0}; char a[512] = "", b[512] = "";
+    if (!strcmp(n, "LTD")) {                /* P: A seller, B buyer (subfields A, B, ... split by US), C term, D form of payment */
+        static const char *etykiety[] = { "Sprzedawca: ", "Nabywca: ", "Termin płatności: ", "Forma płatności: " };
+        const char *p = par(r, 'P'); Str s = {0};
         if (!sget("d.typ")) return bladUrz(1001, opisUrzadzenia(1001));
-        if (p) { pozycja(p, 'A', RS, a, sizeof a); pozycja(p, 'B', RS, b, sizeof b); }
-        for (char *x = a; *x; x++) if (*x == US) *x = ' ';
-        for (char *x = b; *x; x++) if (*x == US) *x = ' ';
-        sfmt(&s, "Sprzedawca: %s  Nabywca: %s", a, b); sset("d.opis", s.s); sfree(&s);
+        for (int i = 0; p && i < 4; i++) {
+            char t[512] = "", *x;
+            if (!pozycja(p, 'A' + i, RS, t, sizeof t) || !*t) continue;
+            sput(&s, etykiety[i]);
+            for (x = strtok(t, "\x1f"); x; x = strtok(NULL, "\x1f")) { doUtf(&s, i < 2 ? x + 1 : x); sput(&s, ", "); }
+            s.n -= 2; sch(&s, '\x01');
+        }
+        sset("d.opis", s.n ? s.s : NULL); sfree(&s);
         return 0;
     }
     if (!strcmp(n, "LNP")) { const char *o = par(r, 'O'); char a[64] = ""; if (o) pozycja(o, 'A', RS, a, sizeof a); sset("d.nip", a); return 0; }
@@ -1700,10 +1722,11 @@ char *_OpisTekstowyOstatniegoNumeruBledu(int jak)
 }
 
 /* Posnet/Thermal and Elzab byte sequences: "$<code>h\t..\t<len>\t..\t<byte>h:<byte>h..." lines.
-   Cash in "#i<amount>/" and cash out "#d<amount>/" are printed; "#c" and 40h ask for the clock. */
+   Cash in "#i<amount>/" and cash out "#d<amount>/" are printed; 40h asks for the clock, and so
+   does "#c", whose answer comes on the next 5Ch line that reads bytes back. */
 unsigned char __PoSekwSt(const char *we, const char *wy)
 {
-    char *t, *l, *nast; Str odp = {0}; FILE *f; int kod = 0;
+    char *t, *l, *nast, zegar[256] = ""; Str odp = {0}; FILE *f; int kod = 0;
     pthread_mutex_lock(&blokada);
     wczytajStan();
     if (!(t = czytaj(we, NULL))) { pthread_mutex_unlock(&blokada); return 6; }
@@ -1731,11 +1754,13 @@ unsigned char __PoSekwSt(const char *we, const char *wy)
                 srodek(&w, "NIEFISKALNY"); kreska(&w, '=');
                 drukuj(&w, 'N', 0, 1); sfree(&w);
                 sput(&odp, "06h");
-            } else if (h && h[1] == 'c') {
+            } else if (h && h[1] == 'c') {      /* the clock's frame is read back by the next 5Ch line */
                 const char *c = czas("%y%m%d%H%M");
-                sfmt(&odp, "1Bh:50h:31h:23h:%02Xh:%02Xh:3Bh:%02Xh:%02Xh:3Bh:%02Xh:%02Xh:3Bh:%02Xh:%02Xh:3Bh:%02Xh:%02Xh",
+                snprintf(zegar, sizeof zegar, "1Bh:50h:31h:23h:%02Xh:%02Xh:3Bh:%02Xh:%02Xh:3Bh:%02Xh:%02Xh:3Bh:%02Xh:%02Xh:3Bh:%02Xh:%02Xh",
                      c[0], c[1], c[2], c[3], c[4], c[5], c[6], c[7], c[8], c[9]);
-            } else sput(&odp, "06h");
+                sput(&odp, "06h");
+            } else if (!strncasecmp(pola[0], "5Ch", 3) && n > 3 && strtol(pola[3], NULL, 16) && *zegar) { sput(&odp, zegar); *zegar = 0; }
+            else sput(&odp, "06h");
         }
         sput(&odp, "\r\n");
     }

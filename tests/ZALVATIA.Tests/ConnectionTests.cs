@@ -120,7 +120,7 @@ namespace ZALVATIA.Tests
                 Fixture.Call(w, "polaczMenuItem_Click", null, EventArgs.Empty);
                 Assert.True(MainWnd.polaczonyZKasa);
                 Assert.Equal(Tozsamosc + " (LAN/127.0.0.1:8000)", Status(w));
-                Assert.StartsWith("$KASA01\tCOM5:9600:STX6:1\t8\tAnyString\tAnyString:3001:127.0.0.1:8000:", Konfig(fx));
+                Assert.StartsWith("$KASA01\tCOM5:9600:STX6:1\t10\tAnyString\tAnyString:3001:127.0.0.1:8000:", Konfig(fx));
                 new connectDialog(w);
                 Assert.Equal(new[] { "127.0.0.1", "8000" }, new[] { connectDialog.opcje.IP, connectDialog.opcje.portIP });
             }
