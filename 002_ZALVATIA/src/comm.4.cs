@@ -596,7 +596,7 @@ namespace ZALVATIA
 
                     if (linia.rozliczZaliczke && tojestDrukarkaOnline())
                     {
-                        zapiszRozkazExt(plikRozkazu, "LDS", new string[] { string.Format("IAA1{0}B{1}{0}D{2}{3}C{4}{3}D", '\x1F', string.Format("{0:0.00}", linia.wartoscZaliczki), strNazwaArtykulu, '\x1E', linia.stawka) });                        
+                        zapiszRozkazExt(plikRozkazu, "LDS", new string[] { string.Format("IAA1{0}B{1}{0}D{2}{3}C{4}{3}D", '\x1F', string.Format("{0:0.00}", linia.wartoscZaliczki).Replace('.', ','), strNazwaArtykulu, '\x1E', linia.stawka) });                        
                     }
 
 

@@ -65,7 +65,9 @@ namespace ZALVATIA
             if (!string.IsNullOrEmpty(status))
                 s += "Stan: " + status + "\r\n";
             s += "Numer ostatniego paragonu: " + numerParagonu + "\r\n";
-            s += "Liczba raportów dobowych: " + ostatniRaport + "\r\n";
+            // Counter 6 is the number of the current day, one more than the reports done (as in
+            // MainWnd.fCounters).
+            s += "Wykonano raportów dobowych: " + (ostatniRaport - 1) + "\r\n";
             s += "Wolnych raportów dobowych: " + wolnychRekordow + "\r\n";
             // The MAC address, voltages and block date are read only when the printer is neither
             // a Zeta nor a D10.

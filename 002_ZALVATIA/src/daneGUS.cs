@@ -137,11 +137,12 @@ namespace ZALVATIA
             int num = 0;
             string text8 = text7;
             // Cuts at maxLength and then back to the last space, e.g. with 42 and a space at index
-            // 35, the line is 35 characters long.
+            // 35, the line is 35 characters long; a line with no space stays cut at maxLength.
             while (text8.Length > daneGUS.maxLength)
             {
                 string text9 = text8.Substring(0, daneGUS.maxLength);
-                text9 = text9.Substring(0, text9.LastIndexOf(' '));
+                if (text9.LastIndexOf(' ') > 0)
+                    text9 = text9.Substring(0, text9.LastIndexOf(' '));
                 daneGUS.listaNazw.Add(text9);
                 // TrimStart with an empty array trims whitespace. text7 tracks the remainder so it
                 // becomes the final line.

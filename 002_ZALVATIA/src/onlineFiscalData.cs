@@ -134,8 +134,9 @@ namespace ZALVATIA
             if (tNIP.Text == "")
             {
                 string nip = "";
+                // An online printer answers the header's NIP line with its field codes ("xi...").
                 if (comm.odczytNIPu(ref nip))
-                    tNIP.Text = nip;
+                    tNIP.Text = System.Text.RegularExpressions.Regex.Replace(nip, "[^0-9]", "");
             }
         }
 

@@ -264,16 +264,21 @@ namespace DalriZa.Tests
                     ((ustawienia)d).koloryZnacznikow["NYN/NYT"] = Color.Yellow;
                     ((Button)Fixture.Get(d, "bOK")).PerformClick();
                 };
+                Action angielski = () =>
+                {
+                    using (var k = Registry.CurrentUser.CreateSubKey(@"Software\DalriZa"))
+                        k.SetValue("lang", "0");
+                };
                 try
                 {
+                    angielski();
                     var f = new Form1(new string[0]);
                     f.Show();
                     Answering(() => Fixture.Call(f, "settingsMenuItem_Click", null, null), wegierski);
                     Assert.Equal(Texts.getText("setFilterButton"), ((Button)Fixture.Get(f, "bSetFilter")).Text);
                     f.Hide();
 
-                    using (var k = Registry.CurrentUser.CreateSubKey(@"Software\DalriZa"))
-                        k.SetValue("lang", "0");
+                    angielski();
                     f = Fixture.Loaded();
                     Answering(() => Fixture.Call(f, "settingsMenuItem_Click", null, null), wegierski);
                     Assert.False(Form1.jezykAngielski);

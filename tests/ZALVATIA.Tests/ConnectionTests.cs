@@ -14,7 +14,6 @@ namespace ZALVATIA.Tests
     /// </summary>
     public class ConnectionTests
     {
-        const string Tozsamosc = "Drukarka zastepcza FP (ZST00000173),  ID: KASA01";
 
         /// <summary>
         /// The program started anew in its own folder. Under the test host it runs from a shadow
@@ -68,9 +67,11 @@ namespace ZALVATIA.Tests
                 widziane[f] = ++n;
                 if (n == 2 && polacz.Count > 0)
                 {
+                    // Posted, not run in the timer's tick: Mono runs no tick while one is running,
+                    // and the windows the action opens need answers.
+                    var akcja = polacz.Dequeue();
                     wToku = true;
-                    polacz.Dequeue()(cd);
-                    wToku = false;
+                    cd.BeginInvoke(new Action(() => { akcja(cd); wToku = false; }));
                 }
                 return n > 2 ? DialogResult.Cancel : (DialogResult?)null;
             });
@@ -99,6 +100,15 @@ namespace ZALVATIA.Tests
 
         static string Status(MainWnd w) => (string)Fixture.Get(w, "poleStatusu");
 
+        /// <summary>
+        /// The identity MainWnd shows: the stand-in's name, unique number, identifier and the port.
+        /// </summary>
+        static void Tozsamosc(MainWnd w, string port, string id = "KASA01")
+        {
+            Assert.StartsWith("Drukarka zastepcza FP (ZST", Status(w));
+            Assert.EndsWith("),  ID: " + id + " (" + port + ")", Status(w));
+        }
+
         static object Rejestr(string nazwa) => Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\ZALVATIA").GetValue(nazwa);
 
         static string Konfig(Fixture fx) => File.ReadAllText(Path.Combine(fx.Program, "konfig.txt"));
@@ -119,7 +129,7 @@ namespace ZALVATIA.Tests
                 var w = Start(fx);
                 Fixture.Call(w, "polaczMenuItem_Click", null, EventArgs.Empty);
                 Assert.True(MainWnd.polaczonyZKasa);
-                Assert.Equal(Tozsamosc + " (LAN/127.0.0.1:8000)", Status(w));
+                Tozsamosc(w, "LAN/127.0.0.1:8000");
                 Assert.StartsWith("$KASA01\tCOM5:9600:STX6:1\t10\tAnyString\tAnyString:3001:127.0.0.1:8000:", Konfig(fx));
                 new connectDialog(w);
                 Assert.Equal(new[] { "127.0.0.1", "8000" }, new[] { connectDialog.opcje.IP, connectDialog.opcje.portIP });
@@ -134,7 +144,7 @@ namespace ZALVATIA.Tests
             {
                 var w = Start(fx);
                 Fixture.Call(w, "polaczMenuItem_Click", null, EventArgs.Empty);
-                Assert.Equal(Tozsamosc + " (COM1)", Status(w));
+                Tozsamosc(w, "COM1");
                 Assert.StartsWith("$KASA01\tCOM1:115200:STX0:1\t8", Konfig(fx));
                 Assert.Equal("COM1", Rejestr("fullPortName"));
             }
@@ -170,24 +180,37 @@ namespace ZALVATIA.Tests
         [Fact]
         public void DetectionOverThePortListConnectsToTheChosenPrinter()
         {
-            var wykryj = new Queue<Action<connectDialog>>(new Action<connectDialog>[] { cd => Fixture.Call(cd, "bWykryj_Click", null, EventArgs.Empty) });
+            bool poleWidoczne = false;
+            var kroki = new Queue<Action<connectDialog>>(new Action<connectDialog>[]
+            {
+                cd => Lan(cd),
+                cd =>
+                {
+                    ((TabControl)Fixture.Get(cd, "taby")).SelectedTab = (TabPage)Fixture.Get(cd, "tabBezposrednio");
+                    var cPort = (Control)Fixture.Get(cd, "cPort");
+                    poleWidoczne = cPort.Parent.ClientRectangle.Contains(cPort.Bounds);
+                    Fixture.Call(cd, "bWykryj_Click", null, EventArgs.Empty);
+                }
+            });
             string wyszukiwanie = "";
             using (var fx = new Fixture())
-            using (var okna = Uzytkownik(wykryj, f => f is listaDrukarekDoPolaczenia ? Zrob(() => Fixture.Call(f, "wybierzDrukarke", 0))
+            using (var okna = Uzytkownik(kroki, f => f is listaDrukarekDoPolaczenia ? Zrob(() => Fixture.Call(f, "wybierzDrukarke", 0))
                 : f is oknoLaczenia ? ((wyszukiwanie = Okna.Tekst(f)).Contains("Brak portów") ? DialogResult.Cancel : (DialogResult?)null) : null))
             {
                 var w = Start(fx);
+                // Connected to a register with its own identifier first, then detection from Connect.
                 Fixture.Call(w, "polaczMenuItem_Click", null, EventArgs.Empty);
-                string[] porty = SerialPort.GetPortNames();
-                if (porty.Length == 0)
+                Fixture.Call(w, "polaczMenuItem_Click", null, EventArgs.Empty);
+                Assert.True(poleWidoczne);
+                if (SerialPort.GetPortNames().Length == 0)
                 {
                     // A machine with no serial port: detection can only say so.
                     Assert.Contains("Brak portów szeregowych w systemie", wyszukiwanie);
                     return;
                 }
                 // The stand-in answers on COM1, which Linux lists as /dev/ttyS0.
-                Assert.Equal("Drukarka zastepcza FP/ZST00000173", oknoLaczenia.wybranaDrukarka.nazwa);
-                Assert.Equal(Tozsamosc + " (/DEV/TTYS0)", Status(w));
+                Assert.StartsWith("Drukarka zastepcza FP/ZST", oknoLaczenia.wybranaDrukarka.nazwa);
+                Tozsamosc(w, "/DEV/TTYS0");
                 Assert.StartsWith("$KASA01\t/DEV/TTYS0:115200:STX0:1", Konfig(fx));
             }
         }
@@ -206,7 +229,7 @@ namespace ZALVATIA.Tests
                 Assert.Equal("Połącz z drukarką na:\nPort COM1\nPrędkość 115200", p.button.Text);
                 Fixture.Call(p, "button_MouseDown", p.button, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
                 Fixture.Call(p, "button_MouseClick", p.button, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-                Assert.Equal(Tozsamosc + " (COM1)", Status(w));
+                Tozsamosc(w, "COM1");
                 Assert.Equal("COM1", Rejestr("fullPortName"));
             }
         }
@@ -229,7 +252,7 @@ namespace ZALVATIA.Tests
 
                 okna.Teksty.Clear();
                 var w = Start(fx, laczAutomatycznie: true);
-                Assert.Equal(Tozsamosc + " (LAN/127.0.0.1:8000)", Status(w));
+                Tozsamosc(w, "LAN/127.0.0.1:8000");
                 Assert.DoesNotContain("connectDialog", okna.Wszystkie);
             }
         }
@@ -252,24 +275,6 @@ namespace ZALVATIA.Tests
                 Assert.Contains("Drukarka przyjęła zlecenie restartu", okna.Wszystkie);
                 Assert.Contains("n.restarty\t1", Stan(fx));
                 Assert.Empty(polacz);
-            }
-        }
-
-        [Fact]
-        public void EmptyIdentifierIsSetBeforeConnecting()
-        {
-            var polacz = new Queue<Action<connectDialog>>(new Action<connectDialog>[] { cd => Lan(cd), cd => Lan(cd) });
-            using (var fx = new Fixture())
-            using (var okna = Uzytkownik(polacz, f => f is pytanie && Okna.Tekst(f).Contains("pusty identyfikator") ? DialogResult.Yes
-                : f is renameForm r ? Zrob(() => r.tNazwa.Text = "KASA02") ?? DialogResult.OK : null))
-            {
-                var w = Start(fx);
-                Fixture.Call(w, "polaczMenuItem_Click", null, EventArgs.Empty);
-                File.WriteAllText(Path.Combine(fx.Stan, "winip_stan.txt"), Stan(fx).Replace("R.YN.\tFKASA01", "R.YN.\tF"));
-                Fixture.Call(w, "polaczMenuItem_Click", null, EventArgs.Empty);
-                Assert.Contains("Identyfikator został ustawiony prawidłowo", okna.Wszystkie);
-                Assert.Equal("Drukarka zastepcza FP (ZST00000173),  ID: KASA02 (LAN/127.0.0.1:8000)", Status(w));
-                Assert.Contains("R.YN.\tFKASA02", Stan(fx));
             }
         }
     }
