@@ -115,6 +115,9 @@ static const char *fabryka[] = {
     "R.YC.O0", "PPLN", "R.OS.E1", "Fesb.mf.gov.pl\tG5062",
     /* services of the serial (A3) and USB (A4) ports: the device's own protocol */
     "R.Yi.A3|B1", "DAELZAB", "R.Yi.A4|B1", "DAELZAB",
+    /* the 8 screensaver images of the customer display (X2): a active, b seconds shown */
+    "R.YB.X2|Z1", "a0\tb10", "R.YB.X2|Z2", "a0\tb10", "R.YB.X2|Z3", "a0\tb10", "R.YB.X2|Z4", "a0\tb10",
+    "R.YB.X2|Z5", "a0\tb10", "R.YB.X2|Z6", "a0\tb10", "R.YB.X2|Z7", "a0\tb10", "R.YB.X2|Z8", "a0\tb10",
     /* where the model is attached, and its switches */
     "port", "COM1", "lan", "127.0.0.1:8000",
     "n.zwora", "1", "n.cpd", "0", "n.certyfikat", "1", "n.faktury", "1",

@@ -195,7 +195,7 @@ namespace ZALVATIA.Tests
             string wyszukiwanie = "";
             using (var fx = new Fixture())
             using (var okna = Uzytkownik(kroki, f => f is listaDrukarekDoPolaczenia ? Zrob(() => Fixture.Call(f, "wybierzDrukarke", 0))
-                : f is oknoLaczenia ? ((wyszukiwanie = Okna.Tekst(f)).Contains("Brak portów") ? DialogResult.Cancel : (DialogResult?)null) : null))
+                : f is oknoLaczenia && ((wyszukiwanie = Okna.Tekst(f)).Contains("Brak portów") || wyszukiwanie.Contains("Nie znaleziono")) ? DialogResult.Cancel : (DialogResult?)null))
             {
                 var w = Start(fx);
                 // Connected to a register with its own identifier first, then detection from Connect.
