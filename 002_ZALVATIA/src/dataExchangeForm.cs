@@ -124,7 +124,7 @@ namespace ZALVATIA
             pliki[11] = foo[0] + "4." + foo[1];
             pliki[12] = plikStawek;
             pliki[13] = plikWygaszaczaZeta;
-            pliki[14] = constants.plikDanychFiskalizacji;
+            pliki[14] = constants.plikUstawienFiskalizacjiOnline;
 
             this.odczytWszystkiego = odczytWszystkiego;
             this.zapisWszystkiego  = zapisWszystkiego;
@@ -1013,6 +1013,7 @@ namespace ZALVATIA
                                         wyniki[nrZnacznika].Text = "Zapis... (" + (numerWygaszacza) + "/8)";
                                         if (File.Exists(nowaNazwa))
                                         {
+                                            danePlikuGraf = File.ReadAllBytes(nowaNazwa);
                                             comm.opEnd = false;
                                             comm.wartosc = 0;
                                             przerwij = false;

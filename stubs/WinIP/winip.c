@@ -1564,6 +1564,16 @@ static int wykonaj(Rozkaz *r, Str *odp)
         return 0;
     }
     if (!strcmp(n, "OMO")) {
+        if (par(r, 'V')) {                     /* start the update: the module takes the firmware file found in DATA2/RS9113 */
+            DIR *d = opendir(plik("karta/DATA2/RS9113")); struct dirent *de; char w[64];
+            while (d && (de = readdir(d))) {
+                char *k = strstr(de->d_name, ".rps"), *p = k;
+                int kropki = 0;
+                while (p && p > de->d_name && kropki < 3) if (*--p == '.') kropki++;
+                if (k && kropki == 3) { snprintf(w, sizeof w, "%.*s", (int)(k - p - 1), p + 1); sset("s.wifi", w); }
+            }
+            if (d) closedir(d);
+        }
         if (par(r, 'U')) sfmt(odp, "U%s", sget("s.wifi") ? sget("s.wifi") : "");
         else if (par(r, 'W')) sput(odp, "W0");
         return 0;
@@ -1777,3 +1787,13 @@ unsigned char __PoSekwSt(const char *we, const char *wy)
 
 /* msvcr70.dll _fpreset (panBut.cs, MainWnd): resets the floating-point environment */
 int _fpreset(void) { return fesetenv(FE_DFL_ENV); }
+
+/* user32.dll RegisterWindowMessage (comm.cs, fileFunctions.cs; the file transfers of the certificates, the
+   WiFi firmware and the factory service name their progress message): the same name always gives the same
+   number, in the range Windows gives registered messages (0xC000-0xFFFF) */
+unsigned RegisterWindowMessage(const char *nazwa)
+{
+    unsigned h = 5381;
+    for (; nazwa && *nazwa; nazwa++) h = h * 33 + (unsigned char)*nazwa;
+    return 0xC000 + h % 0x4000;
+}

@@ -17,7 +17,9 @@ namespace DalriZa.Tests
     {
         static analizator Shown()
         {
-            var a = new analizator((List<znacznik>)Fixture.Get(Fixture.Loaded(), "listaZnacznikow"));
+            var f = Fixture.Loaded();
+            f.Hide();
+            var a = new analizator((List<znacznik>)Fixture.Get(f, "listaZnacznikow"));
             a.Show();
             Fixture.Call(a, "buttonShow_Click", null, EventArgs.Empty);
             Application.DoEvents();
@@ -143,8 +145,18 @@ namespace DalriZa.Tests
             Day(a, "2017.10.13");
             Answer(() => Fixture.Call(a, "dgvDates_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 1)), w =>
             {
-                Assert.Equal(new[] { "NYN", "NYN", "VBN", "NYN", "NFN" }, Rows(Grid(w, "dgvZnaczniki")).Select(r => r.Split('|')[0]));
-                Assert.Contains("0013/00001", ((RichTextBox)Fixture.Get(w, "poleWydruk")).Text);
+                var z = Grid(w, "dgvZnaczniki");
+                var pole = (RichTextBox)Fixture.Get(w, "poleWydruk");
+                Assert.Equal(new[] { "NYN", "NYN", "VBN", "NYN", "NFN" }, Rows(z).Select(r => r.Split('|')[0]));
+                Assert.Contains("0013/00001", pole.Text);
+                // hiding the receipts moves to the first row left; a sorted row shows its own printout
+                ((CheckBox)Fixture.Get(w, "cNYN")).Checked = false;
+                Assert.Equal("VBN", z.CurrentRow.Cells[0].Value);
+                Assert.StartsWith("VISSZÁRU BIZONYLAT", pole.Text);
+                ((CheckBox)Fixture.Get(w, "cNYN")).Checked = true;
+                z.Sort(z.Columns[3], System.ComponentModel.ListSortDirection.Descending);
+                z.CurrentCell = z.Rows[1].Cells[2];
+                Assert.Contains("0013/00004", pole.Text);
                 w.Close();
             });
             Day(a, "2018.01.08");
@@ -169,28 +181,7 @@ namespace DalriZa.Tests
                 Fixture.Call(w, "bIdzDo_Click", null, EventArgs.Empty);
             });
             Assert.Equal("2017.10.13", Grid(a, "dgvDates").CurrentRow.Cells[0].Value);
-            Assert.Equal(new[] { "KENYER" }, Grid(a, "dgvArticles").SelectedRows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).Where(n => (string)n == "KENYER"));
-            a.Hide();
-        }
-
-        [Fact]
-        public void DayViewerShowsTheChosenRowAfterHidingAndSorting()
-        {
-            var a = Shown();
-            Day(a, "2017.10.13");
-            Answer(() => Fixture.Call(a, "dgvDates_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 1)), w =>
-            {
-                var g = Grid(w, "dgvZnaczniki");
-                var pole = (RichTextBox)Fixture.Get(w, "poleWydruk");
-                ((CheckBox)Fixture.Get(w, "cNYN")).Checked = false;
-                Assert.Equal("VBN", g.CurrentRow.Cells[0].Value);
-                Assert.StartsWith("VISSZÁRU BIZONYLAT", pole.Text);
-                ((CheckBox)Fixture.Get(w, "cNYN")).Checked = true;
-                g.Sort(g.Columns[3], System.ComponentModel.ListSortDirection.Descending);
-                g.CurrentCell = g.Rows[1].Cells[2];
-                Assert.Contains("0013/00004", pole.Text);
-                w.Close();
-            });
+            Assert.Contains("KENYER", Grid(a, "dgvArticles").SelectedRows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
             a.Hide();
         }
 

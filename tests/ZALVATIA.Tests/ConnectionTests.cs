@@ -193,6 +193,7 @@ namespace ZALVATIA.Tests
                 }
             });
             string wyszukiwanie = "";
+            oknoLaczenia.wybranaDrukarka = null;
             using (var fx = new Fixture())
             using (var okna = Uzytkownik(kroki, f => f is listaDrukarekDoPolaczenia ? Zrob(() => Fixture.Call(f, "wybierzDrukarke", 0))
                 : f is oknoLaczenia && ((wyszukiwanie = Okna.Tekst(f)).Contains("Brak portów") || wyszukiwanie.Contains("Nie znaleziono")) ? DialogResult.Cancel : (DialogResult?)null))
@@ -209,7 +210,7 @@ namespace ZALVATIA.Tests
                     return;
                 }
                 // The stand-in answers on COM1, which Linux lists as /dev/ttyS0.
-                Assert.StartsWith("Drukarka zastepcza FP/ZST", oknoLaczenia.wybranaDrukarka.nazwa);
+                Assert.StartsWith("Drukarka zastepcza FP/ZST", oknoLaczenia.wybranaDrukarka?.nazwa);
                 Tozsamosc(w, "/DEV/TTYS0");
                 Assert.StartsWith("$KASA01\t/DEV/TTYS0:115200:STX0:1", Konfig(fx));
             }

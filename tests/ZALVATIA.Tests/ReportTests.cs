@@ -26,6 +26,7 @@ namespace ZALVATIA.Tests
             MainWnd.methodList.Clear();
             MainWnd.toolTips.Clear();
             var w = new MainWnd(new string[0]);
+            Fixture.Set(w, "juzSprawdzalemAktualizacje", true);   // no update check: its question would stay open
             w.Load += (s, e) =>
             {
                 Directory.SetCurrentDirectory(fx.Program);
