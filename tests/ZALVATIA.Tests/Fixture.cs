@@ -34,6 +34,32 @@ namespace ZALVATIA.Tests
         }
 
         /// <summary>
+        /// MainWnd as Program makes it, shown; its start works in the test's folder. The
+        /// function tables are static, so they are emptied for each new window.
+        /// </summary>
+        public MainWnd Start(bool laczAutomatycznie = false)
+        {
+            MainWnd.methodList.Clear();
+            MainWnd.toolTips.Clear();
+            constants.plikRaportu = "raport.txt";
+            var w = new MainWnd(new string[0]);
+            w.Load += (s, e) =>
+            {
+                Directory.SetCurrentDirectory(Program);
+                constants.plikRaportu = Path.Combine(Program, "raport.txt");
+                MainWnd.ustawienia.laczAutomatycznie = laczAutomatycznie;
+            };
+            w.Show();
+            Pompuj(20);
+            return w;
+        }
+
+        public static void Pompuj(int ile)
+        {
+            for (int i = 0; i < ile; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+        }
+
+        /// <summary>
         /// What the stand-in printed so far.
         /// </summary>
         public string Papier => File.Exists(Path.Combine(Stan, "paper.txt")) ? File.ReadAllText(Path.Combine(Stan, "paper.txt")) : "";

@@ -11,9 +11,7 @@ namespace ZALVATIA.Tests
             using (var fx = new Fixture())
             using (var okna = new Okna())
             {
-                var w = new MainWnd(new string[0]);
-                w.Show();
-                for (int i = 0; i < 30; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                var w = fx.Start();
                 Assert.Same(w, MainWnd.obiektMain);
                 var menu = (MenuStrip)Fixture.Get(w, "menu");
                 Assert.Contains("Operacje", menu.Items[0].Text);
