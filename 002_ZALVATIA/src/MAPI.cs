@@ -91,6 +91,11 @@ namespace ZALVATIA
             {
                 wynik = MAPISendMail(IntPtr.Zero, IntPtr.Zero, msg, MAPI_LOGON_UI | MAPI_DIALOG, 0);
             }
+            catch (TypeLoadException)
+            {
+                // No MAPI32.DLL or no MAPISendMail in it: no mail client is installed.
+                throw new Exception("Brak programu pocztowego (MAPI), poczta nie została wysłana");
+            }
             finally
             {
                 zwolnij<MapiRecipDesc>(msg.recips, odbiorcy.Count);

@@ -504,10 +504,19 @@ namespace ZALVATIA
                     return;
                 new Thread((ThreadStart)(() =>
                 {
-                    MAPI mapi = new MAPI();
-                    mapi.AddAttachment(plik);
-                    mapi.AddRecipientTo("help@service.example");
-                    mapi.SendMailPopup("Logi z drukarki fiskalnej online", "");
+                    // Without a mail client the archive stays where it was read to, and the user is
+                    // told where.
+                    try
+                    {
+                        MAPI mapi = new MAPI();
+                        mapi.AddAttachment(plik);
+                        mapi.AddRecipientTo("help@service.example");
+                        mapi.SendMailPopup("Logi z drukarki fiskalnej online", "");
+                    }
+                    catch (Exception ex)
+                    {
+                        MainWnd.obiektMain.BeginInvoke((MethodInvoker)(() => MainWnd.obiektMain.blad(ex.Message + "\nLogi zapisano w pliku " + plik)));
+                    }
                 })).Start();
             }
         }

@@ -115,6 +115,9 @@ static const char *fabryka[] = {
     "R.YC.O0", "PPLN", "R.OS.E1", "Fesb.mf.gov.pl\tG5062",
     /* services of the serial (A3) and USB (A4) ports: the device's own protocol */
     "R.Yi.A3|B1", "DAELZAB", "R.Yi.A4|B1", "DAELZAB",
+    /* the 6 footer lines (YF): B text, C wide, D tall, E centred */
+    "R.YF.A1", "B\tC0\tD0\tE1", "R.YF.A2", "B\tC0\tD0\tE1", "R.YF.A3", "B\tC0\tD0\tE1",
+    "R.YF.A4", "B\tC0\tD0\tE1", "R.YF.A5", "B\tC0\tD0\tE1", "R.YF.A6", "B\tC0\tD0\tE1",
     /* the 8 screensaver images of the customer display (X2): a active, b seconds shown */
     "R.YB.X2|Z1", "a0\tb10", "R.YB.X2|Z2", "a0\tb10", "R.YB.X2|Z3", "a0\tb10", "R.YB.X2|Z4", "a0\tb10",
     "R.YB.X2|Z5", "a0\tb10", "R.YB.X2|Z6", "a0\tb10", "R.YB.X2|Z7", "a0\tb10", "R.YB.X2|Z8", "a0\tb10",
@@ -148,6 +151,12 @@ static const char *plik(const char *nazwa)
     return b[i];
 }
 
+static void utworzKatalogi(const char *p);
+
+/* the folders of the printer's own file system (logs, files waiting for the maker's server, the
+   certificate and WiFi firmware folders of the model) */
+static const char *katalogi[] = { "karta/Logs/", "karta/SP/Send/", "karta/DATA/DA815/", "karta/DATA1/DA820/", "karta/DATA2/RS9113/", NULL };
+
 static void wczytajStan(void)
 {
     const char *e = getenv("WINIP_STATE_DIR");
@@ -158,7 +167,11 @@ static void wczytajStan(void)
     else if (!getcwd(kat, sizeof kat)) strcpy(kat, ".");
     mkdir(kat, 0755);
     t = czytaj(plik("winip_stan.txt"), NULL);
-    if (!t) { for (int i = 0; fabryka[i]; i += 2) sset(fabryka[i], fabryka[i + 1]); return; }
+    if (!t) {
+        for (int i = 0; fabryka[i]; i += 2) sset(fabryka[i], fabryka[i + 1]);
+        for (int i = 0; katalogi[i]; i++) utworzKatalogi(plik(katalogi[i]));
+        return;
+    }
     for (l = t; l && *l; l = nast) {
         char *tab;
         nast = strchr(l, '\n'); if (nast) *nast++ = 0;

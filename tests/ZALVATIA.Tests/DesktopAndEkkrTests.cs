@@ -21,25 +21,12 @@ namespace ZALVATIA.Tests
         const string Odmowa = "Serwer serwisowy niedostępny: logowanie serwisanta odrzucone";
 
         /// <summary>
-        /// MainWnd started in the program's folder as ConnectionTests starts it, connected over
-        /// LAN through connectDialog's own button when polacz.
+        /// MainWnd started as the program starts it, connected over LAN through connectDialog's
+        /// own button when polacz.
         /// </summary>
         static MainWnd Start(Fixture fx, bool polacz = false)
         {
-            string bin = Path.GetDirectoryName(new Uri(typeof(MainWnd).Assembly.CodeBase).LocalPath);
-            foreach (string so in new[] { "libWinIP.so", "libcomm.so" })
-                if (!File.Exists(Path.Combine(fx.Program, so))) File.Copy(Path.Combine(bin, so), Path.Combine(fx.Program, so));
-            MainWnd.methodList.Clear();
-            MainWnd.toolTips.Clear();
-            var w = new MainWnd(new string[0]);
-            w.Load += (s, e) =>
-            {
-                Directory.SetCurrentDirectory(fx.Program);
-                constants.plikRaportu = Path.Combine(fx.Program, "raport.txt");
-                MainWnd.ustawienia.laczAutomatycznie = false;
-            };
-            w.Show();
-            Pompuj(20);
+            var w = fx.Start();
             if (polacz)
             {
                 var cd = new connectDialog(w);
@@ -62,7 +49,8 @@ namespace ZALVATIA.Tests
             var gotowe = new Dictionary<Form, bool>();
             return new Okna(f =>
             {
-                if (f is Splash) return null;
+                // a form shows "please wait" (Splash) from its Load: it is filled in once that is over
+                if (Application.OpenForms.OfType<Splash>().Any(x => x.Visible)) return null;
                 if (f is pytanie) return tak && !Okna.Tekst(f).Contains("wersj") ? DialogResult.Yes : DialogResult.No;
                 if (f is info || f is blad) return DialogResult.OK;
                 Action<Form> akcja = formy.FirstOrDefault(x => x.typ == f.GetType()).akcja;
@@ -77,10 +65,7 @@ namespace ZALVATIA.Tests
             });
         }
 
-        static void Pompuj(int ile)
-        {
-            for (int i = 0; i < ile; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
-        }
+        static void Pompuj(int ile) => Fixture.Pompuj(ile);
 
         static void Kliknij(object o, string handler)
         {
@@ -124,10 +109,12 @@ namespace ZALVATIA.Tests
         [Fact]
         public void BookListStopsAtTheRefusalAndItsStoredListOpensTheBookForms()
         {
+            var szerokosci = new List<int>();
             using (var fx = new Fixture())
             using (var okna = Uzytkownik(false,
                 (typeof(bookList), f =>
                 {
+                    szerokosci.Add(f.Width);
                     Loguj(f);
                     Kliknij(f, "bZapisz_Click");
                     Kliknij(f, "bWczytajListe_Click");
@@ -137,7 +124,7 @@ namespace ZALVATIA.Tests
                     Kliknij(f, "zmianaMenuItem_Click");
                     Kliknij(f, "instalacjaMenuItem_Click");
                 }),
-                (typeof(ekkrZmiana), f => { Loguj(f); Kliknij(f, "bAktualizujEKKR_Click"); })))
+                (typeof(ekkrZmiana), f => { szerokosci.Add(f.Width); Loguj(f); Kliknij(f, "bAktualizujEKKR_Click"); })))
             {
                 string plik = Path.Combine(fx.Program, "bl.list");
                 try
@@ -152,6 +139,8 @@ namespace ZALVATIA.Tests
                     Assert.Contains("AB123456", okna.Teksty.First(t => t.StartsWith("ekkrZmiana")));
                     Assert.Equal(3, Ile(okna.Wszystkie, Odmowa));
                     Assert.DoesNotContain("EKKRWindow", okna.Wszystkie);
+                    // shown at their designed size (Mono scales a form at once when its scaling base changes)
+                    Assert.All(szerokosci, x => Assert.InRange(x, 400, 2000));
 
                     // a stored list whose hash does not match is refused
                     okna.Teksty.Clear();
@@ -167,11 +156,10 @@ namespace ZALVATIA.Tests
         [Fact]
         public void NewBookInspectionAndInterventionFromTheMenuStopAtTheRefusal()
         {
+            var szerokosci = new List<int>();
+            Action<Form> zapisz = f => { szerokosci.Add(f.Width); Kliknij(f, "bZapisz_Click"); };
             using (var fx = new Fixture())
-            using (var okna = Uzytkownik(false,
-                (typeof(EKKRWindow), f => Kliknij(f, "bZapisz_Click")),
-                (typeof(ekkrPrzeglad), f => Kliknij(f, "bZapisz_Click")),
-                (typeof(Interwencja), f => Kliknij(f, "bZapisz_Click"))))
+            using (var okna = Uzytkownik(false, (typeof(EKKRWindow), zapisz), (typeof(ekkrPrzeglad), zapisz), (typeof(Interwencja), zapisz)))
             {
                 var w = Start(fx, polacz: true);
                 // the technician's login kept in the options; the numbers come from the printer
@@ -183,6 +171,7 @@ namespace ZALVATIA.Tests
                 Assert.Equal(3, Ile(okna.Wszystkie, "Błąd zapisu EKKR:\n" + Odmowa));
                 Assert.DoesNotContain("Wysyłka danych EKKR", okna.Wszystkie);
                 Assert.DoesNotContain("Wpisz", okna.Wszystkie);
+                Assert.All(szerokosci, x => Assert.InRange(x, 400, 2000));
             }
         }
 
@@ -190,11 +179,13 @@ namespace ZALVATIA.Tests
         public void InspectionProtocolTakesThePrinterDataAndKeepsTheTechniciansDetails()
         {
             var pola = new List<string>();
+            int szerokosc = 0;
             using (var fx = new Fixture())
             using (var okna = Uzytkownik(false,
                 (typeof(przegladOkresowyEKKR), f => Kliknij(f, "bProtokol_Click")),
                 (typeof(inspectionProtocol), f =>
                 {
+                    szerokosc = f.Width;
                     pola.Add(string.Join("|", new[] { "tNumerFabryczny", "tNumerUnikatowy", "tNazwaKasy", "tNazwiskoIImie", "tFirma" }
                         .Select(p => ((Control)Fixture.Get(f, p)).Text)));
                     if (pola.Count > 1) return;
@@ -211,8 +202,9 @@ namespace ZALVATIA.Tests
                     var w = Start(fx, polacz: true);
                     Kliknij(w, "przegladOkresowyToolStripMenuItem_Click");
                     Kliknij(w, "przegladOkresowyToolStripMenuItem_Click");
-                    Assert.Equal(new[] { "00000173|ZST00000173|Drukarka zastepcza FP||", "00000173|ZST00000173|Drukarka zastepcza FP|Jan Serwisant|Serwis" }, pola);
+                    Assert.Equal(new[] { "00000173|ZST 00000173|Drukarka zastepcza FP||", "00000173|ZST 00000173|Drukarka zastepcza FP|Jan Serwisant|Serwis" }, pola);
                     Assert.Contains("\"numerLegitymacji\":\"AB1234\"", File.ReadAllText(plik));
+                    Assert.InRange(szerokosc, 400, 2000);
                 }
                 finally { File.Delete(plik); }
             }

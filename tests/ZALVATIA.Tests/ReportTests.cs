@@ -217,7 +217,8 @@ namespace ZALVATIA.Tests
             var wybory = new Queue<string[]>(new[]
             {
                 new[] { "rRaportSzczegolowy", "rCalosci" }, new[] { "rRaportSkrocony", "rWgDat" }, new[] { "rZdarzenLaczny", "rWgNumerow" },
-                new[] { "rRaportSzczegolowy", "rMiesieczny" }, new[] { "rRaportSkrocony", "rPoprzedniMiesiac" }, new[] { "rZdarzenAwaryjne", "rWgNumerow" },
+                new[] { "rRaportSzczegolowy", "rMiesieczny" }, new[] { "rRaportSkrocony", "rPoprzedniMiesiac" }, new[] { "rZdarzenProgramowanie", "rWgDat" },
+                new[] { "rZdarzenAwaryjne", "rWgNumerow" },
             });
             using (var fx = new Fixture())
             using (var okna = Uzytkownik(DialogResult.Yes, (typeof(periodicReportForm), f =>
@@ -242,14 +243,15 @@ namespace ZALVATIA.Tests
                 Menu(w, "raportyOkresoweMenuItem_Click");
                 // the whole-range report puts the connection's own timeout back
                 Assert.Equal(comm.timeout.ToString(), File.ReadAllText(Path.Combine(fx.Program, "konfig.txt")).Split('\t')[4].Split(':')[5]);
-                for (int i = 1; i < 6; i++) Menu(w, "raportyOkresoweMenuItem_Click");
+                for (int i = 1; i < 7; i++) Menu(w, "raportyOkresoweMenuItem_Click");
                 string p = fx.Papier.Substring(przed);
                 Assert.Contains("RAPORT OKRESOWY SZCZEGÓŁOWY\nZakres: całość\nRaport 1 z " + dzis + "\nRaport 2 z " + dzis, p);
                 Assert.Contains("RAPORT OKRESOWY SKRÓCONY\nOd " + dzis + " do " + dzis + "\nRAZEM PLN", p);
                 Assert.Contains("RAPORT ZDARZEŃ ŁĄCZNY\nOd raportu 1 do 1", p);
                 Assert.Contains("RAPORT OKRESOWY SZCZEGÓŁOWY\nMiesiąc: " + dzis.Substring(0, 7), p);
                 Assert.Contains("Brak raportów w podanym zakresie", okna.Wszystkie);
-                Assert.Contains("RAPORT ZDARZEŃ AWARYJNYCH\nOd raportu 2 do 2", p);
+                Assert.Contains("RAPORT ZDARZEŃ - PROGRAMOWANIE\nOd " + dzis + " do " + dzis + "\nZmiany stawek PTU", p);
+                Assert.Contains("RAPORT ZDARZEŃ AWARYJNYCH\nOd raportu 2 do 2\nZerowania pamięci RAM", p);
                 Assert.StartsWith("r0|s5|tc|!2|@2|", Rejestr("perR"));
 
                 // the next opening restores the last choice
