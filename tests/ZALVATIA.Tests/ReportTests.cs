@@ -14,19 +14,16 @@ namespace ZALVATIA.Tests
     public class ReportTests
     {
         /// <summary>
-        /// MainWnd started in the program's folder (the native stand-ins put beside the test
-        /// host's copy, as ConnectionTests does) and connected over LAN through connectDialog's own
+        /// MainWnd started as Fixture.Start does, but with its update check taken as done (its
+        /// question could open after the test), and connected over LAN through connectDialog's own
         /// Connect button.
         /// </summary>
         static MainWnd Polacz(Fixture fx)
         {
-            string bin = Path.GetDirectoryName(new Uri(typeof(MainWnd).Assembly.CodeBase).LocalPath);
-            foreach (string so in new[] { "libWinIP.so", "libcomm.so" })
-                if (!File.Exists(Path.Combine(fx.Program, so))) File.Copy(Path.Combine(bin, so), Path.Combine(fx.Program, so));
             MainWnd.methodList.Clear();
             MainWnd.toolTips.Clear();
             var w = new MainWnd(new string[0]);
-            Fixture.Set(w, "juzSprawdzalemAktualizacje", true);   // no update check: its question would stay open
+            Fixture.Set(w, "juzSprawdzalemAktualizacje", true);
             w.Load += (s, e) =>
             {
                 Directory.SetCurrentDirectory(fx.Program);
@@ -34,7 +31,7 @@ namespace ZALVATIA.Tests
                 MainWnd.ustawienia.laczAutomatycznie = false;
             };
             w.Show();
-            Pompuj(20);
+            Fixture.Pompuj(20);
             var cd = new connectDialog(w);
             ((TabControl)Fixture.Get(cd, "taby")).SelectedTab = (TabPage)Fixture.Get(cd, "tabLAN");
             ((TextBox)Fixture.Get(cd, "tAdresIP")).Text = "127.0.0.1";
@@ -54,11 +51,6 @@ namespace ZALVATIA.Tests
         /// A printer fiscalised with rates A 23% and B 8%.
         /// </summary>
         static void Fiskalna(Fixture fx) => Stan(fx, "n.fiskalna\t1", "s.dataFisk\t260101", "R.FT.\tA23,00\u001e08,00");
-
-        static void Pompuj(int ile)
-        {
-            for (int i = 0; i < ile; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
-        }
 
         /// <summary>
         /// A user at the modal windows: No to the old-version question, the given answer to the
@@ -88,7 +80,7 @@ namespace ZALVATIA.Tests
         static void Menu(MainWnd w, string handler)
         {
             Fixture.Call(w, handler, null, EventArgs.Empty);
-            Pompuj(5);
+            Fixture.Pompuj(5);
         }
 
         static void Zaznacz(Form f, string radio) => ((RadioButton)Fixture.Get(f, radio)).Checked = true;
@@ -282,7 +274,7 @@ namespace ZALVATIA.Tests
                 panBut pb = Przycisk(w);
                 Assert.Equal("Raport okresowy skrócony wg numerów od 1 do 1", pb.button.Text);
                 Fixture.Call(pb, "button_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-                Pompuj(5);
+                Fixture.Pompuj(5);
                 Assert.Contains("RAPORT OKRESOWY SKRÓCONY\nOd raportu 1 do 1", fx.Papier);
             }
         }
@@ -402,7 +394,7 @@ namespace ZALVATIA.Tests
                 Assert.Equal("Wydruk z kopii wg numerów raportów od 1 do 1, wszystkie wydruki", pb.button.Text);
                 int przed = fx.Papier.Length;
                 Fixture.Call(pb, "button_MouseClick", null, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-                Pompuj(5);
+                Fixture.Pompuj(5);
                 string kopia = fx.Papier.Substring(przed);
                 Assert.Contains("RAPORT FINANSOWY X", kopia);
                 Assert.Contains("RAPORT DOBOWY", kopia);

@@ -64,23 +64,14 @@ namespace ZALVATIA.Tests
         }
 
         /// <summary>
-        /// MainWnd (one a process: it registers its functions in a static table) connected by
-        /// Operacje > Połącz as a user does: the connection window is filled in for the
-        /// stand-in's LAN address and its Połącz pressed.
+        /// MainWnd as the program starts it, connected by Operacje > Połącz as a user does: the
+        /// connection window is filled in for the stand-in's LAN address and Połącz pressed.
         /// </summary>
         MainWnd Start(params string[] stan)
         {
-            string bin = Path.GetDirectoryName(new Uri(typeof(MainWnd).Assembly.CodeBase).LocalPath);
-            foreach (string so in new[] { "libWinIP.so", "libcomm.so" })   // beside a shadow copy too
-                if (!File.Exists(Path.Combine(fx.Program, so))) File.Copy(Path.Combine(bin, so), Path.Combine(fx.Program, so));
-            var w = MainWnd.obiektMain ?? new MainWnd(new string[0]);
-            MainWnd.ustawienia.odtwarzajDane = MainWnd.ustawienia.potwierdzajZapis = true;  // as installed
-            w.Show();
+            var w = fx.Start();
             for (int i = 0; i < 500 && !(bool)Fixture.Get(w, "moznaZamykac"); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
+                Fixture.Pompuj(1);
             Menu(w, "polaczMenuItem_Click");
             Assert.True(MainWnd.polaczonyZKasa, okna.Wszystkie);
             for (int i = 0; i < stan.Length; i += 2)
