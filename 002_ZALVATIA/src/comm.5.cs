@@ -254,7 +254,7 @@ namespace ZALVATIA
                                     wartoscW = SoapHexBinary.Parse(daneOd);
                                     if (ind + len > danePliku.Length)
                                     {
-                                        len = danePliku.Length - len;
+                                        len = danePliku.Length - ind;
                                     }
                                     if (ind + len > danePliku.Length)
                                     {

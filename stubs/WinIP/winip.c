@@ -1314,6 +1314,12 @@ static int wykonaj(Rozkaz *r, Str *odp)
     if (!strcmp(n, "FDE")) return odczytRekordu(rodzina("FD"), r, odp);
     if (!strcmp(n, "DES") || !strcmp(n, "VSB")) return odczytRekordu(rodzina(n), r, odp);
     if (!strcmp(n, "FTR") && !sget("R.FT.")) { sput(odp, "A"); return 0; }
+    if (!strcmp(n, "YDT")) {                  /* a test text (D) or advertisement (C) shown on display A */
+        char kk[64]; const char *a = par(r, 'A'), *t = par(r, 'D') ? par(r, 'D') : par(r, 'C');
+        snprintf(kk, sizeof kk, "s.wyswietlacz.%s", a ? a : "");
+        sset(kk, t ? t : "");
+        return 0;
+    }
     if (!strcmp(n, "YDD")) { char kk[64]; snprintf(kk, sizeof kk, "R.YD.%s", r->np ? r->p[0] : ""); sset(kk, NULL); return 0; }
     if (!strcmp(n, "YVR")) { odczytRekordu(rodzina("YV"), r, odp); if (!odp->n) sput(odp, "JA\x1e" "B"); for (char *s = odp->s; *s; s++) if (*s == RS) *s = '\t'; return 0; }
     if ((!strcmp(n, "YBR") || !strcmp(n, "YBW")) && (r->np == 0 || r->np == 2 || par(r, 'I'))) return bitmapa(r, odp, "YB", n[2] == 'W');
@@ -1548,7 +1554,23 @@ static int wykonaj(Rozkaz *r, Str *odp)
     if (!strcmp(n, "dCR")) return ekopiaLinia(odp);
     if (!strcmp(n, "DCI")) { nset("n.kartaSD", 1); return 0; }
     if (!strcmp(n, "DCC")) { nset("n.kartaSD", 0); return 0; }
-    if (!strcmp(n, "DDB")) { const char *i = par(r, 'i'); if (!i || atoll(i) < 1 || atoll(i) >= nget("n.raport")) return bladUrz(1006, opisUrzadzenia(1006)); return 0; }
+    if (!strcmp(n, "DDB")) {
+        /* a virtual register decrypts one day (the open one too) into db/storageJJ of its documents' file
+           system: that day's documents of the electronic copy */
+        const char *i = par(r, 'i'); long long d = i ? atoll(i) : 0; char nazwa[64], *e, *l, *nast; FILE *f; int bierz = 0;
+        if (d < 1 || d > nget("n.raport")) return bladUrz(1006, opisUrzadzenia(1006));
+        snprintf(nazwa, sizeof nazwa, "dokumenty/db/storageJJ/JJ%06lld.txt", d);
+        utworzKatalogi(plik(nazwa));
+        if (!(f = fopen(plik(nazwa), "wb"))) return 8;
+        e = czytaj(plik("ekopia.txt"), NULL);
+        for (l = e; l && *l; l = nast) {
+            nast = strchr(l, '\n'); if (nast) *nast++ = 0;
+            if (*l == '@') { const char *t = strrchr(l, '\t'); bierz = t && atoll(t + 1) == d; }
+            if (bierz) fprintf(f, "%s\n", l);
+        }
+        fclose(f); free(e);
+        return 0;
+    }
     if (!strcmp(n, "YJR")) { sfmt(odp, "AA%lld\x1e" "B%lld", nget("n.cpd") ? nget("n.dz.paragony") : 0, nget("n.cpd") ? nget("n.raport") - 1 : 0); return 0; }
     if (!strcmp(n, "dER")) {
         const char *os = sget("R.OS.E1"), *fn = sget("R.FN."); char host[128] = "", a[32] = "", b[32] = "";
