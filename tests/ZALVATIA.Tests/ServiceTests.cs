@@ -349,6 +349,7 @@ namespace ZALVATIA.Tests
                 var pliki = Teksty(okna).Where(t => t.StartsWith(bezPoczty)).Select(t => t.Substring(bezPoczty.Length)).ToList();
                 Assert.Equal(Logi, Zip(pliki[0]));
                 Assert.Equal(2, Zip(pliki[1]).Intersect(Logi).Count());
+                pliki.ForEach(File.Delete);
                 Assert.Contains("blad: Zaznacz pliki do przeniesienia", Teksty(okna));
                 Assert.Contains("info: Przeniesiono plików: 3\ndo katalogu SP\\Send", Teksty(okna));
                 Assert.Equal(Logi, Directory.GetFiles(Karta(fx, "SP/Send")).Select(Path.GetFileName).OrderBy(n => n));
