@@ -1576,7 +1576,13 @@ static int wykonaj(Rozkaz *r, Str *odp)
         const char *os = sget("R.OS.E1"), *fn = sget("R.FN."); char host[128] = "", a[32] = "", b[32] = "";
         if (os) pozycja(os, 'F', '\t', host, sizeof host);
         if (r->np) { pozycja(r->p[0], 'A', GS, a, sizeof a); pozycja(r->p[0], 'B', GS, b, sizeof b); }
-        else { snprintf(a, sizeof a, "%lld", nget("n.dz.paragony")); snprintf(b, sizeof b, "%lld", nget("n.raport")); }
+        else {                                  /* the last receipt of the electronic copy: its number and day */
+            char *e = czytaj(plik("ekopia.txt"), NULL), *l;
+            for (l = e; l && *l; l = strchr(l, '\n') ? strchr(l, '\n') + 1 : NULL)
+                if (!strncmp(l, "@P\t", 3)) sscanf(l + 3, "%31[^\t]\t%*[^\t]\t%31[^\t\n]", a, b);
+            free(e);
+            if (!*a) return bladUrz(509, opisUrzadzenia(509));
+        }
         sfmt(odp, "Ahttps://%s/e/%s/%s/%s", host, fn ? fn + 1 : "", b, a);
         return 0;
     }

@@ -507,7 +507,9 @@ namespace ZALVATIA.Tests
             {
                 var w = Polacz(fx, okna);
                 Menu(w, "wydrukOryginałuParagonuToolStripMenuItem_Click");
-                Assert.Contains("Brak dokumentów w podanym zakresie", okna.Wszystkie);
+                Menu(w, "odczytLinkuDoParagonuToolStripMenuItem_Click");
+                Assert.Equal(2, okna.Teksty.Count(t => t.Contains("Brak dokumentów w podanym zakresie")));
+                Assert.Null(link);
                 File.WriteAllText(Path.Combine(fx.Stan, "ekopia.txt"), "@P\t1\t" + DateTime.Now.ToString("yyMMdd") + "\t1\n|PARAGON FISKALNY\n|Mleko 1 x 3,50 A\n");
                 Stan(fx, "n.dz.paragony", "1");
                 okna.Teksty.Clear();
