@@ -187,15 +187,20 @@ namespace ZALVATIA
 		/// </summary>
 		private void pdoc_PrintPage(object sender, PrintPageEventArgs e)
 		{
+			// The page is laid out in hundredths of an inch, the printer's Display unit, in which
+			// Mono's printing places and sizes text as if in points (a third larger, off the page).
+			// So it is drawn in points scaled to hundredths of an inch, with font sizes in inches.
 			FontFamily fontFamily = new FontFamily("Times New Roman");
-			Font n = new Font(fontFamily, 10f, FontStyle.Regular);
-			Font f = new Font(fontFamily, 12f, FontStyle.Regular);
-			Font g = new Font(fontFamily, 16f, FontStyle.Bold);
-			Font ff = new Font(fontFamily, 7f, FontStyle.Regular);
-			Font gg = new Font(fontFamily, 9f, FontStyle.Regular);
-			Font m = new Font(fontFamily, 11f, FontStyle.Regular);
+			Font n = new Font(fontFamily, 10f / 72, FontStyle.Regular, GraphicsUnit.Inch);
+			Font f = new Font(fontFamily, 12f / 72, FontStyle.Regular, GraphicsUnit.Inch);
+			Font g = new Font(fontFamily, 16f / 72, FontStyle.Bold, GraphicsUnit.Inch);
+			Font ff = new Font(fontFamily, 7f / 72, FontStyle.Regular, GraphicsUnit.Inch);
+			Font gg = new Font(fontFamily, 9f / 72, FontStyle.Regular, GraphicsUnit.Inch);
+			Font m = new Font(fontFamily, 11f / 72, FontStyle.Regular, GraphicsUnit.Inch);
 
 			Graphics graphics = e.Graphics;
+			graphics.PageUnit = GraphicsUnit.Point;
+			graphics.ScaleTransform(0.72f, 0.72f);
 			int y = e.MarginBounds.Top;
 			int x = 103;
 			int startY = 47;

@@ -175,14 +175,21 @@ namespace ZALVATIA.Tests
             }
         }
 
+        /// <summary>
+        /// The protocol is printed on the default printer (the PDF printer stand-in) chosen in
+        /// Mono's print dialog; its filled-in fields are read back from the PDF.
+        /// </summary>
         [Fact]
-        public void InspectionProtocolTakesThePrinterDataAndKeepsTheTechniciansDetails()
+        public void InspectionProtocolTakesThePrinterDataKeepsTheTechniciansDetailsAndPrints()
         {
             var pola = new List<string>();
             int szerokosc = 0;
+            DateTime wydruk = DateTime.Now;
             using (var fx = new Fixture())
             using (var okna = Uzytkownik(false,
                 (typeof(przegladOkresowyEKKR), f => Kliknij(f, "bProtokol_Click")),
+                (typeof(CommonDialog).GetNestedType("DialogForm", System.Reflection.BindingFlags.NonPublic),
+                    f => ((Button)Fixture.Get(Fixture.Get(f, "owner"), "accept_button")).PerformClick()),
                 (typeof(inspectionProtocol), f =>
                 {
                     szerokosc = f.Width;
@@ -205,6 +212,11 @@ namespace ZALVATIA.Tests
                     Assert.Equal(new[] { "00000173|ZST 00000173|Drukarka zastepcza FP||", "00000173|ZST 00000173|Drukarka zastepcza FP|Jan Serwisant|Serwis" }, pola);
                     Assert.Contains("\"numerLegitymacji\":\"AB1234\"", File.ReadAllText(plik));
                     Assert.InRange(szerokosc, 400, 2000);
+                    string pdf = Fixture.Pdf(wydruk, "Jan Serwisant");
+                    Assert.NotNull(pdf);
+                    foreach (string pole in new[] { "Radom, dn. " + DateTime.Today.ToShortDateString(), "Nazwa kasy: Drukarka zastepcza FP",
+                        "Numer fabryczny: 00000173", "Numer unikatowy: ZST 00000173", "Nr legitymacji serwisanta: AB1234", "NIP: Serwis" })
+                        Assert.Contains(pole, pdf);
                 }
                 finally { File.Delete(plik); }
             }

@@ -64,6 +64,23 @@ namespace ZALVATIA.Tests
         /// </summary>
         public string Papier => File.Exists(Path.Combine(Stan, "paper.txt")) ? File.ReadAllText(Path.Combine(Stan, "paper.txt")) : "";
 
+        /// <summary>
+        /// The text (pdftotext) of a PDF that the printer stand-in (CUPS with cups-pdf: PDF/ in the
+        /// printing user's passwd home) wrote since od and that holds tekst; waits up to 30 s.
+        /// </summary>
+        public static string Pdf(DateTime od, string tekst)
+        {
+            string folder = Path.Combine(File.ReadLines("/etc/passwd").Select(l => l.Split(':')).First(p => p[0] == Environment.UserName)[5], "PDF");
+            for (int i = 0; i < 60; i++, Pompuj(10))
+                foreach (var p in new DirectoryInfo(folder).GetFiles("*.pdf").Where(p => p.LastWriteTime >= od.AddSeconds(-1)))
+                {
+                    var pdftotext = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + p.FullName + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+                    string t = pdftotext.StandardOutput.ReadToEnd();
+                    if (t.Contains(tekst)) return t;
+                }
+            return null;
+        }
+
         public void Dispose()
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) { f.Hide(); }
