@@ -776,20 +776,29 @@ static int opakowanie(Rozkaz *r)
 static int rabatDok(Rozkaz *r)
 {
     const char *i = par(r, 'I'); char a[256] = "", fl[8] = "", b[32] = "", p[32] = "", st[8] = "", k[8];
-    long long v = 0, baza = 0; int cel = -1; Str w = {0};
+    long long v = 0, baza = 0, czesc = 0, dotad = 0, d; int cel = -1; Str w = {0};
     if (!sget("d.typ")) return bladUrz(1001, opisUrzadzenia(1001));
     if (!i || !pozycja(i, 'A', RS, a, sizeof a)) return 12;
     pozycja(a, 'A', US, fl, sizeof fl);
     if (pozycja(i, 'C', RS, st, sizeof st) && st[0] >= 'A' && st[0] <= 'G') cel = st[0] - 'A';
-    if (cel < 0) for (int j = 0; j < 7; j++) { snprintf(k, sizeof k, "d.%c", 'A' + j); if (nget(k) > baza) { baza = nget(k); cel = j; } }
-    if (cel < 0) return bladUrz(1001, opisUrzadzenia(1001));
-    snprintf(k, sizeof k, "d.%c", 'A' + cel);
+    /* without a rate the whole document's sale is the base, spread over its rates below */
+    for (int j = 0; j < 7; j++) { snprintf(k, sizeof k, "d.%c", 'A' + j); if (cel < 0 ? nget(k) > 0 : j == cel) baza += nget(k); }
+    if (cel < 0 && !baza) return bladUrz(1001, opisUrzadzenia(1001));
     if (pozycja(a, 'B', US, b, sizeof b)) v = liczba(b, 2);
-    else if (pozycja(a, 'C', US, p, sizeof p)) v = (nget(k) * liczba(p, 2) + 5000) / 10000;
+    else if (pozycja(a, 'C', US, p, sizeof p)) v = (baza * liczba(p, 2) + 5000) / 10000;
     if (kropka(b) || kropka(p)) return 12;
     if (fl[0] == '1') v = -v;
-    ndod(k, v);
-    snprintf(b, sizeof b, "%s %c", kw(v), 'A' + cel);
+    if (cel >= 0) { snprintf(k, sizeof k, "d.%c", 'A' + cel); ndod(k, v); }
+    /* spread: each rate takes its share in proportion to its value, rounded so the shares add up to v */
+    else for (int j = 0; j < 7; j++) {
+        snprintf(k, sizeof k, "d.%c", 'A' + j);
+        if (nget(k) <= 0) continue;
+        czesc += nget(k);
+        d = (v * czesc + (v < 0 ? -baza : baza) / 2) / baza;
+        ndod(k, d - dotad); dotad = d;
+    }
+    if (cel < 0) snprintf(b, sizeof b, "%s", kw(v));
+    else snprintf(b, sizeof b, "%s %c", kw(v), 'A' + cel);
     { Str u = {0}; char o[128] = ""; sput(&u, v < 0 ? "Rabat" : "Narzut");
       if (pozycja(a, 'D', US, o, sizeof o) && *o) { sch(&u, ' '); doUtf(&u, o); }
       dwie(&w, sc(&u), b); sfree(&u); }

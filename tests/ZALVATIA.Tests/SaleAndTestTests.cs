@@ -309,9 +309,12 @@ namespace ZALVATIA.Tests
             string p = fx.Papier;
             Assert.Contains("Dziękujemy\nChleb\n2 sztuka x 4,50                   9,00 A\n  rabat                          -1,00 A\n", p);
             Assert.Contains("1,5 sztuka x 3,20                 4,80 B\n  narzut                          0,48 B\n", p);
-            Assert.Contains("Zwrot opakowania Butelka           -1,00\nRabat                            -0,80 A\n", p);
-            Assert.Contains("SUMA PLN                           11,48\nGotówka                             5,00\nKarta                               5,00\n", p);
-            Assert.Contains("EUR                             1,00\nGotówka (reszta)                    2,82\n", p);
+            // 10 % of the whole 13,28 (8,00 A + 5,28 B) is 1,33, spread in proportion: 0,80 on A, 0,53 on B
+            Assert.Contains("Zwrot opakowania Butelka           -1,00\nRabat                              -1,33\n", p);
+            Assert.Contains("Sprzedaż opodatkowana A             7,20\n", p);
+            Assert.Contains("Sprzedaż opodatkowana B             4,75\n", p);
+            Assert.Contains("SUMA PLN                           10,95\nGotówka                             5,00\nKarta                               5,00\n", p);
+            Assert.Contains("EUR                             1,00\nGotówka (reszta)                    3,35\n", p);
             Assert.Contains("Telefon: 600100200\n[kod QR e-paragonu]", p);
             Assert.Equal("1", Stan("n.dz.paragony"));
             var lista = new List<string>();
