@@ -118,6 +118,20 @@ namespace ZALVATIA
             Invalidate();
         }
 
+        /// <summary>
+        /// A window shown is kept on the screen's working area, no larger than it, as .NET keeps a
+        /// centred one; Mono centres it on a smaller owner partly above or left of the screen.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            base.SetVisibleCore(value);
+            if (!value || WindowState != FormWindowState.Normal)
+                return;
+            Rectangle ekran = Screen.FromControl(this).WorkingArea;
+            Size = new Size(Math.Min(Width, ekran.Width), Math.Min(Height, ekran.Height));
+            Location = new Point(Math.Max(ekran.Left, Math.Min(Left, ekran.Right - Width)), Math.Max(ekran.Top, Math.Min(Top, ekran.Bottom - Height)));
+        }
+
         bool naKrawedzi(Point p)
         {
             return zmianaRozmiaru && FormBorderStyle == FormBorderStyle.None && WindowState == FormWindowState.Normal

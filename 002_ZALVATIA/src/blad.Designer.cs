@@ -26,7 +26,7 @@ namespace ZALVATIA
             // 
             // bOK
             // 
-            this.bOK.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.bOK.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.bOK.AutoSize = true;
             this.bOK.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.bOK.BackColor = System.Drawing.Color.FromArgb(36, 50, 51);

@@ -157,8 +157,15 @@ namespace ZALVATIA.Tests
             {
                 cd => Lan(cd, t10: true), cd => Com(cd, 2), cd => Lan(cd, port: 8001), cd => Lan(cd, adres: "")
             });
+            // each error window's OK button stands below its text, inside the window
+            var przyciskPodTekstem = new List<bool>();
             using (var fx = new Fixture())
-            using (var okna = Uzytkownik(proby))
+            using (var okna = Uzytkownik(proby, f =>
+            {
+                if (f is blad) przyciskPodTekstem.Add(((Control)Fixture.Get(f, "bOK")).Top >= ((Control)Fixture.Get(f, "label1")).Bottom
+                    && ((Control)Fixture.Get(f, "bOK")).Bottom <= f.ClientSize.Height);
+                return null;
+            }))
             {
                 var w = Start(fx);
                 var bledy = new List<string>();
@@ -174,6 +181,7 @@ namespace ZALVATIA.Tests
                 Assert.Contains(constants.getErrorCode(21), bledy[1]);
                 Assert.Contains(constants.getErrorCode(65), bledy[2]);
                 Assert.Contains("Podaj adres IP lub nazwę!", bledy[3]);
+                Assert.All(przyciskPodTekstem, Assert.True);
             }
         }
 

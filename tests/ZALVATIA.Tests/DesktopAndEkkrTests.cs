@@ -184,6 +184,7 @@ namespace ZALVATIA.Tests
         {
             var pola = new List<string>();
             int szerokosc = 0;
+            bool naEkranie = false;
             DateTime wydruk = DateTime.Now;
             using (var fx = new Fixture())
             using (var okna = Uzytkownik(false,
@@ -193,6 +194,7 @@ namespace ZALVATIA.Tests
                 (typeof(inspectionProtocol), f =>
                 {
                     szerokosc = f.Width;
+                    naEkranie = Screen.FromControl(f).WorkingArea.Contains(f.Bounds);
                     pola.Add(string.Join("|", new[] { "tNumerFabryczny", "tNumerUnikatowy", "tNazwaKasy", "tNazwiskoIImie", "tFirma" }
                         .Select(p => ((Control)Fixture.Get(f, p)).Text)));
                     if (pola.Count > 1) return;
@@ -212,6 +214,7 @@ namespace ZALVATIA.Tests
                     Assert.Equal(new[] { "00000173|ZST 00000173|Drukarka zastepcza FP||", "00000173|ZST 00000173|Drukarka zastepcza FP|Jan Serwisant|Serwis" }, pola);
                     Assert.Contains("\"numerLegitymacji\":\"AB1234\"", File.ReadAllText(plik));
                     Assert.InRange(szerokosc, 400, 2000);
+                    Assert.True(naEkranie);
                     string pdf = Fixture.Pdf(wydruk, "Jan Serwisant");
                     Assert.NotNull(pdf);
                     foreach (string pole in new[] { "Radom, dn. " + DateTime.Today.ToShortDateString(), "Nazwa kasy: Drukarka zastepcza FP",
