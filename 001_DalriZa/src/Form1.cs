@@ -750,6 +750,7 @@ namespace DalriZa
                 string[] stanOkna = wielkosc.Split('|');
                 if (stanOkna.Length == 4)
                 {
+                    StartPosition = FormStartPosition.Manual;
                     Location = new Point(int.Parse(stanOkna[0]), int.Parse(stanOkna[1]));
                     Size = new Size(int.Parse(stanOkna[2]), int.Parse(stanOkna[3]));
                 }
@@ -775,6 +776,7 @@ namespace DalriZa
             string kolumna1 = rejestr.odczytRejestru("column1");
             if (!String.IsNullOrEmpty(kolumna1))
             {
+                dgvZnaczniki.Columns[KOLUMNA_NAZWA_ZNACZNIKA_Z_OPISEM].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                 dgvZnaczniki.Columns[KOLUMNA_NAZWA_ZNACZNIKA_Z_OPISEM].Width = int.Parse(kolumna1);
             }
         }

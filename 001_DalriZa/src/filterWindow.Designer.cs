@@ -91,14 +91,14 @@ namespace DalriZa
 
         private void bOK_Click(object sender, EventArgs e)
         {
-            dataP = dataPoczatkowa.Value.ToString("yyyy.MM.dd. HH:mm");
-            dataK = dataKoncowa.Value.ToString("yyyy.MM.dd. HH:mm");
-
             if (dataPoczatkowa.Value > dataKoncowa.Value)
             {
                 MessageBox.Show(this, Texts.getText("incorrectDates"), Texts.getText("error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
+
+            dataP = dataPoczatkowa.Value.ToString("yyyy.MM.dd. HH:mm");
+            dataK = dataKoncowa.Value.ToString("yyyy.MM.dd. HH:mm");
 
             listaZaznaczonychZnacznikow = new Hashtable();
             foreach (DataGridViewRow dgvr in dgvFiltr.Rows)

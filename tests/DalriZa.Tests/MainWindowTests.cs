@@ -203,6 +203,14 @@ namespace DalriZa.Tests
                 Fixture.Call(f, "bRemoveFilter_Click", null, null);
                 Assert.Equal(Fixture.Grid(f).RowCount, Widoczne(f).Count());
 
+                // dates refused (From after To), then Cancel: the filter keeps its dates
+                Answering(() => Fixture.Call(f, "bSetFilter_Click", null, null), d =>
+                {
+                    if (!(d is filterWindow)) { Close(d); return; }
+                    ((DateTimePicker)Fixture.Get(d, "dataPoczatkowa")).Value = new DateTime(2030, 1, 1);
+                    d.BeginInvoke((Action)(() => { ((Button)Fixture.Get(d, "bOK")).PerformClick(); Close(d); }));
+                });
+
                 Fixture.Call(f, "bRestoreDefaultFilter_Click", null, null);
                 Assert.Contains(Widoczne(f), r => (string)r.Cells[0].Value == "NYN");
                 Assert.DoesNotContain(Widoczne(f), r => (string)r.Cells[0].Value == "LON");
@@ -331,10 +339,22 @@ namespace DalriZa.Tests
                 Fixture.Call(f, "wczytajDane", false);
                 Fixture.Select(f, "NYN");
                 f.Size = new Size(900, 700);
+                f.Location = new Point(40, 30);
+                Fixture.Grid(f).Columns[2].Width = 150;
                 Answering(() => Fixture.Call(f, "exitToolStripMenuItem_Click", null, null), Close);
                 Assert.True(f.IsDisposed);
                 using (var k = Registry.CurrentUser.OpenSubKey(@"Software\DalriZa"))
-                    Assert.EndsWith("|900|700", (string)k.GetValue("state"));
+                    Assert.Equal("40|30|900|700", (string)k.GetValue("state"));
+
+                // the next start puts them back
+                f = new Form1(new string[0]);
+                f.Show();
+                Fixture.Set(f, "sciezkaPlikow", Fixture.Samples());
+                Fixture.Call(f, "wczytajDane", false);
+                Application.DoEvents();
+                Assert.Equal(new Rectangle(40, 30, 900, 700), f.Bounds);
+                Assert.Equal(150, Fixture.Grid(f).Columns[2].Width);
+                f.Hide();
             });
         }
 
