@@ -169,6 +169,9 @@ namespace DalriZa {
             pane.YAxis.Scale.TextLabels = null;
             pane.XAxis.IsVisible = pane.YAxis.IsVisible = true;
             pane.XAxis.MajorGrid.IsVisible = pane.YAxis.MajorGrid.IsVisible = false;
+            // wartości bez mnożnika (10^3) i nazwa pod każdym słupkiem
+            pane.XAxis.Scale.MagAuto = pane.YAxis.Scale.MagAuto = false;
+            pane.XAxis.Scale.IsPreventLabelOverlap = pane.YAxis.Scale.IsPreventLabelOverlap = false;
 
             int typ = cTyp.SelectedIndex;
             Color kolor = pKolor.BackColor;
@@ -303,6 +306,10 @@ namespace DalriZa {
                 okno.dorysuj(g);
             }
 
+            public override bool PointInBox (PointF pt, PaneBase pane, Graphics g, float scaleFactor) {
+                return false;
+            }
+
             public override void GetCoords (PaneBase pane, Graphics g, float scaleFactor, out string shape, out string coords) {
                 shape = "";
                 coords = "";
@@ -399,6 +406,7 @@ namespace DalriZa {
             this.wykres.Dock = System.Windows.Forms.DockStyle.Fill;
             this.wykres.Location = new System.Drawing.Point(0, 0);
             this.wykres.Name = "wykres";
+            this.wykres.IsShowPointValues = true;
             this.wykres.ScrollGrace = 0D;
             this.wykres.Size = new System.Drawing.Size(784, 450);
             this.wykres.TabIndex = 0;

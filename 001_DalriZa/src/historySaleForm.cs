@@ -56,6 +56,7 @@ namespace DalriZa {
             pane.Legend.IsVisible = false;
             pane.XAxis.Title.Text = Texts.getText("articleSaleHistoryDate");
             pane.YAxis.Title.IsVisible = false;
+            pane.YAxis.Scale.MagAuto = false;
             pane.XAxis.Type = AxisType.Text;
             pane.XAxis.Scale.TextLabels = daty;
             pane.XAxis.Scale.FontSpec.Angle = 90;

@@ -314,11 +314,23 @@ namespace DalriZa.Tests
             var w2 = chart("dobowyDlaCałegoOkresuToolStripMenuItem");
             Assert.Equal("2017.10.12,2017.10.13,2017.10.14,2018.01.08", etykiety(w2));
             Assert.Equal("10419,15280,5430,17448", wartosci(w2));
+            // values past 1,000 read as they are, not in thousands; pointing at a bar tells its value
+            var p2 = ((ZedGraph.ZedGraphControl)Fixture.Get(w2, "wykres")).GraphPane;
+            Assert.Equal(0, p2.YAxis.Scale.Mag);
+            Assert.True(((ZedGraph.ZedGraphControl)Fixture.Get(w2, "wykres")).IsShowPointValues);
+            object o;
+            int i;
+            using (var b = new System.Drawing.Bitmap(10, 10))
+                Assert.True(p2.FindNearestObject(new System.Drawing.PointF(p2.XAxis.Scale.Transform(4), p2.YAxis.Scale.Transform(10000)), System.Drawing.Graphics.FromImage(b), out o, out i));
+            Assert.IsAssignableFrom<ZedGraph.CurveItem>(o);
+            Assert.Equal(3, i);
             Assert.Equal("1,1,1", wartosci(chart("ilośćParagonówToolStripMenuItem")));
             Assert.Equal("5,4,3,3", wartosci(chart("iloscParagonowWCalymOkresieMenuItem")));
             // the top 10 go on while the next ties with the tenth
             var w5 = chart("bestselleryToolStripMenuItem");
             Assert.Equal(12, ((string[])Fixture.Get(w5, "etykiety")).Length);
+            // every bar is named
+            Assert.Equal(1, ((ZedGraph.ZedGraphControl)Fixture.Get(w5, "wykres")).GraphPane.XAxis.Scale.MajorStep);
             Assert.StartsWith("SZOG,TOJAS,ASVANYVIZ,UDITO,TEJ", etykiety(w5));
             Assert.DoesNotContain("KAVE", etykiety(w5));
             var w6 = chart("bestselleryZaCałyOkresToolStripMenuItem");
@@ -330,6 +342,9 @@ namespace DalriZa.Tests
             Func<Form, string> ceny = w => { var p = ((ZedGraph.ZedGraphControl)Fixture.Get(w, "wykresCeny")).GraphPane.CurveList[0].Points; return string.Join(",", Enumerable.Range(0, p.Count).Select(i => p[i].Y)); };
             Assert.Equal("350", ceny(chart("historiaCenySprzedażyProduktuWWybranymDniuToolStripMenuItem")));
             Assert.Equal("300,300,300,300,320,320,330,330,350", ceny(chart("historiaCenySprzedażyProduktuWCałymOkresieToolStripMenuItem")));
+            // a price past 10,000 reads as it is
+            var h = new historySaleForm(new List<zmianaCeny> { new zmianaCeny { data = "2018.01.08", cena = "13984", ilosc = "1" } }, "TV", null);
+            Assert.Equal(0, ((ZedGraph.ZedGraphControl)Fixture.Get(h, "wykresCeny")).GraphPane.YAxis.Scale.Mag);
             a.Hide();
         }
     }
