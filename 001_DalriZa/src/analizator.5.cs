@@ -19,8 +19,10 @@ namespace DalriZa
         private void exportDoPdfToolButton_Click(object sender, EventArgs e)
         {
             // Registering the Windows font folder lets FontFactory find "Times New Roman" by name.
-            // Without it, GetFont falls back to a base font with no Cp1250 glyphs.
+            // Where it is absent (Debian), Liberation Serif (fonts-liberation) stands in under its name.
             FontFactory.RegisterDirectory(@"c:\windows\Fonts");
+            if (!FontFactory.IsRegistered("Times New Roman"))
+                FontFactory.Register("/usr/share/fonts/truetype/liberation/LiberationSerif-Regular.ttf", "Times New Roman");
             // Cp1250 is the Central European code page, so diacritics in names and labels render.
             // The true flag embeds the font in the PDF so the output does not depend on fonts
             // installed on the reader's machine.
@@ -91,7 +93,7 @@ namespace DalriZa
                             //dodanie opcji wyboru
                             if (opisZleceniaFizycznego != "")
                             {
-                                Paragraph dodane = new Paragraph(opisZleceniaFizycznego + "\n");
+                                Paragraph dodane = new Paragraph(opisZleceniaFizycznego + "\n", ffont);
                                 myDocument.Add(dodane);
                             }
 
@@ -258,7 +260,7 @@ namespace DalriZa
                             //dodanie opcji wyboru
                             if (opisZleceniaFizycznego != "")
                             {
-                                Paragraph dodane = new Paragraph(opisZleceniaFizycznego + "\n");
+                                Paragraph dodane = new Paragraph(opisZleceniaFizycznego + "\n", ffont);
                                 myDocument.Add(dodane);
                             }
 
@@ -402,7 +404,7 @@ namespace DalriZa
                             //dodanie opcji wyboru
                             if (opisZleceniaFizycznego != "")
                             {
-                                Paragraph dodane = new Paragraph(opisZleceniaFizycznego + "\n");
+                                Paragraph dodane = new Paragraph(opisZleceniaFizycznego + "\n", ffont);
                                 myDocument.Add(dodane);
                             }
 
@@ -503,7 +505,7 @@ namespace DalriZa
                             //dodanie opcji wyboru
                             if (opisZleceniaFizycznego != "")
                             {
-                                Paragraph dodane = new Paragraph(opisZleceniaFizycznego + "\n");
+                                Paragraph dodane = new Paragraph(opisZleceniaFizycznego + "\n", ffont);
                                 myDocument.Add(dodane);
                             }
 
@@ -634,7 +636,7 @@ namespace DalriZa
                             //dodanie opcji wyboru
                             if (opisZleceniaFizycznego != "")
                             {
-                                Paragraph dodane = new Paragraph(opisZleceniaFizycznego + "\n");
+                                Paragraph dodane = new Paragraph(opisZleceniaFizycznego + "\n", ffont);
                                 myDocument.Add(dodane);
                             }
 
@@ -748,7 +750,7 @@ namespace DalriZa
                             //dodanie opcji wyboru
                             if (opisZleceniaFizycznego != "")
                             {
-                                Paragraph dodane = new Paragraph(opisZleceniaFizycznego + "\n");
+                                Paragraph dodane = new Paragraph(opisZleceniaFizycznego + "\n", ffont);
                                 myDocument.Add(dodane);
                             }
 
@@ -886,7 +888,7 @@ namespace DalriZa
                             //dodanie opcji wyboru
                             if (opisZleceniaFizycznego != "")
                             {
-                                Paragraph dodane = new Paragraph(opisZleceniaFizycznego + "\n");
+                                Paragraph dodane = new Paragraph(opisZleceniaFizycznego + "\n", ffont);
                                 myDocument.Add(dodane);
                             }
 
@@ -1030,7 +1032,7 @@ namespace DalriZa
                             //dodanie opcji wyboru
                             if (opisZleceniaFizycznego != "")
                             {
-                                Paragraph dodane = new Paragraph(opisZleceniaFizycznego + "\n");
+                                Paragraph dodane = new Paragraph(opisZleceniaFizycznego + "\n", ffont);
                                 myDocument.Add(dodane);
                             }
 

@@ -30,9 +30,7 @@ namespace DalriZa
                 case 0:
                     try
                     {
-                        // The header declares the Windows-1250 charset, while the writer uses
-                        // Encoding.Default, the system ANSI code page. The two agree only when
-                        // that code page is 1250. The Replace("&", "") calls remove the Windows
+                        // The Replace("&", "") calls remove the Windows
                         // Forms mnemonic marker from texts that also serve as control captions.
                         html = "<html><head><title>" + Texts.getText("exportFormExportButton").Replace("&", "") + "</title><meta http-equiv=\"Content-Type\" content=\"text/html; charset=Windows-1250\"/>" +
                             "<meta name=\"Author\" content=\"TELNELIX S.A.\" />" +
@@ -121,7 +119,7 @@ namespace DalriZa
                         // This view is built whole in memory first. The file is opened and
                         // truncated only once the string is complete, so a failure while building
                         // leaves the file untouched.
-                        StreamWriter streamWriter = new StreamWriter(saveFilename, false, System.Text.Encoding.Default);
+                        StreamWriter streamWriter = new StreamWriter(saveFilename, false, System.Text.Encoding.GetEncoding(1250));
                         streamWriter.Write(html);
                         streamWriter.Flush();
                         streamWriter.Close();
@@ -157,7 +155,7 @@ namespace DalriZa
                     {
                         // The file is opened, and any existing content truncated, before building
                         // starts, because this view streams its output.
-                        StreamWriter streamWriter = new StreamWriter(saveFilename, false, System.Text.Encoding.Default);
+                        StreamWriter streamWriter = new StreamWriter(saveFilename, false, System.Text.Encoding.GetEncoding(1250));
                         html = "<html><head><title>" + Texts.getText("exportFormExportButton").Replace("&", "") + "</title><meta http-equiv=\"Content-Type\" content=\"text/html; charset=Windows-1250\"/>" +
                             "<meta name=\"Author\" content=\"TELNELIX S.A.\" />" +
                             "<meta http-equiv=\"Reply-To\" content=\"help@vendor.example\" />" +
@@ -349,7 +347,7 @@ namespace DalriZa
 
                         // As with the other whole-in-memory views, the file is opened only once
                         // the string is complete.
-                        StreamWriter streamWriter = new StreamWriter(saveFilename, false, System.Text.Encoding.Default);
+                        StreamWriter streamWriter = new StreamWriter(saveFilename, false, System.Text.Encoding.GetEncoding(1250));
                         streamWriter.Write(html);
                         streamWriter.Flush();
                         streamWriter.Close();
@@ -377,7 +375,7 @@ namespace DalriZa
                 case 3:
                     try
                     {
-                        StreamWriter streamWriter = new StreamWriter(saveFilename, false, System.Text.Encoding.Default);
+                        StreamWriter streamWriter = new StreamWriter(saveFilename, false, System.Text.Encoding.GetEncoding(1250));
                         html = "<html><head><title>" + Texts.getText("exportFormExportButton").Replace("&", "") + "</title><meta http-equiv=\"Content-Type\" content=\"text/html; charset=Windows-1250\"/>" +
                             "<meta name=\"Author\" content=\"TELNELIX S.A.\" />" +
                             "<meta http-equiv=\"Reply-To\" content=\"help@vendor.example\" />" +
@@ -532,7 +530,7 @@ namespace DalriZa
                         }
                         html += "</table></body></html>";
 
-                        StreamWriter streamWriter = new StreamWriter(saveFilename, false, System.Text.Encoding.Default);
+                        StreamWriter streamWriter = new StreamWriter(saveFilename, false, System.Text.Encoding.GetEncoding(1250));
                         streamWriter.Write(html);
                         streamWriter.Flush();
                         streamWriter.Close();
@@ -624,7 +622,7 @@ namespace DalriZa
                         }
                         html += "</table></body></html>";
 
-                        StreamWriter streamWriter = new StreamWriter(saveFilename, false, System.Text.Encoding.Default);
+                        StreamWriter streamWriter = new StreamWriter(saveFilename, false, System.Text.Encoding.GetEncoding(1250));
                         streamWriter.Write(html);
                         streamWriter.Flush();
                         streamWriter.Close();
@@ -715,7 +713,7 @@ namespace DalriZa
                         }
                         html += "</body></html>";
 
-                        StreamWriter streamWriter = new StreamWriter(saveFilename, false, System.Text.Encoding.Default);
+                        StreamWriter streamWriter = new StreamWriter(saveFilename, false, System.Text.Encoding.GetEncoding(1250));
                         streamWriter.Write(html);
                         streamWriter.Flush();
                         streamWriter.Close();
@@ -801,7 +799,7 @@ namespace DalriZa
                         }
                         html += "</table></body></html>";
 
-                        StreamWriter streamWriter = new StreamWriter(saveFilename, false, System.Text.Encoding.Default);
+                        StreamWriter streamWriter = new StreamWriter(saveFilename, false, System.Text.Encoding.GetEncoding(1250));
                         streamWriter.Write(html);
                         streamWriter.Flush();
                         streamWriter.Close();

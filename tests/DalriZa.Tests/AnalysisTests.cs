@@ -214,10 +214,10 @@ namespace DalriZa.Tests
                 case ".pdf":
                     var pdf = new iTextSharp.text.pdf.PdfReader(path);
                     for (int i = 1; i <= pdf.NumberOfPages; i++)
-                        c.AddRange(Regex.Matches(Encoding.GetEncoding(1252).GetString(pdf.GetPageContent(i)), @"\((.*?)\)Tj").Cast<Match>().Select(m => m.Groups[1].Value));
+                        c.AddRange(Regex.Matches(Encoding.GetEncoding(1250).GetString(pdf.GetPageContent(i)), @"\((.*?)\)Tj").Cast<Match>().Select(m => m.Groups[1].Value));
                     break;
                 case ".html":
-                    c.AddRange(Regex.Matches(File.ReadAllText(path), ">([^<>]*)<").Cast<Match>().Select(m => m.Groups[1].Value));
+                    c.AddRange(Regex.Matches(Encoding.GetEncoding(1250).GetString(File.ReadAllBytes(path)), ">([^<>]*)<").Cast<Match>().Select(m => m.Groups[1].Value));
                     break;
                 default:
                     c.AddRange(File.ReadAllText(path).Split('\n', '|', ';', '\t'));
@@ -261,9 +261,9 @@ namespace DalriZa.Tests
                     string plik = Path.Combine(dir, i + "." + f.ToLower());
                     File.Delete(plik);
                     Answer(() => Fixture.Call(a, "exportDo" + f + "ToolButton_Click", null, EventArgs.Empty),
-                        Layout(i, "NOTE " + i), SaveAs(plik), Expect(Texts.getText("exportdataSavedSuccessfully")));
+                        Layout(i, "ellenőrző NOTE " + i), SaveAs(plik), Expect(Texts.getText("exportdataSavedSuccessfully")));
                     var c = Cells(plik);
-                    Assert.Contains("NOTE " + i, c);
+                    Assert.Contains("ellenőrző NOTE " + i, c);
                     if (i < 5)
                         Assert.All(wiersze[i], r => Assert.True(Holds(c, r.Split('|')[0], r.Split('|')[2], r.Split('|')[3]), f + i + " " + r));
                     else
