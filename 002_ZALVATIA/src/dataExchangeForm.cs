@@ -883,7 +883,10 @@ namespace ZALVATIA
                                 // If the user aborts after the identifier is sent, the name is not
                                 // sent.
                                 if (przerwij) break;
-                                if (!wynik)
+                                // The connection addresses the printer by its identifier, so the new
+                                // one is read back, as identAndNameForm does.
+                                string odczytany = "";
+                                if (!wynik || !comm.numerKasy(ref odczytany))
                                 {
                                     new blad(this, b = constants.getErrorCode()).ShowDialog();
                                     break;

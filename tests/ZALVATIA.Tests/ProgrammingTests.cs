@@ -560,6 +560,9 @@ namespace ZALVATIA.Tests
                 foreach (var p in new DirectoryInfo(fx.Program).GetFiles().Where(p => new[] { ".hdf", ".fdf", ".stf", ".idf", ".wgf", ".svf" }.Contains(p.Extension) || p.Name == "online.txt" || p.Name.StartsWith("gr_")))
                     p.Delete();
                 byte[] obraz = Bmp(480, 272, 8, 0x21);
+                // the old printer's identifier is not the new one's (KASA01): the write must follow it
+                string id = "";
+                Assert.True(comm.zapisIdentyfikatora("KASA07", false) && comm.numerKasy(ref id));
                 Assert.True(comm.zapisStawek("23\x1e" + "8\x1e" + "5\x1e" + "0\x1ezw\x1e\x1e") && comm.zapisWygaszacza("Witamy", "Zapraszamy") && comm.zapisNazwy("Anna", false)
                     && comm.zapisBitmapy(5, Bmp(100, 20, 1, 0x0F), 0) && comm.zapisBitmapyWygaszacza(2, 4, obraz));
                 var przed = Rekordy(fx).Where(p => p.Key.StartsWith("R.")).ToList();
@@ -570,9 +573,10 @@ namespace ZALVATIA.Tests
                     Klik(d, "pOdczyt_Click");
                     odczyt = string.Join("|", Pole<Label[]>(d, "wyniki").Select(l => l.Text));
                 });
-                // a new printer in place of the old one
+                // a new printer in place of the old one, connected to (its identifier read as connectDialog does)
                 foreach (string p in Directory.GetFiles(fx.Stan)) File.Delete(p);
                 foreach (string p in Directory.GetDirectories(fx.Stan)) Directory.Delete(p, true);
+                Assert.True(comm.numerKasy(ref id) && id == "KASA01");
                 w.isConnected();
                 Uruchom<dataExchangeForm>(w, "wymianaDanychMenuItem_Click", d =>
                 {
