@@ -919,7 +919,7 @@ namespace ZALVATIA
 
         void fVisitTelnelix(Object o)
         {
-            Process.Start("http://www.telnelix.example");
+            Utils.otworzAdres("http://www.telnelix.example");
         }
 
         private void obrazWygaszaczZetaToolStripMenuItem_Click(object sender, EventArgs e)

@@ -137,12 +137,12 @@ namespace ZALVATIA
 		{
 			// The subject carries the whole version label, prefix included. The shell hands the
 			// mailto link to the default mail client.
-			System.Diagnostics.Process.Start("mailto:help@serwis.example?Subject=Program serwisowy TELNELIX Stampa, " + lWersja.Text);
+			Utils.otworzAdres("mailto:help@serwis.example?Subject=Program serwisowy TELNELIX Stampa, " + lWersja.Text);
 		}
 
 		void pictureBox1_Click(object sender, EventArgs e)
 		{
-			System.Diagnostics.Process.Start("http://www.serwis.example");
+			Utils.otworzAdres("http://www.serwis.example");
 		}
 
 		void blButton1_Click(object sender, EventArgs e)

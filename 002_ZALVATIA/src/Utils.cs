@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Net.NetworkInformation;
 using System.Text;
 
@@ -21,6 +22,18 @@ namespace ZALVATIA
                 fileFunctions.loguj(ex.ToString());
                 return false;
             }
+        }
+
+        /// <summary>
+        /// Opens an address (a web page, a mailto link) in the desktop's program for it. Mono's
+        /// Process.Start of an address finds none on Linux, so there it goes to xdg-open.
+        /// </summary>
+        public static void otworzAdres(string adres)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start(new ProcessStartInfo("xdg-open", "\"" + adres + "\"") { UseShellExecute = false });
+            else
+                Process.Start(adres);
         }
 
         /// <summary>

@@ -343,14 +343,38 @@ namespace ZALVATIA.Tests
             }
         }
 
+        /// <summary>
+        /// About's mail link and logo and the menu's visit to the site hand their addresses to
+        /// xdg-open, which (outside a desktop session) gives them to $BROWSER, here a script that
+        /// notes them.
+        /// </summary>
         [Fact]
-        public void AboutShowsTheVersion()
+        public void AboutShowsTheVersionAndItsLinksAndTheSiteOpen()
         {
-            using (var fx = new Fixture())
-            using (var okna = Uzytkownik(false))
+            string skrypt = Path.Combine(Path.GetTempPath(), "przegladarka_" + Guid.NewGuid().ToString("N")), wynik = skrypt + ".txt";
+            File.WriteAllText(skrypt, "#!/bin/sh\necho \"$1\" >> " + wynik + "\n");
+            Process.Start("chmod", "+x " + skrypt).WaitForExit();
+            Environment.SetEnvironmentVariable("BROWSER", skrypt);
+            try
             {
-                Kliknij(Start(fx), "oProgramieToolStripMenuItem_Click");
-                Assert.Contains("Wersja " + MainWnd.wersja, okna.Teksty.Single(t => t.StartsWith("OProgramie")));
+                using (var fx = new Fixture())
+                using (var okna = Uzytkownik(false, (typeof(OProgramie), f => { Fixture.Call(f, "lLabel_LinkClicked", null, null); Kliknij(f, "pictureBox1_Click"); })))
+                {
+                    var w = Start(fx);
+                    Kliknij(w, "oProgramieToolStripMenuItem_Click");
+                    Kliknij(w, "odwiedźWwwelzabplToolStripMenuItem_Click");
+                    Assert.Contains("Wersja " + MainWnd.wersja, okna.Teksty.Single(t => t.StartsWith("OProgramie")));
+                    for (int i = 0; i < 100 && (!File.Exists(wynik) || File.ReadAllLines(wynik).Length < 3); i++) Pompuj(1);
+                    Assert.Equal(new[] { "http://www.serwis.example", "http://www.telnelix.example",
+                        "mailto:help@serwis.example?Subject=Program serwisowy TELNELIX Stampa, Wersja " + MainWnd.wersja }, File.ReadAllLines(wynik).OrderBy(l => l));
+                    Assert.DoesNotContain("Błąd", okna.Wszystkie);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("BROWSER", null);
+                File.Delete(skrypt);
+                File.Delete(wynik);
             }
         }
 
