@@ -41,7 +41,7 @@ namespace ZALVATIA {
         /// <param name="o">Option.</param>
         void fHowDidIGetHere(object o)
         {
-            Help.ShowHelp(this, constants.plikPomocy, HelpNavigator.KeywordIndex, "Szybkie funkcje");
+            Help.ShowHelp(this, new Uri(constants.plikPomocy).AbsoluteUri + "#szybkie");
         }
 
         /// <summary>

@@ -311,7 +311,8 @@ namespace ZALVATIA.Tests
 
         /// <summary>
         /// F1 hands the help file to Mono's help viewer (MONO_HELP_VIEWER, here a script that
-        /// notes what it is given); the file shipped beside Stampa.exe is the one named.
+        /// notes what it is given); the file shipped beside Stampa.exe is the one named. The quick
+        /// help hands it the file's quick functions part.
         /// </summary>
         [Fact]
         public void HelpOpensTheShippedHelpFile()
@@ -333,6 +334,15 @@ namespace ZALVATIA.Tests
                     for (int i = 0; i < 40 && !File.Exists(wynik); i++) Pompuj(1);
                     Assert.Equal(plik, File.ReadAllText(wynik).Trim());
                     Assert.DoesNotContain("Brak pliku pomocy", okna.Wszystkie);
+                    // the desktop's start button: the quick functions part of the same file
+                    File.Delete(wynik);
+                    panBut start = w.Controls.OfType<panBut>().Single(x => (int)x.Tag == 0);
+                    var klik = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+                    Fixture.Call(start, "button_MouseDown", start.button, klik);
+                    Fixture.Call(start, "button_MouseClick", start.button, klik);
+                    for (int i = 0; i < 40 && !File.Exists(wynik); i++) Pompuj(1);
+                    Assert.Equal("file://" + plik + "#szybkie", File.ReadAllText(wynik).Trim());
+                    Assert.Contains("<h2 id=\"szybkie\">Szybkie funkcje</h2>", File.ReadAllText(plik));
                 }
             }
             finally
