@@ -75,6 +75,10 @@ namespace DalriZa
         {
             string[] linie = Text.Split('\n');
             float y = e.MarginBounds.Top;
+            // strona w punktach przeskalowanych do setnych cala marginesów, czcionka w jednostkach
+            // strony: tylko tak Mono drukuje tekst w miejscu i rozmiarze, które zwraca MeasureString
+            e.Graphics.PageUnit = GraphicsUnit.Point;
+            e.Graphics.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0);
 
             while (drukowanaLinia < linie.Length)
             {
@@ -86,7 +90,7 @@ namespace DalriZa
                     centruj = formatLinii[drukowanaLinia][1];
                 }
 
-                Font f = new Font(Font, bold ? FontStyle.Bold : FontStyle.Regular);
+                Font f = new Font(Font.FontFamily, Font.SizeInPoints / 0.72f, bold ? FontStyle.Bold : FontStyle.Regular, GraphicsUnit.World);
                 StringFormat sf = new StringFormat();
                 sf.Alignment = centruj ? StringAlignment.Center : StringAlignment.Near;
 

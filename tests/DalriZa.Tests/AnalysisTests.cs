@@ -157,6 +157,12 @@ namespace DalriZa.Tests
                 z.Sort(z.Columns[3], System.ComponentModel.ListSortDirection.Descending);
                 z.CurrentCell = z.Rows[1].Cells[2];
                 Assert.Contains("0013/00004", pole.Text);
+                // printing puts the shown printout on paper
+                var start = DateTime.Now;
+                Fixture.Call(w, "bPrint_Click", null, EventArgs.Empty);
+                string pdf = Fixture.Printed(start, "0013/00004");
+                Assert.NotNull(pdf);
+                Assert.Contains(Regex.Replace(pole.Text, @"\s", ""), Regex.Replace(pdf, @"\s", ""));
                 w.Close();
             });
             Day(a, "2018.01.08");
@@ -283,15 +289,22 @@ namespace DalriZa.Tests
         {
             var a = Shown();
             string tekst = null;
-            Answer(() => Fixture.Call(a, "drukowanieToolButton_Click", null, EventArgs.Empty), Layout(2, "NOTE"), w =>
+            // a comment of many lines, one wider than the page: the report takes pages and wraps, losing nothing
+            var start = DateTime.Now;
+            string komentarz = "REPORT " + start.Ticks + "\n" + string.Join("\n", Enumerable.Range(1, 120).Select(i => "NOTE " + i)) + "\nWIDE" + string.Concat(Enumerable.Range(0, 40).Select(i => " word" + i)) + new string('x', 150) + "END";
+            Answer(() => Fixture.Call(a, "drukowanieToolButton_Click", null, EventArgs.Empty), Layout(2, komentarz), w =>
             {
-                var doc = ((PrintDialog)Fixture.Get(w, "owner")).Document;
-                tekst = ((RichTextBox)((Delegate)Fixture.Get(doc, "PrintPage")).Target).Text;
-                w.Close();
+                var dlg = (PrintDialog)Fixture.Get(w, "owner");
+                tekst = ((RichTextBox)((Delegate)Fixture.Get(dlg.Document, "PrintPage")).Target).Text;
+                ((Button)Fixture.Get(dlg, "accept_button")).PerformClick();
             });
             var c = tekst.Split('\n', '|', '\t').Select(x => x.Trim()).ToList();
-            Assert.Contains("NOTE", c);
+            Assert.Contains("NOTE 120", c);
             Assert.All(Rows(Grid(a, "dgvAllArticles")), r => Assert.True(Holds(c, r.Split('|')), r));
+            string pdf = Fixture.Printed(start, "REPORT " + start.Ticks);
+            Assert.NotNull(pdf);
+            // (a word broken at the margin gets a mark that reads as a control character)
+            Assert.Contains(Regex.Replace(tekst, @"\s", ""), Regex.Replace(pdf, @"[\s\p{Cc}]", ""));
             a.Hide();
         }
 

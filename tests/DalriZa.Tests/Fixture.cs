@@ -1,6 +1,9 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -40,6 +43,25 @@ namespace DalriZa.Tests
             Call(f, "wczytajDane", false);
             Application.DoEvents();
             return f;
+        }
+
+        /// <summary>
+        /// The text (pdftotext) of the PDF that the cups-pdf printer wrote into ~/PDF of the printing user
+        /// since the given time and that holds the given text; waits up to 30 s, null when none came.
+        /// </summary>
+        public static string Printed(DateTime since, string holds)
+        {
+            string dir = Path.Combine(File.ReadLines("/etc/passwd").Select(l => l.Split(':')).First(p => p[0] == Environment.UserName)[5], "PDF");
+            for (int i = 0; i < 60; i++, Thread.Sleep(500))
+                foreach (string pdf in Directory.Exists(dir) ? Directory.GetFiles(dir, "*.pdf") : new string[0])
+                    if (File.GetLastWriteTime(pdf) >= since.AddSeconds(-1))
+                        using (var p = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true }))
+                        {
+                            string text = p.StandardOutput.ReadToEnd();
+                            if (text.Contains(holds))
+                                return text;
+                        }
+            return null;
         }
 
         public static DataGridView Grid(Form1 f) => (DataGridView)Get(f, "dgvZnaczniki");

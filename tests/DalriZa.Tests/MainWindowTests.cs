@@ -2,10 +2,9 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -159,28 +158,20 @@ namespace DalriZa.Tests
         }
 
         [Fact]
-        public void Job4_PrintingTheShownPrintoutWithoutAPrinterReportsAndGoesOn()
+        public void Job4_PrintingTheShownPrintoutPutsItOnPaper()
         {
             var f = Fixture.Loaded();
             Fixture.Select(f, "NYN");
             Assert.True(((Button)Fixture.Get(f, "bPrint")).Visible);
-            var met = Answering(() => Fixture.Call(f, "bPrint_Click", null, null), Close);
-            if (PrinterSettings.InstalledPrinters.Count == 0)
-                Assert.Equal(Texts.getText("error"), Assert.Single(met).Text);
-            Assert.False(f.IsDisposed);
-
-            // the page the printer gets
-            var pole = Fixture.Get(f, "poleWydruk");
-            Fixture.Set(pole, "drukowanaLinia", 0);
-            using (var b = new Bitmap(827, 1169))
-            using (var g = Graphics.FromImage(b))
-            {
-                g.Clear(Color.White);
-                var e = new PrintPageEventArgs(g, new Rectangle(100, 100, 627, 969), new Rectangle(0, 0, 827, 1169), new PageSettings());
-                pole.GetType().GetMethod("pd_PrintPage", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pole, new object[] { null, e });
-                Assert.False(e.HasMorePages);
-                Assert.Contains(Enumerable.Range(0, 627 * 40), i => b.GetPixel(100 + i % 627, 100 + i / 627).R < 128);
-            }
+            var start = DateTime.Now;
+            Assert.Empty(Answering(() => Fixture.Call(f, "bPrint_Click", null, null), Close));
+            string nsz = Wpis(f, Fixture.Grid(f).CurrentRow).znajdzZnacznik("NSZ").wartosc;
+            string pdf = Fixture.Printed(start, nsz);
+            Assert.NotNull(pdf);
+            // each line of the printout, bold and centred ones too, as the window shows it
+            var linie = pdf.Split('\n').Select(l => Regex.Replace(l, @"\s+", " ").Trim()).ToList();
+            foreach (string l in Wydruk(f).Split('\n').Select(l => Regex.Replace(l, @"\s+", " ").Trim()).Where(l => l != ""))
+                Assert.Contains(l, linie);
             f.Hide();
         }
 
