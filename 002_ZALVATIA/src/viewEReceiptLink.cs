@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -37,7 +36,7 @@ namespace ZALVATIA
         {
             try
             {
-                Process.Start(tLink.Text);
+                Utils.otworzAdres(tLink.Text);
             }
             catch (Exception ex)
             {
