@@ -1029,6 +1029,8 @@ namespace DalriZa
         private void poleWydruk_TextChanged(object sender, EventArgs e)
         {
             bPrint.Visible = poleWydruk.Text.Length > 0 && !poleWydruk.Text.TrimEnd().Equals(Texts.getText("incorrectVersionError"));
+            // Mono does not move a hidden anchored button when the window is resized: it is put back in its corner
+            bPrint.Location = new Point(poleWydruk.Right - 25 - bPrint.Width, poleWydruk.Bottom - 15 - bPrint.Height);
         }
 
         private void bClearData_Click(object sender, EventArgs e)

@@ -345,6 +345,10 @@ namespace DalriZa.Tests
                 Application.DoEvents();
                 Assert.Equal(new Rectangle(40, 30, 900, 700), f.Bounds);
                 Assert.Equal(150, Fixture.Grid(f).Columns[2].Width);
+                // the Print button, hidden while the window took its size, stands in its panel
+                Fixture.Select(f, "NYN");
+                var bPrint = (Button)Fixture.Get(f, "bPrint");
+                Assert.True(bPrint.Visible && bPrint.Parent.ClientRectangle.Contains(bPrint.Bounds), bPrint.Bounds + " in " + bPrint.Parent.ClientSize);
                 f.Hide();
             });
         }
