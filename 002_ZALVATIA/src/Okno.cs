@@ -112,10 +112,15 @@ namespace ZALVATIA
             base.OnResize(e);
             if (pClose == null)
                 return;
+            ustawPrzyciski();
+            Invalidate();
+        }
+
+        void ustawPrzyciski()
+        {
             pClose.Location = new Point(ClientSize.Width - 22, 2);
             pMax.Location = new Point(ClientSize.Width - 50, 2);
             pMin.Location = new Point(ClientSize.Width - 78, 2);
-            Invalidate();
         }
 
         /// <summary>
@@ -124,6 +129,9 @@ namespace ZALVATIA
         /// </summary>
         protected override void SetVisibleCore(bool value)
         {
+            // the designers' places of the title buttons were scaled with the font, the window's width not always
+            if (value)
+                ustawPrzyciski();
             base.SetVisibleCore(value);
             if (!value || WindowState != FormWindowState.Normal)
                 return;

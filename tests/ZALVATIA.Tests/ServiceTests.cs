@@ -248,6 +248,7 @@ namespace ZALVATIA.Tests
         public void ServerParametersAreReadAndWrittenOnlyWithTheServiceJumper()
         {
             string odczytany = null;
+            bool zamykanie = false;
             using (var fx = new Fixture())
             using (var okna = Uzytkownik(f => f is onlineServerParameters ? () =>
             {
@@ -261,7 +262,10 @@ namespace ZALVATIA.Tests
                 Stan(fx, "n.zwora", "1");
                 P<ComboBox>(f, "cNazwaSerwera").SelectedIndex = 6;
                 Klik(f, "bZapisDoUrzadzenia");
-                f.Close();
+                // its only way out is the title strip's X, which stands in the window where a user clicks it
+                System.Drawing.Rectangle x = P<Label>(f, "pClose").Bounds;
+                zamykanie = f.ClientRectangle.Contains(x.X + x.Width / 2, x.Y + x.Height / 2);
+                Klik(f, "pClose");
             } : (Action)null))
             {
                 var w = Polacz(fx, okna);
@@ -271,6 +275,7 @@ namespace ZALVATIA.Tests
                 Assert.StartsWith("blad: Zwora serwisowa w położeniu normalnym!", Teksty(okna)[2]);
                 Assert.Equal("blad: Nie podano hasła!", Teksty(okna)[3]);
                 Assert.Null(Stan(fx, "R.OS.E7"));
+                Assert.True(zamykanie);
             }
         }
 
