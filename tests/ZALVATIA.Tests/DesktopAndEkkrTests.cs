@@ -310,6 +310,26 @@ namespace ZALVATIA.Tests
         }
 
         /// <summary>
+        /// A script that notes each address it is given, a line each, in the file returned; the
+        /// environment variable names it as the program that opens them.
+        /// </summary>
+        static string Notujacy(string zmienna)
+        {
+            string skrypt = Path.Combine(Path.GetTempPath(), zmienna + "_" + Guid.NewGuid().ToString("N"));
+            File.WriteAllText(skrypt, "#!/bin/sh\necho \"$1\" >> " + skrypt + ".txt\n");
+            Process.Start("chmod", "+x " + skrypt).WaitForExit();
+            Environment.SetEnvironmentVariable(zmienna, skrypt);
+            return skrypt + ".txt";
+        }
+
+        static void Usun(string zmienna, string wynik)
+        {
+            Environment.SetEnvironmentVariable(zmienna, null);
+            File.Delete(Path.ChangeExtension(wynik, null));
+            File.Delete(wynik);
+        }
+
+        /// <summary>
         /// F1 hands the help file to Mono's help viewer (MONO_HELP_VIEWER, here a script that
         /// notes what it is given); the file shipped beside Stampa.exe is the one named. The quick
         /// help hands it the file's quick functions part.
@@ -317,10 +337,7 @@ namespace ZALVATIA.Tests
         [Fact]
         public void HelpOpensTheShippedHelpFile()
         {
-            string skrypt = Path.Combine(Path.GetTempPath(), "pomoc_" + Guid.NewGuid().ToString("N")), wynik = skrypt + ".txt";
-            File.WriteAllText(skrypt, "#!/bin/sh\necho \"$1\" > " + wynik + "\n");
-            Process.Start("chmod", "+x " + skrypt).WaitForExit();
-            Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", skrypt);
+            string wynik = Notujacy("MONO_HELP_VIEWER");
             try
             {
                 using (var fx = new Fixture())
@@ -347,9 +364,7 @@ namespace ZALVATIA.Tests
             }
             finally
             {
-                Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", null);
-                File.Delete(skrypt);
-                File.Delete(wynik);
+                Usun("MONO_HELP_VIEWER", wynik);
             }
         }
 
@@ -361,10 +376,7 @@ namespace ZALVATIA.Tests
         [Fact]
         public void AboutShowsTheVersionAndItsLinksAndTheSiteOpen()
         {
-            string skrypt = Path.Combine(Path.GetTempPath(), "przegladarka_" + Guid.NewGuid().ToString("N")), wynik = skrypt + ".txt";
-            File.WriteAllText(skrypt, "#!/bin/sh\necho \"$1\" >> " + wynik + "\n");
-            Process.Start("chmod", "+x " + skrypt).WaitForExit();
-            Environment.SetEnvironmentVariable("BROWSER", skrypt);
+            string wynik = Notujacy("BROWSER");
             try
             {
                 using (var fx = new Fixture())
@@ -382,9 +394,7 @@ namespace ZALVATIA.Tests
             }
             finally
             {
-                Environment.SetEnvironmentVariable("BROWSER", null);
-                File.Delete(skrypt);
-                File.Delete(wynik);
+                Usun("BROWSER", wynik);
             }
         }
 
