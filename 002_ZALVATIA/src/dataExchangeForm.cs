@@ -72,7 +72,7 @@ namespace ZALVATIA
         /// </summary>
         private mCheckBox[] doOdczytZapisu = new mCheckBox[9];
         private mLabel[] wyniki = new mLabel[9];
-        private string[] pliki = new string[15];
+        private string[] pliki = new string[27];
 
         /// <summary>
         /// The two flags start an automatic read or write of all items when the form is shown, and
@@ -114,9 +114,9 @@ namespace ZALVATIA
             pliki[5] = plikLogoStartowe1;
             pliki[6] = plikLogoStartowe2;
             pliki[7] = plikWygaszacza;
-            // The header image name is split at the dot and a digit is placed before the
-            // extension, so "gr_naglowek.bmp" gives "gr_naglowek1.bmp" through "gr_naglowek4.bmp".
-            // The read and write loops build names the same way.
+            // The header and screensaver image names are split at the dot and a digit is placed
+            // before the extension, so "gr_naglowek.bmp" gives "gr_naglowek1.bmp" through
+            // "gr_naglowek8.bmp". The read and write loops build names the same way.
             var foo = plikNaglowkaGraficznego.Split('.');
             pliki[8] = foo[0] + "1." + foo[1];
             pliki[9] = foo[0] + "2." + foo[1];
@@ -125,6 +125,9 @@ namespace ZALVATIA
             pliki[12] = plikStawek;
             pliki[13] = plikWygaszaczaZeta;
             pliki[14] = constants.plikUstawienFiskalizacjiOnline;
+            for (int nr = 5; nr <= 8; nr++) pliki[10 + nr] = foo[0] + nr + "." + foo[1];
+            var wygaszacz = plikWygaszacza.Split('.');
+            for (int nr = 1; nr <= 8; nr++) pliki[18 + nr] = wygaszacz[0] + nr + "." + wygaszacz[1];
 
             this.odczytWszystkiego = odczytWszystkiego;
             this.zapisWszystkiego  = zapisWszystkiego;

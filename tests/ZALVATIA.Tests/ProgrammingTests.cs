@@ -552,45 +552,69 @@ namespace ZALVATIA.Tests
         }
 
         [Fact]
-        public void DataExchangeTakesEveryGroupToFilesAndBack()
+        public void DataExchangeTakesEveryGroupThroughAnArchiveToAnotherPrinter()
         {
             using (var fx = new Fixture())
             {
                 var w = Polacz(fx);
-                foreach (var p in new DirectoryInfo(fx.Program).GetFiles().Where(p => new[] { ".hdf", ".fdf", ".stf", ".idf", ".wgf", ".svf" }.Contains(p.Extension) || p.Name == "online.txt" || p.Name.StartsWith("gr_")))
-                    p.Delete();
-                byte[] obraz = Bmp(480, 272, 8, 0x21);
-                // the old printer's identifier is not the new one's (KASA01): the write must follow it
-                string id = "";
-                Assert.True(comm.zapisIdentyfikatora("KASA07", false) && comm.numerKasy(ref id));
-                Assert.True(comm.zapisStawek("23\x1e" + "8\x1e" + "5\x1e" + "0\x1ezw\x1e\x1e") && comm.zapisWygaszacza("Witamy", "Zapraszamy") && comm.zapisNazwy("Anna", false)
-                    && comm.zapisBitmapy(5, Bmp(100, 20, 1, 0x0F), 0) && comm.zapisBitmapyWygaszacza(2, 4, obraz));
-                var przed = Rekordy(fx).Where(p => p.Key.StartsWith("R.")).ToList();
+                // the window keeps its files and the archive's in the program's start folder, where
+                // MainWnd_Load puts the program to work (under the test host, the host's folder):
+                // the connection's konfig.txt goes there with it
+                string katalog = Application.StartupPath;
+                File.Copy(Path.Combine(fx.Program, "konfig.txt"), Path.Combine(katalog, "konfig.txt"), true);
+                Directory.SetCurrentDirectory(katalog);
+                Action usunDane = () =>
+                {
+                    foreach (var p in new DirectoryInfo(katalog).GetFiles().Where(p => new[] { ".hdf", ".fdf", ".stf", ".idf", ".wgf", ".svf" }.Contains(p.Extension) || p.Name == "online.txt" || p.Name.StartsWith("gr_")))
+                        p.Delete();
+                };
+                usunDane();
+                byte[] obraz = Bmp(480, 272, 8, 0x21), naglowek = Bmp(100, 20, 1, 0x0F);
+                string archiwum = Path.Combine(Path.GetTempPath(), "wymiana_" + Guid.NewGuid().ToString("N") + ".zip");
                 string odczyt = null, zapis = null;
-                Uruchom<dataExchangeForm>(w, "wymianaDanychMenuItem_Click", d =>
+                try
                 {
-                    foreach (CheckBox c in Pole<CheckBox[]>(d, "doOdczytZapisu")) c.Checked = true;
-                    Klik(d, "pOdczyt_Click");
-                    odczyt = string.Join("|", Pole<Label[]>(d, "wyniki").Select(l => l.Text));
-                });
-                // a new printer in place of the old one, connected to (its identifier read as connectDialog does)
-                foreach (string p in Directory.GetFiles(fx.Stan)) File.Delete(p);
-                foreach (string p in Directory.GetDirectories(fx.Stan)) Directory.Delete(p, true);
-                Assert.True(comm.numerKasy(ref id) && id == "KASA01");
-                w.isConnected();
-                Uruchom<dataExchangeForm>(w, "wymianaDanychMenuItem_Click", d =>
+                    // the old printer's identifier is not the new one's (KASA01): the write must follow it
+                    string id = "";
+                    Assert.True(comm.zapisIdentyfikatora("KASA07", false) && comm.numerKasy(ref id));
+                    Assert.True(comm.zapisStawek("23\x1e" + "8\x1e" + "5\x1e" + "0\x1ezw\x1e\x1e") && comm.zapisWygaszacza("Witamy", "Zapraszamy") && comm.zapisNazwy("Anna", false)
+                        && comm.zapisBitmapy(9, naglowek, 0) && comm.zapisBitmapyWygaszacza(2, 4, obraz));
+                    var przed = Rekordy(fx).Where(p => p.Key.StartsWith("R.")).ToList();
+                    Uruchom<dataExchangeForm>(w, "wymianaDanychMenuItem_Click", d =>
+                    {
+                        foreach (CheckBox c in Pole<CheckBox[]>(d, "doOdczytZapisu")) c.Checked = true;
+                        Klik(d, "pOdczyt_Click");
+                        odczyt = string.Join("|", Pole<Label[]>(d, "wyniki").Select(l => l.Text));
+                        Klik(d, "pZapisDoArchiwum_Click");
+                    }, f => Plik(f, archiwum));
+                    // another PC: the program's data files gone, a new printer in place of the old one,
+                    // connected to (its identifier read as connectDialog does)
+                    usunDane();
+                    foreach (string p in Directory.GetFiles(fx.Stan)) File.Delete(p);
+                    foreach (string p in Directory.GetDirectories(fx.Stan)) Directory.Delete(p, true);
+                    Assert.True(comm.numerKasy(ref id) && id == "KASA01");
+                    w.isConnected();
+                    Uruchom<dataExchangeForm>(w, "wymianaDanychMenuItem_Click", d =>
+                    {
+                        Klik(d, "pOdczytzArchiwum_Click");
+                        foreach (CheckBox c in Pole<CheckBox[]>(d, "doOdczytZapisu")) c.Checked = true;
+                        Klik(d, "pZapis_Click");
+                        zapis = string.Join("|", Pole<Label[]>(d, "wyniki").Select(l => l.Text));
+                    }, f => Plik(f, archiwum));
+                    Assert.Equal("OK|OK|OK|OK|OK|OK (1/8)|OK (1/8)|OK|OK", odczyt);
+                    Assert.Equal("OK|OK|OK|OK|OK|OK|OK|OK|OK", zapis);
+                    Assert.All(File.ReadAllLines("stopka.fdf"), l => Assert.Equal(5, l.Split('\t').Length));
+                    var po = Rekordy(fx);
+                    foreach (var r in przed.Where(p => !p.Key.StartsWith("R.YB.") && !p.Key.StartsWith("R.YG.")))
+                        Assert.True(po.TryGetValue(r.Key, out string v) && v == r.Value, r.Key);
+                    Assert.Equal(obraz, File.ReadAllBytes(Path.Combine(fx.Stan, "bitmapa_YB_X2_Z4.bin")));
+                    Assert.Equal(naglowek, File.ReadAllBytes(Directory.GetFiles(fx.Stan, "GRAPHIC_9.bmp", SearchOption.AllDirectories).Single()));
+                }
+                finally
                 {
-                    foreach (CheckBox c in Pole<CheckBox[]>(d, "doOdczytZapisu")) c.Checked = true;
-                    Klik(d, "pZapis_Click");
-                    zapis = string.Join("|", Pole<Label[]>(d, "wyniki").Select(l => l.Text));
-                });
-                Assert.Equal("OK|OK|OK|OK|OK|OK (1/8)|OK (1/8)|OK|OK", odczyt);
-                Assert.Equal("OK|OK|OK|OK|OK|OK|OK|OK|OK", zapis);
-                Assert.All(File.ReadAllLines(Path.Combine(fx.Program, "stopka.fdf")), l => Assert.Equal(5, l.Split('\t').Length));
-                var po = Rekordy(fx);
-                foreach (var r in przed.Where(p => !p.Key.StartsWith("R.YB.") && !p.Key.StartsWith("R.YG.")))
-                    Assert.True(po.TryGetValue(r.Key, out string v) && v == r.Value, r.Key);
-                Assert.Equal(obraz, File.ReadAllBytes(Path.Combine(fx.Stan, "bitmapa_YB_X2_Z4.bin")));
+                    usunDane();
+                    foreach (string p in new[] { archiwum, Path.Combine(katalog, "konfig.txt"), Path.Combine(katalog, "raport.txt") }) File.Delete(p);
+                }
             }
         }
 
