@@ -906,6 +906,7 @@ namespace DalriZa
                             mTitle.Add(opcjeSkad);
                             mTitle.Add(new Chunk(Chunk.Newline));
 
+                            myDocument.Add(mTitle);
                             for (int iii = 0; iii < dgvDates.RowCount; iii++)
                             {
                                 // The date text is both the lookup key into listaDob and the
