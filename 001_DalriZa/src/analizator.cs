@@ -153,6 +153,17 @@ namespace DalriZa
                     wszystkieLinieParagonowe.AddRange(zawartoscITL);
                 }
             }
+            // A discount or surcharge line takes the name of the line just before it in the full
+            // list, so every search, whatever its filters, totals its amount under the product it
+            // applies to. A discount on the very first line keeps its own name.
+            for (int i = 1; i < wszystkieLinieParagonowe.Count; i++)
+            {
+                liniaParagonowa v = wszystkieLinieParagonowe[i];
+                if (v.toJestRabat() || v.toJestNarzut())
+                {
+                    v.nazwa = wszystkieLinieParagonowe[i - 1].nazwa;
+                }
+            }
         }
 
         public void blad(string s)
@@ -316,19 +327,6 @@ namespace DalriZa
                         if (numer < numerOd || numer > numerDo)
                         {
                             continue;
-                        }
-                    }
-                    if (v.toJestRabat() || v.toJestNarzut())
-                    {
-                        // A discount or surcharge line takes the name of the line just before it
-                        // in the full, unfiltered list, so its amount is totalled under the
-                        // product it applies to. This renames the shared line object itself, so
-                        // the new name stays for later runs. A discount on the very first line
-                        // keeps its own name.
-                        if (i > 0)
-                        {
-                            liniaParagonowa vv = wszystkieLinieParagonowe[i - 1];
-                            v.nazwa = vv.nazwa;
                         }
                     }
                     if (v.opakowanie())
