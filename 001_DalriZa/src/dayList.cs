@@ -75,10 +75,10 @@ namespace DalriZa {
           double n1, n2;
           // Numbers compare by value only when both cells parse with the current culture; any
           // other pair, including a number against text, falls back to ordinal string order.
-          if (double.TryParse(e.CellValue1.ToString(), out n1) && double.TryParse(e.CellValue2.ToString(), out n2)) {
+          if (double.TryParse(Convert.ToString(e.CellValue1), out n1) && double.TryParse(Convert.ToString(e.CellValue2), out n2)) {
             e.SortResult = n1.CompareTo(n2);
           } else {
-            e.SortResult = string.CompareOrdinal(e.CellValue1.ToString(), e.CellValue2.ToString());
+            e.SortResult = string.CompareOrdinal(Convert.ToString(e.CellValue1), Convert.ToString(e.CellValue2));
           }
           // Without Handled the grid ignores SortResult and uses its own comparison.
           e.Handled = true;
