@@ -94,9 +94,9 @@ namespace DalriZa
 
             lista.Add(new liniaWydruku("NYUGTÁK ÉS EGYSZERÜSITETT", false, false));
 
-            // The combined count repeats NDB, the receipt count.
+            // The combined count adds NDB, the receipt count, to NES, the simplified invoice count.
             znNSF = znajdzZnacznik("NDB");
-            lista.Add(new liniaWydruku(justuj2("SZÁMLÁK SZÁMA ÖSSZESEN:", znNSF.wartosc), false, false));
+            lista.Add(new liniaWydruku(justuj2("SZÁMLÁK SZÁMA ÖSSZESEN:", (long.Parse(znNSF.wartosc) + long.Parse(znajdzZnacznik("NES").wartosc)).ToString()), false, false));
 
             znNSF = znajdzZnacznik("NIR");
             lista.Add(new liniaWydruku(justuj2("MEGSZAKITÁSOK SZÁMA:", znNSF.wartosc), false, false));
