@@ -294,11 +294,11 @@ namespace DalriZa
                             FES = znFE3.wartosc.Replace("-", "");
                         }
                         // An FE3 pair is added only once both the name and the amount have been
-                        // seen. Only FEN is reset afterwards, so a later FEN reuses the last FES.
+                        // seen. Both FEN and FES are reset afterwards, so each pair stands alone.
                         if (FEN != "" && FES != "")
                         {
                             FEList.Add(FEN.Replace("EGYEB-", ""), FES);
-                            FEN = ITL_SU = "";
+                            FEN = FES = "";
                         }
                     }
                 }
