@@ -276,7 +276,7 @@ namespace DalriZa
                         if (FEN != "" && FES != "")
                         {
                             FEList.Add(FEN.Replace("EGYEB-", ""), FES);
-                            FEN = ITL_SU = "";
+                            FEN = FES = "";
                         }
                     }
                 }
