@@ -84,11 +84,12 @@ namespace ZALVATIA
             {
                 printLine getLineData(string reg)
                 {
-                    // Drops the tag letter and splits on ':'. Returns null unless exactly one ':'
-                    // remains, so a text containing ':' makes that field null.
-                    string[] parts = reg.Substring(1).Split(':');
-                    if (parts.Length != 2) return null;
-                    return new printLine(parts[0], parts[1]=="1");
+                    // Drops the tag letter and splits at the last ':', so the text may itself
+                    // contain ':'. Returns null if no ':' remains.
+                    string body = reg.Substring(1);
+                    int sep = body.LastIndexOf(':');
+                    if (sep < 0) return null;
+                    return new printLine(body.Substring(0, sep), body.Substring(sep + 1)=="1");
                 }
                 string[] data = rejestr_dane.Split('|');
                 foreach(string d in data)

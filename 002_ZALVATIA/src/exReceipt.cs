@@ -151,7 +151,7 @@ namespace ZALVATIA
 
     private void wpiszLinie(printLine linia, TextBoxEx tekst, mCheckBox drukuj)
     {
-      // getRegisterData gives null for a stored text that contained ':'.
+      // getRegisterData gives null for a stored field without ':'.
       if (linia == null)
         return;
       tekst.Text = linia.txt;
