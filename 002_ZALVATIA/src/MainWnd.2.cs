@@ -811,10 +811,12 @@ namespace ZALVATIA
 
             ZipFile zip = ZipFile.Read(tmpFile);
             Directory.SetCurrentDirectory(Application.StartupPath);
+            List<String> przeniesioneDll = new List<String>();
             foreach (String s in Directory.GetFiles(Application.StartupPath, "*.dll"))
             {
                 File.SetAttributes(s, FileAttributes.Hidden);
                 File.Move(s, s + rozszerzenie);
+                przeniesioneDll.Add(s);
             }
             int indexZiP = 0;
             string plik1 = "";
@@ -840,6 +842,12 @@ namespace ZALVATIA
             catch (Exception e)
             {
                 ustawStatus("");
+                foreach (String p in przeniesioneDll)
+                {
+                    if (File.Exists(p)) File.Delete(p);
+                    File.Move(p + rozszerzenie, p);
+                    File.SetAttributes(p, FileAttributes.Normal);
+                }
                 blad("Błąd dekompresji:\n" + e.Message + " (" + plik1 + ")");
                 Activate();
                 return;
