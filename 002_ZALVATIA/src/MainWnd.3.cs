@@ -296,6 +296,7 @@ namespace ZALVATIA
                         // bl is cleared so that text from the receipt test cannot appear in the
                         // invoice result.
                         bl = "";
+                        comm.opEnd = false;
                         new Thread(() =>
                         {
                             if (comm.testParagonu(comm.typFaktura, ref bl))
