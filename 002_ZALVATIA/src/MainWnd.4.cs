@@ -427,6 +427,9 @@ namespace ZALVATIA
 				if (!comm.rozpocznijAktualizacjeWifi(mcuid, wybranyModulWewnetrzny))
 				{
 					blad(constants.getErrorCode());
+					comm.ustawWifiWewnetrzny(true, wybranyModulWewnetrzny);
+					if(wybranyModulWewnetrzny)
+						comm.ustawBTWewnetrzny(true, wybranyModulWewnetrzny);
 					return;
 				}
 			}
@@ -460,9 +463,14 @@ namespace ZALVATIA
 			if (!string.IsNullOrEmpty(opisBledu))
 			{
 				blad(opisBledu);
+				comm.ustawWifiWewnetrzny(true, wybranyModulWewnetrzny);
+				if(wybranyModulWewnetrzny)
+					comm.ustawBTWewnetrzny(true, wybranyModulWewnetrzny);
 				return;
 			}
 			// The module is switched back on here.
+			if(wybranyModulWewnetrzny)
+				comm.ustawBTWewnetrzny(true, wybranyModulWewnetrzny);
 			if (!comm.ustawWifiWewnetrzny(true, wybranyModulWewnetrzny))
 			{
 				blad(constants.getErrorCode());
