@@ -588,22 +588,34 @@ namespace ZALVATIA {
             if (logowanie) fileFunctions.loguj("up7");
             string tmp = fileFunctions.plikTymczasowy();
             byte[] programAplikacyjny = new byte[0];
+            string bladPobierania = "";
             try
             {
                 comm.opEnd = false;
                 Thread t = new Thread(new ThreadStart(delegate
                     {
-                        using (System.Net.WebClient wc = new System.Net.WebClient())
+                        try
                         {
-                            wc.DownloadFile("http://telnelix.example/apk/" + nrProgramu, tmp);
+                            using (System.Net.WebClient wc = new System.Net.WebClient())
+                            {
+                                wc.DownloadFile("http://telnelix.example/apk/" + nrProgramu, tmp);
 
+                            }
+                            programAplikacyjny = System.IO.File.ReadAllBytes(tmp);
                         }
-                        programAplikacyjny = System.IO.File.ReadAllBytes(tmp);
-                        comm.opEnd = true;
+                        catch (Exception ex)
+                        {
+                            bladPobierania = ex.ToString();
+                        }
+                        finally
+                        {
+                            comm.opEnd = true;
+                        }
                     }));
                 t.Start();
                 pokazSplash(this);
                 while (!comm.opEnd) { Application.DoEvents(); System.Threading.Thread.Sleep(200); }
+                if (!string.IsNullOrEmpty(bladPobierania)) { blad(bladPobierania); return; }
             }
             catch (Exception e)
             {
