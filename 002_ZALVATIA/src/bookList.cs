@@ -875,6 +875,7 @@ namespace ZALVATIA
             saveFileDialog.Title = "Zapisz dane";
             saveFileDialog.Filter = "Pliki csv|*.csv";
             saveFileDialog.OverwritePrompt = true;
+            saveFileDialog.RestoreDirectory = true;
 
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
