@@ -326,7 +326,7 @@ namespace ZALVATIA {
                         else
                             zapiszRozkaz(plikIO, podlaczonaDrukarka.typDrukarki == typKasaWirtualnaAndroid3 ? "rPR" : "RPP", new string[] { "E2", "FB" + constants.correctData(today.Year) + constants.correctData(today.Month), "GA" + password + "\u001EB" + data });
                     else
-                        zapiszRozkaz(plikIO, "RPP", new string[] { "E" + typ, "FB" + constants.correctData(today.Year) + constants.correctData(today.Month) });
+                        zapiszRozkaz(plikIO, podlaczonaDrukarka.typDrukarki == typKasaWirtualnaAndroid3 ? "rPR" : "RPP", new string[] { "E" + typ, "FB" + constants.correctData(today.Year) + constants.correctData(today.Month) });
 
                     errorCode = funkcja(plikIO, wynik);
                     fileFunctions.loguj("Błąd raportu rozliczeniowego = " + errorCode);
