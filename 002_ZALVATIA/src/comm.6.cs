@@ -27,6 +27,7 @@ namespace ZALVATIA
             // it.
             string konfigStrZapamietana = fileFunctions.konfigStr;
             string[] protokoly = new string[3];
+            bool potrzebaUstawienia = false;
             try
             {
                 // The amount is parsed only to reject a malformed value before any device command
@@ -68,6 +69,7 @@ namespace ZALVATIA
 
                 // Devices for which numerVersion(1) holds take the literal ATHERMAL value. Others
                 // get a value derived from each saved protocol by zmienProtokolNaThermal.
+                potrzebaUstawienia = true;
                 if (podlaczonaDrukarka.numerWersji(1))
                 {
                     if (protokoly[0] != null)
@@ -186,6 +188,7 @@ namespace ZALVATIA
                     zapiszRozkazExt(inplik, "YiW", new string[] { "A1", "B3", "D" + protokoly[2] });
                 }
                 errorCode = funkcja(inplik, outplik);
+                potrzebaUstawienia = false;
 
                 // The counters are read after the document was sent. A failed read makes the call
                 // return false even though the deposit or withdrawal was already printed.
@@ -220,6 +223,22 @@ namespace ZALVATIA
                 {
                     fileFunctions.konfigStr = konfigStrZapamietana;
                     fileFunctions.zapiszKonfig();
+                }
+                if (potrzebaUstawienia)
+                {
+                    if (protokoly[0] != null)
+                    {
+                        zapiszRozkaz(inplik, "YiW", new string[] { "A1", "B1", "D" + protokoly[0] }, null);
+                    }
+                    if (protokoly[1] != null)
+                    {
+                        zapiszRozkazExt(inplik, "YiW", new string[] { "A1", "B2", "D" + protokoly[1] });
+                    }
+                    if (protokoly[2] != null)
+                    {
+                        zapiszRozkazExt(inplik, "YiW", new string[] { "A1", "B3", "D" + protokoly[2] });
+                    }
+                    errorCode = funkcja(inplik, outplik);
                 }
                 errorCode = last;
             }
