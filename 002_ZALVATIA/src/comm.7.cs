@@ -841,7 +841,8 @@ namespace ZALVATIA
 					return false;
 				}
 				
-				String[] parametry = { "E" + idAktywnegoPlikuKatalogu,
+				String[] parametry = { "A" + mcuid,
+					                   "E" + idAktywnegoPlikuKatalogu,
 					                   "G" + fragmentPliku[i]};
 				
 				zapiszRozkaz(plikOut, "fWR", parametry, null);
