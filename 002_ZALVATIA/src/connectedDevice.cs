@@ -59,8 +59,10 @@ public class connectedDevice
 
 		foreach	(string wiersz in tmp)
 		{
-			// Every tab-separated field must have at least one character, as the first is the tag;
-			// an empty field, such as one left by a trailing tab, throws here.
+			// The first character of each tab-separated field is the tag;
+			// an empty field, such as one left by a trailing tab, is skipped.
+			if (wiersz.Length == 0)
+				continue;
 			string dane = wiersz.Substring(1);
 			char znacznik = wiersz[0];
 			switch(znacznik)
