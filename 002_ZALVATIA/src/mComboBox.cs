@@ -17,7 +17,7 @@ namespace ZALVATIA
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            var tria = e.ClipRectangle;
+            var tria = this.ClientRectangle;
             var p = new Point[4];
             // The drop-down arrow is a triangle 12 px wide and 9 px tall. It runs from Right-20 to
             // Right-8 at y 5, with its apex at Right-14, y 14.
