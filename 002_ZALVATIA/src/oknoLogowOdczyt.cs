@@ -12,6 +12,11 @@ namespace ZALVATIA
         /// Empty means the last run succeeded. Any text is shown to the user as an error.
         /// </summary>
         private string opisyBledow = "";
+        /// <summary>
+        /// Set by bPrzerwij_Click. The worker thread checks it between files and stops without
+        /// saving.
+        /// </summary>
+        private volatile bool przerwano = false;
         private List<infoOpliku> listaPlikow = new List<infoOpliku>();
         private List<infoOpliku> listaPlikowDoPobrania = new List<infoOpliku>();
         private delegate void ustawPostepDelegate(string s);
@@ -114,6 +119,7 @@ namespace ZALVATIA
                 // Must be reset before either thread starts, or both wait loops would exit at
                 // once.
                 comm.opEnd = false;
+                this.przerwano = false;
                 new Thread((ThreadStart)(() =>
                 {
                     // Replaced on each run. Callers read listaPlikow after this method returns.
@@ -347,13 +353,16 @@ namespace ZALVATIA
                         using (ZipFile zipFile = new ZipFile(nazwaPliku))
                         {
                             // The archive is populated only if the operation has not already been
-                            // marked finished before this check, for example by bPrzerwij_Click.
+                            // marked finished before this check. bPrzerwij_Click stops it between
+                            // files.
                             if (!comm.opEnd)
                             {
                                 zipFile.Encryption = EncryptionAlgorithm.WinZipAes256;
                                 zipFile.Password = "ZIP_PASSWORD_PLACEHOLDER";
                                 foreach (infoOpliku infoOpliku in this.listaPlikowDoPobrania)
                                 {
+                                    if (this.przerwano)
+                                        return;
                                     // The buffer is sized from the listed size.
                                     byte[] buforOdczytu = new byte[infoOpliku.rozmiar];
                                     if (MainWnd.logowanie)
@@ -523,9 +532,9 @@ namespace ZALVATIA
 
         private void BPrzerwij_Click(object sender, EventArgs e)
         {
-            // Set before opEnd so that odczytDanych reports the run as failed.
+            // Set before the abort flag so that odczytDanych reports the run as failed.
             this.opisyBledow = "Odczyt został przerwany";
-            comm.opEnd = true;
+            this.przerwano = true;
             this.bPrzerwij.Text = "Czekaj...";
             Application.DoEvents();
         }
@@ -535,13 +544,13 @@ namespace ZALVATIA
             // Lists Logs with the current filter and writes no archive. The empty file name is
             // never opened.
             this.odczytDanych(false, "", true);
-            if (this.listaPlikow.Count == 0)
+            if (this.listaPlikowDoPobrania.Count == 0)
             {
                 new blad((Okno)this, "Brak plików z podanego zakresu").ShowDialog();
             }
             else
             {
-                new przeniesienieLogow(this, this.listaPlikow, false).ShowDialog();
+                new przeniesienieLogow(this, this.listaPlikowDoPobrania, false).ShowDialog();
                 this.Activate();
             }
         }
@@ -550,13 +559,13 @@ namespace ZALVATIA
         {
             // Same as above, but lists SP\Send.
             this.odczytDanych(false, "", true, "SP\\Send");
-            if (this.listaPlikow.Count == 0)
+            if (this.listaPlikowDoPobrania.Count == 0)
             {
                 new blad((Okno)this, "Brak plików z podanego zakresu").ShowDialog();
             }
             else
             {
-                new przeniesienieLogow(this, this.listaPlikow, true).ShowDialog();
+                new przeniesienieLogow(this, this.listaPlikowDoPobrania, true).ShowDialog();
                 this.Activate();
             }
         }
