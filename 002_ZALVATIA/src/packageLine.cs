@@ -62,8 +62,8 @@ namespace ZALVATIA {
 			// With a comma decimal separator, removing it leaves only digits, so the length check
 			// counts significant digits. 1234.56789 gives "123456789", 9 digits, and is rejected.
 			// 12.5 gives "125" and passes.
-			string ilosc = string.Format("{0:0.#####}", nIlosc.Value).Replace(",", "");
-			if (ilosc.Length > 7) {
+			string ilosc = string.Format("{0:0.#####}", nIlosc.Value);
+			if (ilosc.Replace(",", "").Length > 7) {
 				nieZamykaj = true;
 				new blad(this, "Pole Ilość może mieć maksymalnie 7 cyfr znaczących").ShowDialog();
 				Activate();
