@@ -95,7 +95,7 @@ namespace ZALVATIA {
       }
 
     private void button_MouseUp(object sender, MouseEventArgs e) {
-      if (e.Button == MouseButtons.Middle && toBeRemoved) { odepnijOdPulpituToolStripMenuItem.PerformClick(); return; }
+      if (e.Button == MouseButtons.Middle && toBeRemoved) { toBeRemoved = false; odepnijOdPulpituToolStripMenuItem.PerformClick(); return; }
       toBeRemoved = isPressed = isDragged = false;
       Cursor = Cursors.Default;
       if (e.Button == MouseButtons.Right) { Point p = new Point(e.X, e.Y + 2); remMenu.Show(this.PointToScreen(p)); }
