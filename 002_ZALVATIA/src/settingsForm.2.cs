@@ -375,7 +375,7 @@ namespace ZALVATIA
 							info = info.Substring(1);
 							if (info.ToUpper().Equals("STX")) rSerialProtokolSTX.Checked = true;
 							else if (info.ToUpper().Equals("THERMAL")) rSerialProtokolThermal.Checked = true;
-							else rBTProtokolElzab.Checked = true;
+							else rSerialProtokolElzab.Checked = true;
 							break;
 							case 'F':
 							rSerialUslugaTunelowanie.Checked = true;
@@ -452,7 +452,7 @@ namespace ZALVATIA
 							info = info.Substring(1);
 							if (info.ToUpper().Equals("STX")) rUSBProtokolSTX.Checked = true;
 							else if (info.ToUpper().Equals("THERMAL")) rUSBProtokolThermal.Checked = true;
-							else rBTProtokolElzab.Checked = true;
+							else rUSBProtokolELzab.Checked = true;
 							break;
 							default:
 							break;
