@@ -86,11 +86,13 @@ namespace ZALVATIA
             // The write runs on a separate thread while pokazSplash shows the splash. wynik starts
             // false and becomes true only if zapisUstawien returns true, so any other outcome
             // takes the error branch.
-            new Thread(new ThreadStart(() =>
+            Thread watekZapisu = new Thread(new ThreadStart(() =>
             {
                 wynik = comm.zapisUstawien(ustawienia);
-            })).Start();
+            }));
+            watekZapisu.Start();
             MainWnd.obiektMain.pokazSplash(this);
+            watekZapisu.Join();
             if (wynik)
             {
                 if (MainWnd.ustawienia.potwierdzajZapis)
@@ -136,12 +138,12 @@ namespace ZALVATIA
 
         private void mUSBObecne_CheckedChanged(object sender, EventArgs e)
         {
-            mLabel38.Enabled = mProtokolUSB.Enabled = mUSBObecne.Enabled;
+            mLabel38.Enabled = mProtokolUSB.Enabled = mUSBObecne.Checked;
         }
 
         private void mRSObecny_CheckedChanged(object sender, EventArgs e)
         {
-            mLabel39.Enabled = mLabel40.Enabled = mLabel41.Enabled = mProtokolRS.Enabled = mPredkoscRS.Enabled = mRSObecny.Enabled;
+            mLabel39.Enabled = mLabel40.Enabled = mLabel41.Enabled = mProtokolRS.Enabled = mPredkoscRS.Enabled = mRSObecny.Checked;
         }
 
         private void settingsForm_Shown(object sender, EventArgs e)
