@@ -15,12 +15,13 @@ namespace DalriZa.Tests
     /// </summary>
     public class AnalysisTests
     {
-        static analizator Shown()
+        static analizator Shown(string name = "")
         {
             var f = Fixture.Loaded();
             f.Hide();
             var a = new analizator((List<znacznik>)Fixture.Get(f, "listaZnacznikow"));
             a.Show();
+            ((TextBox)Fixture.Get(a, "tName")).Text = name;
             Fixture.Call(a, "buttonShow_Click", null, EventArgs.Empty);
             Application.DoEvents();
             return a;
@@ -108,7 +109,9 @@ namespace DalriZa.Tests
         [Fact]
         public void FilterByNameVatRateWholeDaysAndDayNumbersThenReset()
         {
-            var a = Shown();
+            // the first search of a window is filtered by name: the discount still counts under its article
+            var a = Shown("sajt");
+            Assert.Equal(new[] { "SAJT|C|2|" + 1080.ToString("#,##0") }, Rows(Grid(a, "dgvArticles")));
             Action show = () => { Fixture.Call(a, "buttonShow_Click", null, EventArgs.Empty); Application.DoEvents(); };
             ((TextBox)Fixture.Get(a, "tName")).Text = "ken";
             show();
@@ -270,6 +273,8 @@ namespace DalriZa.Tests
                         Layout(i, "ellenőrző NOTE " + i), SaveAs(plik), Expect(Texts.getText("exportdataSavedSuccessfully")));
                     var c = Cells(plik);
                     Assert.Contains("ellenőrző NOTE " + i, c);
+                    if (f == "Pdf")
+                        Assert.Contains(Texts.getText("groupFilter") + ":", c);
                     if (i < 5)
                         Assert.All(wiersze[i], r => Assert.True(Holds(c, r.Split('|')[0], r.Split('|')[2], r.Split('|')[3]), f + i + " " + r));
                     else

@@ -133,6 +133,13 @@ namespace DalriZa.Tests
             Assert.Contains(Opisy(f), o => o.Contains(Texts.getText("SSTdescription2")));
             Fixture.Select(f, "SZT");
             Assert.Contains(Opisy(f), o => o.Contains(Texts.getText("RSNdescriptionS0")));
+            // each other payment keeps its own amount, on a cancellation and on a return
+            Assert.Matches(@"CSEKK +300", Wydruk(f));
+            Fixture.Select(f, "VBT");
+            Assert.Matches(@"CSEKK +100", Wydruk(f));
+            // the receipts and simplified invoices together
+            Fixture.Select(f, "NFT");
+            Assert.Matches(@"SZÁMLÁK SZÁMA ÖSSZESEN: +3\b", Wydruk(f));
             Fixture.Select(f, "CON");
             Assert.Contains("KASSZA 2", Wydruk(f));
             Fixture.Select(f, "PMN");
