@@ -421,6 +421,7 @@ namespace ZALVATIA.Tests
                 string stf = Path.Combine(fx.Stan, "u.stf");
                 var h = new List<string>();
                 decimal zPliku = 0;
+                bool elzab = false;
                 string okna = Uruchom<settingsForm>(w, "ustawieniaToolStripMenuItem_Click", s =>
                 {
                     var glosnosc = Pole<NumericUpDown>(s, "nGlosnoscDzwiekow");
@@ -438,10 +439,16 @@ namespace ZALVATIA.Tests
                     glosnosc.Value = 9;
                     Klik(s, "pOdczytZPliku_Click");
                     zPliku = glosnosc.Value;
+                    // the ELZAB protocol of the serial and of the USB port ticks that port's own choice
+                    File.WriteAllLines(stf, new[] { "Y\0A3\u001dB0\u001dDAELZAB", "Y\0A4\u001dB0\u001dDAELZAB" }, System.Text.Encoding.Default);
+                    Pole<RadioButton>(s, "rSerialProtokolSTX").Checked = Pole<RadioButton>(s, "rUSBProtokolSTX").Checked = true;
+                    Klik(s, "pOdczytZPliku_Click");
+                    elzab = Pole<RadioButton>(s, "rSerialProtokolElzab").Checked && Pole<RadioButton>(s, "rUSBProtokolELzab").Checked;
                 }, f => f is pytanieOUstawienia ? DialogResult.OK : Plik(f, stf));
                 Assert.DoesNotContain("blad", okna);
                 Assert.Equal(new[] { "hA7", "hA4", "hA2" }, h);
                 Assert.Equal(2, zPliku);
+                Assert.True(elzab);
             }
         }
 

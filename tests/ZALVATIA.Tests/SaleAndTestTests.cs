@@ -273,11 +273,15 @@ namespace ZALVATIA.Tests
                     pozycje.Dequeue()(f);
                 else if (f is packageLine)
                 {
-                    Pole<NumericUpDown>(f, "nIlosc").Value = 2;
-                    Pole<NumericUpDown>(f, "nCena").Value = 0.5m;
+                    // a fractional quantity keeps its decimal comma: 2,5 x 0,40
+                    Pole<NumericUpDown>(f, "nIlosc").Value = 2.5m;
+                    Pole<NumericUpDown>(f, "nCena").Value = 0.4m;
                     Pole<TextBox>(f, "tNazwaOpakowania").Text = "Butelka";
                     Pole<RadioButton>(f, "rZwrot").Checked = true;
+                    var kultura = Thread.CurrentThread.CurrentCulture;
+                    Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
                     Klik(f, "pDodaj_Click");
+                    Thread.CurrentThread.CurrentCulture = kultura;
                 }
                 else if (f is nonFiscalPrintOutForm)
                 {
@@ -298,6 +302,8 @@ namespace ZALVATIA.Tests
                     Pole<NumericUpDown>(f, "nKurs").Value = 4.3m;
                     Pole<CheckBox>(f, "cDaneKlienta").Checked = true;
                     Pole<TextBox>(f, "tTelefon").Text = "600100200";
+                    Pole<TextBox>(f, "tInne").Text = "Nr: 5";
+                    Pole<CheckBox>(f, "cInne").Checked = false;
                     Pole<CheckBox>(f, "cDrukujQR").Checked = true;
                     Klik(f, "pDrukuj_Click");
                     return DialogResult.Cancel;
@@ -318,12 +324,15 @@ namespace ZALVATIA.Tests
             Assert.Contains("Telefon: 600100200\n[kod QR e-paragonu]", p);
             Assert.Equal("1", Stan("n.dz.paragony"));
             var lista = new List<string>();
-            skrypt = f => { if (f is exReceipt) lista.AddRange(Pole<ListBox>(f, "lista").Items.Cast<string>()); return null; };
+            string inne = null;
+            skrypt = f => { if (f is exReceipt) { lista.AddRange(Pole<ListBox>(f, "lista").Items.Cast<string>()); inne = Pole<TextBox>(f, "tInne").Text; } return null; };
             Menu(w, "przykładowyParagonToolStripMenuItem_Click");
             Assert.Equal(4, lista.Count);
             Assert.StartsWith("Mleko ; 1", lista[1]);
             Assert.StartsWith("Opakowanie Butelka", lista[2]);
             Assert.Equal("Dodatek: tekst Dziękujemy", lista[3]);
+            // the client's text comes back with its colon
+            Assert.Equal("Nr: 5", inne);
         }
 
         [Fact]

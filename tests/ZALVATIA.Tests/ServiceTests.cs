@@ -332,6 +332,7 @@ namespace ZALVATIA.Tests
         [Fact]
         public void LogsGoIntoTheZipLeftInPlaceWithoutAMailClientAndAreMovedToTheSendFolder()
         {
+            string[] wyslane = null;
             using (var fx = new Fixture())
             using (var okna = Uzytkownik(f =>
                 f is oknoLogowOdczyt ? () =>
@@ -342,6 +343,11 @@ namespace ZALVATIA.Tests
                     Klik(f, "bOdczytIWysylka");
                     Fixture.Pompuj(10);
                     Klik(f, "bPrzeniesienie");
+                    wyslane = Directory.GetFiles(Karta(fx, "SP/Send")).Select(Path.GetFileName).OrderBy(n => n).ToArray();
+                    // back to Logs only the newest log of each kind
+                    P<RadioButton>(f, "rOstatnie").Checked = true;
+                    P<NumericUpDown>(f, "nOstatnie").Value = 1;
+                    Klik(f, "bPrzeniesienieDoLOgs");
                     f.Close();
                 } :
                 f is oknoNazwPlikow ? () => { P<DataGridView>(f, "dgvPliki").Rows[0].Cells[1].Value = false; Klik(f, "bPobierz"); } :
@@ -357,8 +363,9 @@ namespace ZALVATIA.Tests
                 pliki.ForEach(File.Delete);
                 Assert.Contains("blad: Zaznacz pliki do przeniesienia", Teksty(okna));
                 Assert.Contains("info: Przeniesiono plików: 3\ndo katalogu SP\\Send", Teksty(okna));
-                Assert.Equal(Logi, Directory.GetFiles(Karta(fx, "SP/Send")).Select(Path.GetFileName).OrderBy(n => n));
-                Assert.Empty(Directory.GetFiles(Karta(fx, "Logs")));
+                Assert.Equal(Logi, wyslane);
+                Assert.Contains("info: Przeniesiono plików: 2\ndo katalogu Logs", Teksty(okna));
+                Assert.Equal(new[] { "13_a_gsm.log", "3_a_trc.log" }, Directory.GetFiles(Karta(fx, "Logs")).Select(Path.GetFileName).OrderBy(n => n));
             }
         }
 
