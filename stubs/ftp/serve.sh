@@ -20,10 +20,10 @@ chmod 755 "$dir"
 mkdir -p "$dir/$(dirname "$path")"
 # the top-level files of the build output (DalriZa.exe and the DLLs beside it), as the update unpacks them
 (cd "$build" && find . -maxdepth 1 -type f -printf '%f\n' | xargs /usr/bin/python3 -m zipfile -c "$dir/$path")
-# and beside it 002_ZALVATIA's zip (MainWnd.8.cs `adres`, the same host): Stampa.exe with its DLLs, stand-in
+# and beside it 002_ZALVATIA's zip (MainWnd.Start.cs `adres`, the same host): Stampa.exe with its DLLs, stand-in
 # libraries and help, in a folder "... bez instalatora", the only entries that program's update unpacks
 # (2nd argument: its build output, default 002_ZALVATIA/bin/Debug/net48)
-spath="$(grep -o 'adres = "ftp://[^"]*"' "$root/002_ZALVATIA/src/MainWnd.8.cs" | sed 's/^adres = "ftp:\/\/[^/]*\///; s/"$//')"
+spath="$(grep -o 'adres = "ftp://[^"]*"' "$root/002_ZALVATIA/src/MainWnd.Start.cs" | sed 's/^adres = "ftp:\/\/[^/]*\///; s/"$//')"
 sbuild="$(cd "${2:-$root/002_ZALVATIA/bin/Debug/net48}" && pwd)"
 mkdir -p "$dir/$(dirname "$spath")" "$dir/z/Stampa bez instalatora"
 cp "$sbuild"/Stampa.exe* "$sbuild"/*.dll "$sbuild"/*.so "$sbuild"/*.htm "$dir/z/Stampa bez instalatora/"
