@@ -73,8 +73,7 @@ namespace ZALVATIA {
       }
     public void changeSize(int x, int y) { maxWidth = x; maxHeight = y; }
 
-    // migaj
-    private void mlaskaj() {
+    private void migaj() {
       // Alternates two cursors every 250 ms on its own thread until toBeRemoved is cleared by a
       // mouse up, move or leave, then restores the default cursor.
       while (toBeRemoved) { this.Cursor = MainWnd.cur; Thread.Sleep(250); this.Cursor = MainWnd.cur2; Thread.Sleep(250); }
@@ -85,7 +84,7 @@ namespace ZALVATIA {
     private void button_MouseDown(object sender, MouseEventArgs e) {
       // A middle press arms removal and starts the cursor blinking. Releasing the middle button
       // while still armed removes the button; any move or leave first cancels it.
-      if (e.Button == MouseButtons.Middle) { toBeRemoved = true; new Thread(mlaskaj).Start(); return; }
+      if (e.Button == MouseButtons.Middle) { toBeRemoved = true; new Thread(migaj).Start(); return; }
       // The press origin is recorded only on the first press, so repeated downs keep the original
       // start point.
       if (!isPressed) x0Loc = Control.MousePosition;
