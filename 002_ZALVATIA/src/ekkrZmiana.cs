@@ -39,7 +39,7 @@ namespace ZALVATIA
         {
             this.InitializeComponent();
             this.Owner = owner;
-            this.Opacity = (double)MainWnd.ustawienia.nieprzezroczystosc / 1;
+            this.Opacity = (double)MainWnd.ustawienia.nieprzezroczystosc;
 
             // Set after InitializeComponent so it replaces the Font scaling mode the designer
             // assigns.

@@ -146,7 +146,7 @@ namespace ZALVATIA
                                 {
                                     fileFunctions.loguj("Pobrane nazwy plików:\n");
                                     foreach (infoOpliku plik in this.listaPlikow)
-                                        fileFunctions.loguj(plik.nazwa + "/" + (object)plik.rozmiar + "/" + plik.dataCzasModyfikacji.ToString());
+                                        fileFunctions.loguj(plik.nazwa + "/" + plik.rozmiar + "/" + plik.dataCzasModyfikacji.ToString());
                                 }
                                 // Highest sequence number seen per log kind, in the order trc,
                                 // gsm, eth, wifi, sni, upp. These become the lower limits for
@@ -342,10 +342,10 @@ namespace ZALVATIA
                             else if (this.rDaty.Checked)
                                 fileFunctions.loguj("Pliki wg dat; od: " + this.dWyborDatyOd.Value.ToString() + " do " + this.dWyborDatyDo.Value.ToString());
                             else
-                                fileFunctions.loguj("Ostatnie: " + (object)this.nOstatnie.Value);
+                                fileFunctions.loguj("Ostatnie: " + this.nOstatnie.Value);
                             fileFunctions.loguj("Pliki do pobrania:" + "\n");
                             foreach (infoOpliku infoOpliku in this.listaPlikow)
-                                fileFunctions.loguj(infoOpliku.nazwa + "/" + (object)infoOpliku.rozmiar + "/" + infoOpliku.dataCzasModyfikacji.ToString());
+                                fileFunctions.loguj(infoOpliku.nazwa + "/" + infoOpliku.rozmiar + "/" + infoOpliku.dataCzasModyfikacji.ToString());
                         }
                         // The archive is opened only after the listing stage. List-only calls
                         // return before this point, so an empty name from bPrzeniesienie_Click
@@ -366,7 +366,7 @@ namespace ZALVATIA
                                     // The buffer is sized from the listed size.
                                     byte[] buforOdczytu = new byte[infoOpliku.rozmiar];
                                     if (MainWnd.logowanie)
-                                        fileFunctions.loguj("Pobieram plik " + infoOpliku.nazwa + "/rozmiar=" + (object)infoOpliku.rozmiar);
+                                        fileFunctions.loguj("Pobieram plik " + infoOpliku.nazwa + "/rozmiar=" + infoOpliku.rozmiar);
                                     // Downloads always read from Logs. The katalog argument only
                                     // affects listing.
                                     if (!comm.odczytPlikuZKartyKasy("Logs/" + infoOpliku.nazwa, ref buforOdczytu))
@@ -443,13 +443,13 @@ namespace ZALVATIA
                 // bPrzerwij_Click.
                 if (!string.IsNullOrEmpty(this.opisyBledow))
                 {
-                    new blad((Okno)this, this.opisyBledow).ShowDialog();
+                    new blad(this, this.opisyBledow).ShowDialog();
                     return false;
                 }
                 else
                 {
                     if (doPliku)
-                        new info((Okno)this, "Dane zostały prawidłowo zapisane", 0).ShowDialog();
+                        new info(this, "Dane zostały prawidłowo zapisane", 0).ShowDialog();
                     return true;
                 }
             }
@@ -489,7 +489,7 @@ namespace ZALVATIA
             if (!this.rListaNazw.Checked)
                 return this.odczytDanych(doPliku, nazwaPliku);
             this.odczytDanych(false, nazwaPliku, true);
-            oknoNazwPlikow oknoNazwPlikow = new oknoNazwPlikow((Okno)this, this.listaPlikow);
+            oknoNazwPlikow oknoNazwPlikow = new oknoNazwPlikow(this, this.listaPlikow);
             if (oknoNazwPlikow.ShowDialog() != DialogResult.OK)
                 return false;
             this.listaPlikowDoPobrania.Clear();
@@ -546,7 +546,7 @@ namespace ZALVATIA
             this.odczytDanych(false, "", true);
             if (this.listaPlikowDoPobrania.Count == 0)
             {
-                new blad((Okno)this, "Brak plików z podanego zakresu").ShowDialog();
+                new blad(this, "Brak plików z podanego zakresu").ShowDialog();
             }
             else
             {
@@ -561,7 +561,7 @@ namespace ZALVATIA
             this.odczytDanych(false, "", true, "SP\\Send");
             if (this.listaPlikowDoPobrania.Count == 0)
             {
-                new blad((Okno)this, "Brak plików z podanego zakresu").ShowDialog();
+                new blad(this, "Brak plików z podanego zakresu").ShowDialog();
             }
             else
             {
