@@ -44,7 +44,7 @@ namespace ZALVATIA
         private void mCheckBox_Paint(object sender, PaintEventArgs e)
         {
             var gr = e.Graphics;
-            var ba = e.ClipRectangle;
+            var ba = this.ClientRectangle;
             if (this.Focused && this.Text == "")
                 gr.DrawRectangle(Pens.LightYellow, new Rectangle(ba.X, ba.Y, 11, 16));
 
