@@ -836,16 +836,18 @@ namespace ZALVATIA
                                 // denominator.
                                 ilosc = ustawienia.Count;
 
-                                new Thread(new ThreadStart(delegate
+                                Thread watekZapisu = new Thread(new ThreadStart(delegate
                                 {
                                     wynik = comm.zapisUstawien(ustawienia);
-                                })).Start();
+                                }));
+                                watekZapisu.Start();
 
                                 while (!comm.opEnd)
                                 {
                                     wyniki[nrZnacznika].Text = (100 * comm.wartosc / ilosc) + "%";
                                     Application.DoEvents(); Thread.Sleep(200);
                                 }
+                                watekZapisu.Join();
 
                                 if (!przerwij && !wynik) new blad(this, b = constants.getErrorCode()).ShowDialog();
 
