@@ -811,12 +811,11 @@ namespace ZALVATIA
 
             ZipFile zip = ZipFile.Read(tmpFile);
             Directory.SetCurrentDirectory(Application.StartupPath);
-            List<String> przeniesioneDll = new List<String>();
-            foreach (String s in Directory.GetFiles(Application.StartupPath, "*.dll"))
+            String[] pliki = Directory.GetFiles(Application.StartupPath, "*.dll");
+            foreach (String s in pliki)
             {
                 File.SetAttributes(s, FileAttributes.Hidden);
                 File.Move(s, s + rozszerzenie);
-                przeniesioneDll.Add(s);
             }
             int indexZiP = 0;
             string plik1 = "";
@@ -842,12 +841,7 @@ namespace ZALVATIA
             catch (Exception e)
             {
                 ustawStatus("");
-                foreach (String p in przeniesioneDll)
-                {
-                    if (File.Exists(p)) File.Delete(p);
-                    File.Move(p + rozszerzenie, p);
-                    File.SetAttributes(p, FileAttributes.Normal);
-                }
+                przywrocBiblioteki(pliki);
                 blad("Błąd dekompresji:\n" + e.Message + " (" + plik1 + ")");
                 Activate();
                 return;

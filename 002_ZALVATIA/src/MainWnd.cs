@@ -389,20 +389,28 @@ namespace ZALVATIA
                 catch (Exception ex)
                 {
                     fileFunctions.loguj("Błąd dekompresji:\n" + ex.Message + " (" + p + ")");
-                    foreach (string plik in pliki)
-                    {
-                        try
-                        {
-                            if (!File.Exists(plik + rozszerzenie)) continue;
-                            if (File.Exists(plik)) File.Delete(plik);
-                            File.Move(plik + rozszerzenie, plik);
-                            File.SetAttributes(plik, FileAttributes.Archive);
-                        }
-                        catch (Exception ex2)
-                        {
-                            fileFunctions.loguj(ex2.ToString());
-                        }
-                    }
+                    przywrocBiblioteki(pliki);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Puts back the DLLs set aside before an update was unpacked, when the unpacking failed.
+        /// </summary>
+        private void przywrocBiblioteki(string[] pliki)
+        {
+            foreach (string plik in pliki)
+            {
+                try
+                {
+                    if (!File.Exists(plik + rozszerzenie)) continue;
+                    if (File.Exists(plik)) File.Delete(plik);
+                    File.Move(plik + rozszerzenie, plik);
+                    File.SetAttributes(plik, FileAttributes.Archive);
+                }
+                catch (Exception ex)
+                {
+                    fileFunctions.loguj(ex.ToString());
                 }
             }
         }
