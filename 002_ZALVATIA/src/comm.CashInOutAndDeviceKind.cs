@@ -28,6 +28,23 @@ namespace ZALVATIA
             string konfigStrZapamietana = fileFunctions.konfigStr;
             string[] protokoly = new string[3];
             bool potrzebaUstawienia = false;
+            // Writes back each interface's original protocol with its D prefix.
+            void przywrocProtokoly()
+            {
+                if (protokoly[0] != null)
+                {
+                    zapiszRozkaz(inplik, "YiW", new string[] { "A1", "B1", "D" + protokoly[0] }, null);
+                }
+                if (protokoly[1] != null)
+                {
+                    zapiszRozkazExt(inplik, "YiW", new string[] { "A1", "B2", "D" + protokoly[1] });
+                }
+                if (protokoly[2] != null)
+                {
+                    zapiszRozkazExt(inplik, "YiW", new string[] { "A1", "B3", "D" + protokoly[2] });
+                }
+                errorCode = funkcja(inplik, outplik);
+            }
             try
             {
                 // The amount is parsed only to reject a malformed value before any device command
@@ -173,21 +190,8 @@ namespace ZALVATIA
                 // configuration a second time.
                 blokadaDukumentu = false;
 
-                // This writes back each interface's original protocol with its D prefix. The
-                // method's result does not depend on this batch; it rests on stanKasy below.
-                if (protokoly[0] != null)
-                {
-                    zapiszRozkaz(inplik, "YiW", new string[] { "A1", "B1", "D" + protokoly[0] }, null);
-                }
-                if (protokoly[1] != null)
-                {
-                    zapiszRozkazExt(inplik, "YiW", new string[] { "A1", "B2", "D" + protokoly[1] });
-                }
-                if (protokoly[2] != null)
-                {
-                    zapiszRozkazExt(inplik, "YiW", new string[] { "A1", "B3", "D" + protokoly[2] });
-                }
-                errorCode = funkcja(inplik, outplik);
+                // The method's result does not depend on this batch; it rests on stanKasy below.
+                przywrocProtokoly();
                 potrzebaUstawienia = false;
 
                 // The counters are read after the document was sent. A failed read makes the call
@@ -225,21 +229,7 @@ namespace ZALVATIA
                     fileFunctions.zapiszKonfig();
                 }
                 if (potrzebaUstawienia)
-                {
-                    if (protokoly[0] != null)
-                    {
-                        zapiszRozkaz(inplik, "YiW", new string[] { "A1", "B1", "D" + protokoly[0] }, null);
-                    }
-                    if (protokoly[1] != null)
-                    {
-                        zapiszRozkazExt(inplik, "YiW", new string[] { "A1", "B2", "D" + protokoly[1] });
-                    }
-                    if (protokoly[2] != null)
-                    {
-                        zapiszRozkazExt(inplik, "YiW", new string[] { "A1", "B3", "D" + protokoly[2] });
-                    }
-                    errorCode = funkcja(inplik, outplik);
-                }
+                    przywrocProtokoly();
                 errorCode = last;
             }
         }
