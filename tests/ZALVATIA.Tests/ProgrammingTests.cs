@@ -566,10 +566,11 @@ namespace ZALVATIA.Tests
                 var w = Polacz(fx);
                 // the window keeps its files and the archive's in the program's start folder, where
                 // MainWnd_Load puts the program to work (under the test host, the host's folder):
-                // the connection's konfig.txt goes there with it
+                // the connection's konfig.txt goes there with it, and the device's raport.txt is read there
                 string katalog = Application.StartupPath;
                 File.Copy(Path.Combine(fx.Program, "konfig.txt"), Path.Combine(katalog, "konfig.txt"), true);
                 Directory.SetCurrentDirectory(katalog);
+                constants.plikRaportu = Path.Combine(katalog, "raport.txt");
                 Action usunDane = () =>
                 {
                     foreach (var p in new DirectoryInfo(katalog).GetFiles().Where(p => new[] { ".hdf", ".fdf", ".stf", ".idf", ".wgf", ".svf" }.Contains(p.Extension) || p.Name == "online.txt" || p.Name.StartsWith("gr_")))
