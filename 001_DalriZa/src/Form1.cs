@@ -1077,7 +1077,8 @@ namespace DalriZa
 
         private void dgvZnaczniki_Sorted(object sender, EventArgs e)
         {
-            dgvZnaczniki.FirstDisplayedScrollingRowIndex = dgvZnaczniki.SelectedRows[0].Index;
+            if (dgvZnaczniki.SelectedRows.Count > 0)
+                dgvZnaczniki.FirstDisplayedScrollingRowIndex = dgvZnaczniki.SelectedRows[0].Index;
         }
 
         private void analyzeToolStripMenuItem_Click(object sender, EventArgs e)

@@ -46,7 +46,7 @@ namespace DalriZa
                     }
                 }
             }
-            else
+            else if (itl != null)
             {
                 (itl as ITL).listaPozycji.Clear();
             }
@@ -88,7 +88,7 @@ namespace DalriZa
             // Item fields come in a flat tag sequence. An item is taken once name, unit price,
             // quantity, rate and value are all present; PN and TY are optional and carry over to
             // the next item when not set again.
-            foreach (znacznik temp in itl.lista())
+            foreach (znacznik temp in itl != null ? itl.lista() : new List<znacznik>())
             {
                 if (temp is NA)
                     NAstr = temp.wartosc;

@@ -144,6 +144,9 @@ namespace DalriZa.Tests
             Assert.Contains("KASSZA 2", Wydruk(f));
             Fixture.Select(f, "PMN");
             Assert.Contains(Texts.getText("printoutInterrupted"), Wydruk(f));
+            // an interrupted receipt without items loads, the entries after it too, and prints as interrupted
+            Fixture.Select(f, "NYT");
+            Assert.Contains(Texts.getText("printoutInterrupted"), Wydruk(f));
             Fixture.Select(f, "EST");
             Assert.Contains("TOLL", Wydruk(f));
             f.Hide();
@@ -161,6 +164,10 @@ namespace DalriZa.Tests
 
             g.Sort(g.Columns[1], System.ComponentModel.ListSortDirection.Descending);
             Assert.Equal(g.RowCount, g.Rows[0].Cells[1].Value);
+            // with no row selected too
+            g.ClearSelection();
+            g.Sort(g.Columns[1], System.ComponentModel.ListSortDirection.Ascending);
+            Assert.Equal(1, g.Rows[0].Cells[1].Value);
             f.Hide();
         }
 
