@@ -1072,7 +1072,7 @@ namespace ZALVATIA
             try
             {
                 odinicjowanieTransmisji();
-                fileFunctions.zapiszKonfig(comm.typKasaWirtualnaAndroid2);
+                fileFunctions.zapiszKonfig(180);
                 plikCommand = fileFunctions.plikTymczasowy();
                 plikWynikowy = fileFunctions.plikTymczasowy();
                 while (true)

@@ -1298,9 +1298,6 @@ namespace ZALVATIA
                 // The names in pliki are relative, so the current directory must be the startup
                 // directory before delAll and the extraction touch them.
                 Directory.SetCurrentDirectory(Application.StartupPath);
-                // All local data files are deleted before the archive is opened. If the archive is
-                // then rejected or cannot be read, none of the previous files remain.
-                delAll();
                 try
                 {
                     using (ZipFile zip = ZipFile.Read(otwieranie.FileName))
@@ -1332,7 +1329,9 @@ namespace ZALVATIA
                                 return;
                             }
                         }
-                        // Extraction runs only after every entry has passed the path check above.
+                        // The local data files are deleted only once the archive has passed every
+                        // check above, and extraction follows at once.
+                        delAll();
                         zip.ExtractAll(System.Windows.Forms.Application.StartupPath);
                         // The current directory is set again so the relative names in pliki keep
                         // resolving to the startup directory.
@@ -1411,7 +1410,7 @@ namespace ZALVATIA
                 {
                     fileFunctions.loguj(ex.ToString());
                     if (ex is ZipException)
-                        new blad(this, "Pojawił się błąd przy zapisie:\n" + ex.InnerException.Message).ShowDialog();
+                        new blad(this, "Pojawił się błąd przy zapisie:\n" + (ex.InnerException ?? ex).Message).ShowDialog();
                     else
                         new blad(this, "Pojawił się błąd przy zapisie:\n" + ex.Message).ShowDialog();
                     return;

@@ -348,7 +348,7 @@ namespace ZALVATIA
                     dana="DA"+protokol(grupaSerialProtokol);
                 else if(rSerialUslugaTunelowanie.Checked)
                     dana="FA"+nSerialTunelowaniePortTCP.Value.ToString()+"\u001EB"+tSerialTunelowanieNazwaHosta.Text+"\u001EC"+cSerialTunelowanieTrybSerwera.getValue()+
-                    "\u001ED"+cSerialTunelowanieTrybSerwera.getValue();
+                    "\u001ED"+cSerialTunelowanieSzyfrowanie.getValue();
                 else if(rSerialUslugaMonitoring.Checked)
                 {
                     int t=0;

@@ -511,7 +511,7 @@ namespace ZALVATIA
 					if (rSerialUslugaProtokol.Checked)
 						s = "DA" + protokol(grupaSerialProtokol);
 					else if (rSerialUslugaTunelowanie.Checked)
-						s = "FA" + nSerialTunelowaniePortTCP.Value + "\u001EB" + tSerialTunelowanieNazwaHosta.Text + "\u001EC" + cSerialTunelowanieTrybSerwera.getValue() + "\u001ED" + cSerialTunelowanieTrybSerwera.getValue();
+						s = "FA" + nSerialTunelowaniePortTCP.Value + "\u001EB" + tSerialTunelowanieNazwaHosta.Text + "\u001EC" + cSerialTunelowanieTrybSerwera.getValue() + "\u001ED" + cSerialTunelowanieSzyfrowanie.getValue();
 					else if (rSerialUslugaMonitoring.Checked)
 					{
 						int Typ = 0;

@@ -422,6 +422,7 @@ namespace ZALVATIA.Tests
                 var h = new List<string>();
                 decimal zPliku = 0;
                 bool elzab = false;
+                var tunel = new List<string>();
                 string okna = Uruchom<settingsForm>(w, "ustawieniaToolStripMenuItem_Click", s =>
                 {
                     var glosnosc = Pole<NumericUpDown>(s, "nGlosnoscDzwiekow");
@@ -435,7 +436,13 @@ namespace ZALVATIA.Tests
                     glosnosc.Value = 2;
                     Fixture.Call(s, "elementMouseUp", glosnosc, new MouseEventArgs(MouseButtons.Middle, 1, 0, 0, 0));
                     h.Add(Rekordy(fx)["R.XH.h"]);
+                    // the serial port's tunnelling sends its server mode in C and its encryption in D
+                    Pole<RadioButton>(s, "rSerialUslugaTunelowanie").Checked = Pole<CheckBox>(s, "cSerialTunelowanieSzyfrowanie").Checked = true;
+                    Pole<CheckBox>(s, "cSerialTunelowanieTrybSerwera").Checked = false;
+                    Fixture.Call(s, "grupaMouseUp", Pole<Control>(s, "grupaSerialTunelowanie"), new MouseEventArgs(MouseButtons.Middle, 1, 0, 0, 0));
+                    tunel.Add(Rekordy(fx)["R.Yi.A3|B1"]);
                     Klik(s, "pZapisDoPliku_Click");
+                    tunel.Add(File.ReadAllLines(stf, System.Text.Encoding.Default).Single(l => l.StartsWith("Y\0A3")));
                     glosnosc.Value = 9;
                     Klik(s, "pOdczytZPliku_Click");
                     zPliku = glosnosc.Value;
@@ -449,6 +456,7 @@ namespace ZALVATIA.Tests
                 Assert.Equal(new[] { "hA7", "hA4", "hA2" }, h);
                 Assert.Equal(2, zPliku);
                 Assert.True(elzab);
+                Assert.All(tunel, t => Assert.EndsWith("\x1e" + "C0\x1e" + "D1", t));
             }
         }
 
@@ -578,8 +586,9 @@ namespace ZALVATIA.Tests
                 };
                 usunDane();
                 byte[] obraz = Bmp(480, 272, 8, 0x21), naglowek = Bmp(100, 20, 1, 0x0F);
-                string archiwum = Path.Combine(Path.GetTempPath(), "wymiana_" + Guid.NewGuid().ToString("N") + ".zip");
+                string archiwum = Path.Combine(Path.GetTempPath(), "wymiana_" + Guid.NewGuid().ToString("N") + ".zip"), zly = archiwum + ".zly.zip", wybor = archiwum;
                 string odczyt = null, zapis = null;
+                bool zostaly = false;
                 try
                 {
                     // the old printer's identifier is not the new one's (KASA01): the write must follow it
@@ -594,7 +603,14 @@ namespace ZALVATIA.Tests
                         Klik(d, "pOdczyt_Click");
                         odczyt = string.Join("|", Pole<Label[]>(d, "wyniki").Select(l => l.Text));
                         Klik(d, "pZapisDoArchiwum_Click");
-                    }, f => Plik(f, archiwum));
+                        // an archive that can't be read leaves the data files in place
+                        File.WriteAllText(zly, "to nie jest archiwum");
+                        int dane = Pole<string[]>(d, "pliki").Count(File.Exists);
+                        wybor = zly;
+                        Klik(d, "pOdczytzArchiwum_Click");
+                        wybor = archiwum;
+                        zostaly = dane > 0 && Pole<string[]>(d, "pliki").Count(File.Exists) == dane;
+                    }, f => Plik(f, wybor));
                     // another PC: the program's data files gone, a new printer in place of the old one,
                     // connected to (its identifier read as connectDialog does)
                     usunDane();
@@ -610,6 +626,7 @@ namespace ZALVATIA.Tests
                         zapis = string.Join("|", Pole<Label[]>(d, "wyniki").Select(l => l.Text));
                     }, f => Plik(f, archiwum));
                     Assert.Equal("OK|OK|OK|OK|OK|OK (1/8)|OK (1/8)|OK|OK", odczyt);
+                    Assert.True(zostaly);
                     Assert.Equal("OK|OK|OK|OK|OK|OK|OK|OK|OK", zapis);
                     Assert.All(File.ReadAllLines("stopka.fdf"), l => Assert.Equal(5, l.Split('\t').Length));
                     var po = Rekordy(fx);
@@ -621,7 +638,7 @@ namespace ZALVATIA.Tests
                 finally
                 {
                     usunDane();
-                    foreach (string p in new[] { archiwum, Path.Combine(katalog, "konfig.txt"), Path.Combine(katalog, "raport.txt") }) File.Delete(p);
+                    foreach (string p in new[] { archiwum, zly, Path.Combine(katalog, "konfig.txt"), Path.Combine(katalog, "raport.txt") }) File.Delete(p);
                 }
             }
         }
