@@ -339,7 +339,12 @@ namespace DalriZa.Tests
             object o;
             int i;
             using (var b = new System.Drawing.Bitmap(10, 10))
-                Assert.True(p2.FindNearestObject(new System.Drawing.PointF(p2.XAxis.Scale.Transform(4), p2.YAxis.Scale.Transform(10000)), System.Drawing.Graphics.FromImage(b), out o, out i));
+            using (var gr = System.Drawing.Graphics.FromImage(b))
+            {
+                // laid out as the window's first paint does it, however soon the window closed
+                p2.Draw(gr);
+                Assert.True(p2.FindNearestObject(new System.Drawing.PointF(p2.XAxis.Scale.Transform(4), p2.YAxis.Scale.Transform(10000)), gr, out o, out i));
+            }
             Assert.IsAssignableFrom<ZedGraph.CurveItem>(o);
             Assert.Equal(3, i);
             Assert.Equal("1,1,1", wartosci(chart("ilośćParagonówToolStripMenuItem")));
